@@ -1,0 +1,14 @@
+using UnityEngine;
+
+/// <summary>
+/// Empty component with no behaviour yet.
+/// </summary>
+public class FlyCardManager : MonoBehaviour {
+    void Start() {
+    }
+
+    // Update is called once per frame
+    void Update() {
+
+    }
+}

@@ -1,0 +1,14 @@
+ 
+namespace GameAnalyticsSDK
+{
+    /// <summary>
+    /// Undefined is 0, so an unset status is neither Start nor Fail.
+    /// </summary>
+    public enum GAProgressionStatus
+    {
+        Undefined = 0,
+        Start = 1,
+        Complete = 2,
+        Fail = 3
+    }
+}

@@ -1,0 +1,31 @@
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+using Msg;
+
+public class XItemLine_Inventory_Catalyst : XItemLine_Base {
+    public XItemLine_Inventory_Catalyst() {
+        mType = TType.EInventoryCatalyst;
+    }
+
+    void Update() {
+        BaseUpdate();
+    }
+
+    /// <summary>
+    /// The catalyst list is rebuilt and sorted by Id on every bind, so the order stays stable while
+    /// scrolling.
+    /// </summary>
+    public override void _Do_ScrollCellIndex(int index) {
+        List<Item> items = new List<Item>();
+        items.AddRange(ZaldeVex.MonoSingleton<XRole>.instance.GetItemsByItemType(TItemType.Ecatalyst));
+        items.Sort((x, y) => { return ( _CompareId(x, y)); });
+        RebindGrid(index, items);
+    }
+
+    private int _CompareId(Item x, Item y) {
+        int xId = x.Id;
+        int yId = y.Id;
+        return xId.CompareTo(yId);
+    }
+}
