@@ -1,4 +1,3 @@
-using fogs.proto.msg;
 using System.Collections.Generic;
 using UnityEngine;
 

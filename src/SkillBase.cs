@@ -3,17 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using Config;
-using Config.item.Types;
-using Config.role.Types;
-using Config.heroname.Types;
-using Config.costlist.Types;
-using Config.rolelevelup.Types;
-using Config.equiplevelup.Types;
-using Config.equipskill.Types;
-using Config.equipaction.Types;
-using Config.emoji.Types;
 using Msg;
-using Msg.ClientMessage;
 using DG.Tweening;
 
 //技能表现内容:

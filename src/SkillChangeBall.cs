@@ -1,16 +1,6 @@
 using UnityEngine;
 using Config;
-using Config.item.Types;
-using Config.role.Types;
-using Config.heroname.Types;
-using Config.costlist.Types;
-using Config.rolelevelup.Types;
-using Config.equiplevelup.Types;
-using Config.equipskill.Types;
-using Config.equipaction.Types;
-using Config.emoji.Types;
 using Msg;
-using Msg.ClientMessage;
 using DG.Tweening;
 
 //改变棋盘石头

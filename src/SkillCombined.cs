@@ -1,17 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 using Config;
-using Config.item.Types;
-using Config.role.Types;
-using Config.heroname.Types;
-using Config.costlist.Types;
-using Config.rolelevelup.Types;
-using Config.equiplevelup.Types;
-using Config.equipskill.Types;
-using Config.equipaction.Types;
-using Config.emoji.Types;
 using Msg;
-using Msg.ClientMessage;
 using DG.Tweening;
 
 

@@ -5,7 +5,6 @@ using UnityEngine.UI;
 using Msg;
 using SUIFW;
 using Config;
-using ObscuredTypes;
 
 /// <summary>
 /// Popup that awakens a hero: the player pays the awaken currency and sacrifices a card; it shows

@@ -3,7 +3,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using ZaldeVex;
 using Msg;
-using ObscuredTypes;
 
 /// <summary>
 /// Card page with four tabs; only the active tab's panel is refreshed.

@@ -5,7 +5,6 @@ using ZaldeVex;
 using Config;
 using Msg;
 using SUIFW;
-using ObscuredTypes;
 
 /// <summary>
 /// Catalyst crafting popup; several copies can be open at once, each one for a material of the

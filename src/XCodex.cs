@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using SUIFW;
-using ObscuredTypes;
 
 public class XCodex : MonoBehaviour
 {

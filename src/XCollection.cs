@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using ObscuredTypes;
 using SUIFW;
 using Msg;
 using ZaldeVex;

@@ -5,7 +5,6 @@ using Msg;
 using Config;
 using ZaldeVex;
 using SUIFW;
-using Stores;
 using UnityEngine.EventSystems;
 
 

@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using SUIFW;
-using CLIENT;
 
 /// <summary>
 /// Quick-loot list component; it has no behaviour yet.

@@ -1,9 +1,6 @@
 using ZaldeVex;
-using AGUIKit;
 using Config;
 using DG.Tweening;
-using Framework.Data;
-using Msg.ClientMessage;
 using System;
 using System.Collections.Generic;
 using System.Linq;

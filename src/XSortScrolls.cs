@@ -1,8 +1,5 @@
 using ZaldeVex;
-using AGUIKit;
 using Config;
-using Framework.Data;
-using Msg.ClientMessage;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -4,7 +4,6 @@ using UnityEngine.UI;
 using System;
 using Msg;
 using ZaldeVex;
-using DarkTonic.MasterAudio;
 using SUIFW;
 using DG.Tweening;
 using Config;

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
-using Config.item.Types;
+using static Config.item.Types;
 using Config;
 using SUIFW;
 using Msg;

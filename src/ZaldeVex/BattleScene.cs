@@ -1,6 +1,5 @@
 using System;
 using ZaldeVex;
-using Config.battle.Types;
 using Config;
 using SUIFW;
 using UnityEngine;

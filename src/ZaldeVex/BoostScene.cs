@@ -1,5 +1,4 @@
 using System;
-using SelfPlatformSdk;
 using UnityEngine;
 
 

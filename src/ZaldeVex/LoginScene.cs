@@ -1,13 +1,8 @@
 using System;
 using System.Net.Sockets;
 using Msg;
-using UIWidgets;
 using UnityEngine;
-using XPlatform;
-using XPlatform.IMethod;
 using Config;
-using Logins;
-using Logins.Types;
 
 namespace ZaldeVex
 {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using ZaldeVex;
-using UIScript;
 using UnityEngine;
 namespace ZaldeVex
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Config;
 using Google.Protobuf.Collections;
-using Mogo.Util;
 using UnityEngine;
 using UnityEngine.UI;
 
