@@ -374,7 +374,7 @@ public class EnemyContainer : MonoBehaviour
 	private void AddEventLisioner(EnemyItem enemyItem)
 	{
 		// Tapping the selected enemy clears the selection; tapping another one moves it there.
-		EventTriggerListener.Get(enemyItem.mClickUI).onClick = delegate(GameObject go)
+		EventTriggerListener.Get(enemyItem.mClickUI).onClick = delegate()
 		{
 			if (this.mSelectIndexOfEnemyItem != null)
 			{

@@ -26,14 +26,14 @@ public class GuildEventItemOpenUIFom : BaseUIForm
         CurrentUIType.UIForms_ShowMode = UIFormShowMode.ReverseChange;
         CurrentUIType.UIForms_Type = UIFormType.PopUp;
         CurrentUIType.UIForm_LucencyType = UIFormLucenyType.ImPenetrable;
-        EventTriggerListener.Get(mCloseBtn).onClick += (go) => 
+        EventTriggerListener.Get(mCloseBtn).onClick += () => 
         {
             CloseUIForm();
         };
-        EventTriggerListener.Get(mViewBtn).onClick += (go) => {
+        EventTriggerListener.Get(mViewBtn).onClick += () => {
            
         };
-        EventTriggerListener.Get(mRejewBtn).onClick += (go) => {
+        EventTriggerListener.Get(mRejewBtn).onClick += () => {
             CloseUIForm ();
             // The form closes before the request returns; the notification goes out only from the
             // response callback, keyed by the applicant's player ID.
@@ -41,7 +41,7 @@ public class GuildEventItemOpenUIFom : BaseUIForm
                 UINotificationCenter.Instance ().PostNotification (NotificationMsg.GuildEventOptToItem,this,new GuildApplyEventOpt{ playID = mClanEvent.PlayerID });
             });
         };
-        EventTriggerListener.Get(mAcceptBtn).onClick += (go) => {
+        EventTriggerListener.Get(mAcceptBtn).onClick += () => {
             CloseUIForm();
             XRole.instance.ReqClanResponseApply(mClanEvent.Time, TRequestOpt.EroAgree, (a) => {
                 UINotificationCenter.Instance().PostNotification(NotificationMsg.GuildEventOptToItem, this, new GuildApplyEventOpt { playID = mClanEvent.PlayerID });
