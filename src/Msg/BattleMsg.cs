@@ -205,6 +205,8 @@ namespace Msg {
     [pbr::OriginalName("EAS_Waiting")] EasWaiting = 0,
     [pbr::OriginalName("EAS_Opening")] EasOpening = 1,
     [pbr::OriginalName("EAS_Closing")] EasClosing = 2,
+    [pbr::OriginalName("EAS_Closing", PreferredAlias = false)] EasClosed = 2,
+    [pbr::OriginalName("EAS_Waiting", PreferredAlias = false)] EasWaitOpen = 0,
   }
 
   /// <summary>Holder for enum `TAreaCode`.</summary>
@@ -270,6 +272,7 @@ namespace Msg {
     /// The value 100 must stay unchanged for both sides to agree.
     /// </summary>
     [pbr::OriginalName("ECampaignType_ENewbie")] EcampaignTypeEnewbie = 100,
+    ECampaignType_Loop = 6,
   }
 
   /// <summary>Holder for enum `TClanEventType`.</summary>
@@ -288,6 +291,7 @@ namespace Msg {
     /// values are contiguous.
     /// </summary>
     [pbr::OriginalName("EClanEvent_Application")] EclanEventApplication = 10,
+    [pbr::OriginalName("EClanEvent_Chat", PreferredAlias = false)] EclanEventRole = 0,
   }
 
   /// <summary>Holder for enum `TClanJoinType`.</summary>
@@ -300,6 +304,8 @@ namespace Msg {
     [pbr::OriginalName("EJoinApplication")] EjoinApplication = 1,
     [pbr::OriginalName("EJoinInvite")] EjoinInvite = 2,
     [pbr::OriginalName("EJoinCount")] EjoinCount = 3,
+    [pbr::OriginalName("EJoinAny", PreferredAlias = false)] CLAN_JOIN_NONE = 0,
+    [pbr::OriginalName("EJoinAny", PreferredAlias = false)] EjoinFree = 0,
   }
 
   /// <summary>Holder for enum `TClanTitle`.</summary>
@@ -316,6 +322,8 @@ namespace Msg {
     [pbr::OriginalName("EViceLeader")] EviceLeader = 4,
     [pbr::OriginalName("ELeader")] Eleader = 5,
     [pbr::OriginalName("ETitleCount")] EtitleCount = 6,
+    [pbr::OriginalName("ETitleInvalid", PreferredAlias = false)] CtNone = 0,
+    [pbr::OriginalName("ETitleInvalid", PreferredAlias = false)] CLAN_TITLE_NONE = 0,
   }
 
   /// <summary>Holder for enum `TElement`.</summary>
@@ -331,6 +339,11 @@ namespace Msg {
     [pbr::OriginalName("EPurple")] Epurple = 4,
     [pbr::OriginalName("EHeart")] Eheart = 5,
     [pbr::OriginalName("ECount")] Ecount = 6,
+    NODEF = -1,
+    [pbr::OriginalName("NODEF", PreferredAlias = false)] NoElement = -1,
+    [pbr::OriginalName("ECount", PreferredAlias = false)] UnknownElement = 6,
+    [pbr::OriginalName("ERed", PreferredAlias = false)] FireElement = 0,
+    [pbr::OriginalName("EPurple", PreferredAlias = false)] DarkElement = 4,
   }
 
   /// <summary>Holder for enum `TErrorCode`.</summary>

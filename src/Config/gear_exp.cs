@@ -1,0 +1,327 @@
+#pragma warning disable 1591, 0612, 3021
+#region Designer generated code
+
+using pb = global::Google.Protobuf;
+using pbc = global::Google.Protobuf.Collections;
+using pbr = global::Google.Protobuf.Reflection;
+using scg = global::System.Collections.Generic;
+namespace Config {
+
+  #region Messages
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+  public sealed class gear_exp : pb::IMessage<gear_exp> {
+    private static readonly pb::MessageParser<gear_exp> _parser = new pb::MessageParser<gear_exp>(() => new gear_exp());
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public static pb::MessageParser<gear_exp> Parser { get { return _parser; } }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public static pbr::MessageDescriptor Descriptor {
+      get { return global::Config.ConfigReflection.Descriptor.MessageTypes[7]; }
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    pbr::MessageDescriptor pb::IMessage.Descriptor {
+      get { return Descriptor; }
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public gear_exp() {
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public gear_exp(gear_exp other) : this() {
+      records_ = other.records_.Clone();
+      version_ = other.version_;
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public gear_exp Clone() {
+      return new gear_exp(this);
+    }
+
+    /// <summary>Field number for the "records" field.</summary>
+    public const int RecordsFieldNumber = 1;
+    private static readonly pb::FieldCodec<global::Config.gear_exp.Types.Record> _repeated_records_codec
+        = pb::FieldCodec.ForMessage(10, global::Config.gear_exp.Types.Record.Parser);
+    private readonly pbc::RepeatedField<global::Config.gear_exp.Types.Record> records_ = new pbc::RepeatedField<global::Config.gear_exp.Types.Record>();
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public pbc::RepeatedField<global::Config.gear_exp.Types.Record> Records {
+      get { return records_; }
+    }
+
+    /// <summary>Field number for the "version" field.</summary>
+    public const int VersionFieldNumber = 2;
+    private long version_;
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public long Version {
+      get { return version_; }
+      set {
+        version_ = value;
+      }
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public override bool Equals(object other) {
+      return Equals(other as gear_exp);
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public bool Equals(gear_exp other) {
+      if (ReferenceEquals(other, null)) {
+        return false;
+      }
+      if (ReferenceEquals(other, this)) {
+        return true;
+      }
+      if(!records_.Equals(other.records_)) return false;
+      if (Version != other.Version) return false;
+      return true;
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public override int GetHashCode() {
+      int hash = 1;
+      hash ^= records_.GetHashCode();
+      if (Version != 0L) hash ^= Version.GetHashCode();
+      return hash;
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public override string ToString() {
+      return pb::JsonFormatter.ToDiagnosticString(this);
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public void WriteTo(pb::CodedOutputStream output) {
+      records_.WriteTo(output, _repeated_records_codec);
+      if (Version != 0L) {
+        output.WriteRawTag(16);
+        output.WriteInt64(Version);
+      }
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public int CalculateSize() {
+      int size = 0;
+      size += records_.CalculateSize(_repeated_records_codec);
+      if (Version != 0L) {
+        size += 1 + pb::CodedOutputStream.ComputeInt64Size(Version);
+      }
+      return size;
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public void MergeFrom(gear_exp other) {
+      if (other == null) {
+        return;
+      }
+      records_.Add(other.records_);
+      if (other.Version != 0L) {
+        Version = other.Version;
+      }
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public void MergeFrom(pb::CodedInputStream input) {
+      uint tag;
+      while ((tag = input.ReadTag()) != 0) {
+        switch(tag) {
+          default:
+            input.SkipLastField();
+            break;
+          case 10: {
+            records_.AddEntriesFrom(input, _repeated_records_codec);
+            break;
+          }
+          case 16: {
+            Version = input.ReadInt64();
+            break;
+          }
+        }
+      }
+    }
+
+    #region Nested types
+    /// <summary>Container for nested types declared in the gear_exp message type.</summary>
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public static class Types {
+      public sealed class Record : pb::IMessage<Record> {
+        private static readonly pb::MessageParser<Record> _parser = new pb::MessageParser<Record>(() => new Record());
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+        public static pb::MessageParser<Record> Parser { get { return _parser; } }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+        public static pbr::MessageDescriptor Descriptor {
+          get { return global::Config.gear_exp.Descriptor.NestedTypes[0]; }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+        pbr::MessageDescriptor pb::IMessage.Descriptor {
+          get { return Descriptor; }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+        public Record() {
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+        public Record(Record other) : this() {
+          id_ = other.id_;
+          needExp_ = other.needExp_;
+          needTotalExp_ = other.needTotalExp_;
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+        public Record Clone() {
+          return new Record(this);
+        }
+
+        /// <summary>Field number for the "id" field.</summary>
+        public const int IdFieldNumber = 1;
+        private int id_;
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+        public int Id {
+          get { return id_; }
+          set {
+            id_ = value;
+          }
+        }
+
+        /// <summary>Field number for the "need_exp" field.</summary>
+        public const int NeedExpFieldNumber = 2;
+        private int needExp_;
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+        public int NeedExp {
+          get { return needExp_; }
+          set {
+            needExp_ = value;
+          }
+        }
+
+        /// <summary>Field number for the "need_total_exp" field.</summary>
+        public const int NeedTotalExpFieldNumber = 3;
+        private int needTotalExp_;
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+        public int NeedTotalExp {
+          get { return needTotalExp_; }
+          set {
+            needTotalExp_ = value;
+          }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+        public override bool Equals(object other) {
+          return Equals(other as Record);
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+        public bool Equals(Record other) {
+          if (ReferenceEquals(other, null)) {
+            return false;
+          }
+          if (ReferenceEquals(other, this)) {
+            return true;
+          }
+          if (Id != other.Id) return false;
+          if (NeedExp != other.NeedExp) return false;
+          if (NeedTotalExp != other.NeedTotalExp) return false;
+          return true;
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+        public override int GetHashCode() {
+          int hash = 1;
+          if (Id != 0) hash ^= Id.GetHashCode();
+          if (NeedExp != 0) hash ^= NeedExp.GetHashCode();
+          if (NeedTotalExp != 0) hash ^= NeedTotalExp.GetHashCode();
+          return hash;
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+        public override string ToString() {
+          return pb::JsonFormatter.ToDiagnosticString(this);
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+        public void WriteTo(pb::CodedOutputStream output) {
+          if (Id != 0) {
+            output.WriteRawTag(8);
+            output.WriteInt32(Id);
+          }
+          if (NeedExp != 0) {
+            output.WriteRawTag(16);
+            output.WriteInt32(NeedExp);
+          }
+          if (NeedTotalExp != 0) {
+            output.WriteRawTag(24);
+            output.WriteInt32(NeedTotalExp);
+          }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+        public int CalculateSize() {
+          int size = 0;
+          if (Id != 0) {
+            size += 1 + pb::CodedOutputStream.ComputeInt32Size(Id);
+          }
+          if (NeedExp != 0) {
+            size += 1 + pb::CodedOutputStream.ComputeInt32Size(NeedExp);
+          }
+          if (NeedTotalExp != 0) {
+            size += 1 + pb::CodedOutputStream.ComputeInt32Size(NeedTotalExp);
+          }
+          return size;
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+        public void MergeFrom(Record other) {
+          if (other == null) {
+            return;
+          }
+          if (other.Id != 0) {
+            Id = other.Id;
+          }
+          if (other.NeedExp != 0) {
+            NeedExp = other.NeedExp;
+          }
+          if (other.NeedTotalExp != 0) {
+            NeedTotalExp = other.NeedTotalExp;
+          }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+        public void MergeFrom(pb::CodedInputStream input) {
+          uint tag;
+          while ((tag = input.ReadTag()) != 0) {
+            switch(tag) {
+              default:
+                input.SkipLastField();
+                break;
+              case 8: {
+                Id = input.ReadInt32();
+                break;
+              }
+              case 16: {
+                NeedExp = input.ReadInt32();
+                break;
+              }
+              case 24: {
+                NeedTotalExp = input.ReadInt32();
+                break;
+              }
+            }
+          }
+        }
+
+      }
+
+    }
+    #endregion
+
+  }
+
+  #endregion Messages
+
+}
+
+#endregion Designer generated code
