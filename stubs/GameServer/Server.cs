@@ -71,6 +71,7 @@ namespace GameServer
             RoleFile = roleFile ?? Path.Combine(AppContext.BaseDirectory, "role.json");
             RequireBuild = requireBuild;
             RegisterLogin();
+            RegisterItems();
             RegisterSocial();
             RegisterClan();
         }
