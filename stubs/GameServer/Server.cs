@@ -72,6 +72,8 @@ namespace GameServer
             RequireBuild = requireBuild;
             RegisterLogin();
             RegisterItems();
+            RegisterStore();
+            RegisterBattle();
             RegisterSocial();
             RegisterClan();
         }
