@@ -78,7 +78,7 @@ namespace GameServer
             RegisterClan();
         }
 
-        /// <summary>The port listened on (known after Start).</summary>
+        /// <summary>The port listened on (known after the first Start, kept by later ones).</summary>
         public int Port { get; private set; }
         /// <summary>Role file for roles made from now on.</summary>
         public string RoleFile { get; set; }
@@ -102,7 +102,8 @@ namespace GameServer
                 if (cts != null) return;
                 if (tables == null) LoadWorld();
                 cts = new CancellationTokenSource();
-                var v4 = Listen(IPAddress.Loopback, requestedPort);
+                // A restart keeps the port, so clients find the server again.
+                var v4 = Listen(IPAddress.Loopback, Port != 0 ? Port : requestedPort);
                 Port = ((IPEndPoint)v4.LocalEndpoint).Port;
                 try { Listen(IPAddress.IPv6Loopback, Port); }
                 catch (SocketException e) { Say("no ::1 listener: " + e.Message); }
