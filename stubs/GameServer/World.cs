@@ -97,7 +97,7 @@ namespace GameServer
             lock (gate)
             {
                 Player p;
-                var rec = tables.NormalMail.Records.FirstOrDefault(r => r.Id == normalMailId);
+                var rec = tables == null ? null : tables.NormalMail.Records.FirstOrDefault(r => r.Id == normalMailId);
                 if (rec == null || !byDevice.TryGetValue(deviceId ?? LastDevice ?? "", out p)) return false;
                 AddMail(p, NormalMail(p, rec, Now));
                 return true;
