@@ -1,0 +1,29 @@
+using UnityEngine;
+using UnityEngine.EventSystems;
+
+/// <summary>
+/// Click listener added to any object: Get(obj).onClick += handler.
+/// </summary>
+public class EventTriggerListener : MonoBehaviour, IPointerClickHandler
+{
+    public delegate void VoidDelegate();
+    public VoidDelegate onClick;
+
+    public static EventTriggerListener Get(GameObject go)
+    {
+        EventTriggerListener _listener = go.GetComponent<EventTriggerListener>();
+        if (_listener == null)
+        {
+            _listener = go.AddComponent<EventTriggerListener>();
+        }
+        return _listener;
+    }
+
+    public void OnPointerClick(PointerEventData eventData)
+    {
+        if (onClick != null)
+        {
+            onClick();
+        }
+    }
+}

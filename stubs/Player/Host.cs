@@ -1,0 +1,197 @@
+// Stand-in for the Unity player's part: the boot scene's objects, frames, and the typed commands
+// show, click, type, drag, wait and quit acting on the engine stand-in's objects.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+
+public class Host
+{
+    private readonly TextWriter mOut;
+    private float mWaitUntil;
+
+    public bool Quit { get; private set; }
+
+    public bool ReadyForCommand { get { return Time.time >= mWaitUntil; } }
+
+    public Host(TextWriter output)
+    {
+        mOut = output;
+    }
+
+    /// <summary>
+    /// The boot scene: its own Canvas and the object holding Main.
+    /// </summary>
+    public void Boot()
+    {
+        GameObject canvas = new GameObject("Canvas");
+        canvas.AddComponent<Canvas>();
+        canvas.AddComponent<CanvasScaler>();
+        new GameObject("Main").AddComponent<Main>();
+    }
+
+    public void Frame()
+    {
+        Engine.Step();
+    }
+
+    public void Execute(string line)
+    {
+        string[] words = line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
+        if (words.Length == 0) return;
+        try
+        {
+            switch (words[0])
+            {
+                case "show":
+                    Show(words.Length > 1 ? Find(words[1]) : null);
+                    break;
+                case "click":
+                    Click(Need(words, 2));
+                    break;
+                case "type":
+                    TypeText(Need(words, 3), line.Trim().Split(' ', 3, StringSplitOptions.RemoveEmptyEntries)[2]);
+                    break;
+                case "drag":
+                    Drag(Need(words, 6), Num(words[2]), Num(words[3]), Num(words[4]), Num(words[5]));
+                    break;
+                case "wait":
+                    mWaitUntil = Time.time + Num(words[1]);
+                    break;
+                case "quit":
+                    Quit = true;
+                    break;
+                default:
+                    mOut.WriteLine("? unknown command: " + words[0]);
+                    break;
+            }
+        }
+        catch (ArgumentException e)
+        {
+            mOut.WriteLine("? " + e.Message);
+        }
+    }
+
+    private static float Num(string s)
+    {
+        return float.Parse(s, CultureInfo.InvariantCulture);
+    }
+
+    private GameObject Need(string[] words, int count)
+    {
+        if (words.Length < count) throw new ArgumentException("usage: " + words[0] + " <path> ...");
+        GameObject go = Find(words[1]);
+        if (go == null) throw new ArgumentException("no active object " + words[1]);
+        return go;
+    }
+
+    /// <summary>
+    /// A '/' path from a root, else from any active object, else the first active object of that name.
+    /// </summary>
+    public static GameObject Find(string path)
+    {
+        string[] parts = path.Split('/', StringSplitOptions.RemoveEmptyEntries);
+        List<GameObject> all = ActiveObjects().ToList();
+        foreach (GameObject root in Engine.Roots.Where(r => r.activeInHierarchy))
+        {
+            GameObject hit = Follow(root, parts, 0);
+            if (hit != null) return hit;
+        }
+        foreach (GameObject go in all)
+        {
+            GameObject hit = Follow(go, parts, 0);
+            if (hit != null) return hit;
+        }
+        return null;
+    }
+
+    private static GameObject Follow(GameObject go, string[] parts, int i)
+    {
+        if (go.name != parts[i]) return null;
+        if (i == parts.Length - 1) return go;
+        foreach (Transform child in go.transform)
+        {
+            if (!child.gameObject.activeInHierarchy) continue;
+            GameObject hit = Follow(child.gameObject, parts, i + 1);
+            if (hit != null) return hit;
+        }
+        return null;
+    }
+
+    private static IEnumerable<GameObject> ActiveObjects()
+    {
+        foreach (GameObject root in Engine.Roots)
+        {
+            foreach (GameObject go in Below(root)) yield return go;
+        }
+    }
+
+    private static IEnumerable<GameObject> Below(GameObject go)
+    {
+        if (!go.activeInHierarchy) yield break;
+        yield return go;
+        foreach (Transform child in go.transform)
+        {
+            foreach (GameObject g in Below(child.gameObject)) yield return g;
+        }
+    }
+
+    private void Show(GameObject from)
+    {
+        IEnumerable<GameObject> roots = from != null ? new[] { from } : Engine.Roots;
+        foreach (GameObject root in roots) ShowTree(root, 0);
+    }
+
+    private void ShowTree(GameObject go, int depth)
+    {
+        if (!go.activeInHierarchy) return;
+        string line = new string(' ', depth * 2) + go.name;
+        InputField input = go.GetComponent<InputField>();
+        Text text = go.GetComponent<Text>();
+        if (input != null) line += " [input \"" + input.text + "\"]";
+        else if (text != null && !string.IsNullOrEmpty(text.text)) line += " \"" + text.text.Replace("\n", "\\n") + "\"";
+        Button button = go.GetComponent<Button>();
+        if (button != null) line += button.interactable ? " [button]" : " [button off]";
+        Toggle toggle = go.GetComponent<Toggle>();
+        if (toggle != null) line += toggle.isOn ? " [toggle on]" : " [toggle off]";
+        mOut.WriteLine(line);
+        foreach (Transform child in go.transform) ShowTree(child.gameObject, depth + 1);
+    }
+
+    private void Click(GameObject go)
+    {
+        var data = new PointerEventData(EventSystem.current) { position = Vector2.zero };
+        if (!ExecuteEvents.Execute(go, data, ExecuteEvents.pointerClickHandler))
+        {
+            mOut.WriteLine("? nothing to click on " + go.name);
+        }
+    }
+
+    private void TypeText(GameObject go, string text)
+    {
+        InputField input = go.GetComponent<InputField>();
+        if (input == null) throw new ArgumentException(go.name + " is no input field");
+        input.text = text;
+        input.onEndEdit.Invoke(text);
+    }
+
+    private void Drag(GameObject go, float x1, float y1, float x2, float y2)
+    {
+        var data = new PointerEventData(EventSystem.current)
+        {
+            position = new Vector2(x1, y1),
+            pressPosition = new Vector2(x1, y1),
+        };
+        ExecuteEvents.ExecuteHierarchy(go, data, ExecuteEvents.pointerDownHandler);
+        ExecuteEvents.ExecuteHierarchy(go, data, ExecuteEvents.beginDragHandler);
+        data.delta = new Vector2(x2 - x1, y2 - y1);
+        data.position = new Vector2(x2, y2);
+        ExecuteEvents.ExecuteHierarchy(go, data, ExecuteEvents.dragHandler);
+        ExecuteEvents.ExecuteHierarchy(go, data, ExecuteEvents.endDragHandler);
+        ExecuteEvents.ExecuteHierarchy(go, data, ExecuteEvents.pointerUpHandler);
+    }
+}
