@@ -1,0 +1,133 @@
+// Stand-in for UnityEngine.Component, Behaviour and MonoBehaviour (Unity engine): components
+// forward to their GameObject; Behaviour.enabled drives OnEnable/OnDisable; MonoBehaviour holds
+// the state of its lifecycle messages, coroutines and Invoke calls (run by Engine.cs).
+using System;
+using System.Collections;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public class Component : Object
+    {
+        internal GameObject m_GameObject;
+        internal void Attach(GameObject go) => m_GameObject = go;
+        internal override bool IsDead => m_Destroyed || m_GameObject == null || m_GameObject.m_Destroyed;
+
+        public GameObject gameObject => m_GameObject;
+        public Transform transform => m_GameObject?.m_Transform;
+        public override string name { get => m_GameObject?.name; set { if (m_GameObject != null) m_GameObject.name = value; } }
+        public string tag { get => m_GameObject.tag; set => m_GameObject.tag = value; }
+        public bool CompareTag(string tag) => m_GameObject.CompareTag(tag);
+
+        public T GetComponent<T>() => m_GameObject.GetComponent<T>();
+        public Component GetComponent(Type type) => m_GameObject.GetComponent(type);
+        public Component GetComponent(string type) => m_GameObject.GetComponent(type);
+        public bool TryGetComponent<T>(out T component) => m_GameObject.TryGetComponent(out component);
+        public T[] GetComponents<T>() => m_GameObject.GetComponents<T>();
+        public Component[] GetComponents(Type type) => m_GameObject.GetComponents(type);
+        public void GetComponents<T>(List<T> results) => m_GameObject.GetComponents(results);
+        public T GetComponentInChildren<T>() => m_GameObject.GetComponentInChildren<T>(false);
+        public T GetComponentInChildren<T>(bool includeInactive) => m_GameObject.GetComponentInChildren<T>(includeInactive);
+        public Component GetComponentInChildren(Type type, bool includeInactive = false) => m_GameObject.GetComponentInChildren(type, includeInactive);
+        public T[] GetComponentsInChildren<T>() => m_GameObject.GetComponentsInChildren<T>(false);
+        public T[] GetComponentsInChildren<T>(bool includeInactive) => m_GameObject.GetComponentsInChildren<T>(includeInactive);
+        public void GetComponentsInChildren<T>(bool includeInactive, List<T> results) => m_GameObject.GetComponentsInChildren(includeInactive, results);
+        public void GetComponentsInChildren<T>(List<T> results) => m_GameObject.GetComponentsInChildren(false, results);
+        public Component[] GetComponentsInChildren(Type type, bool includeInactive = false) => m_GameObject.GetComponentsInChildren(type, includeInactive);
+        public T GetComponentInParent<T>() => m_GameObject.GetComponentInParent<T>(false);
+        public T GetComponentInParent<T>(bool includeInactive) => m_GameObject.GetComponentInParent<T>(includeInactive);
+        public Component GetComponentInParent(Type type) => m_GameObject.GetComponentInParent(type);
+        public T[] GetComponentsInParent<T>(bool includeInactive = false) => m_GameObject.GetComponentsInParent<T>(includeInactive);
+
+        public void SendMessage(string methodName) => m_GameObject.SendMessage(methodName);
+        public void SendMessage(string methodName, object value) => m_GameObject.SendMessage(methodName, value);
+        public void SendMessage(string methodName, SendMessageOptions options) => m_GameObject.SendMessage(methodName, options);
+        public void SendMessage(string methodName, object value, SendMessageOptions options) => m_GameObject.SendMessage(methodName, value, options);
+        public void BroadcastMessage(string methodName) => m_GameObject.BroadcastMessage(methodName);
+        public void BroadcastMessage(string methodName, object parameter) => m_GameObject.BroadcastMessage(methodName, parameter);
+        public void BroadcastMessage(string methodName, object parameter, SendMessageOptions options) => m_GameObject.BroadcastMessage(methodName, parameter, options);
+        public void SendMessageUpwards(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) => m_GameObject.SendMessageUpwards(methodName, value, options);
+    }
+
+    public class Behaviour : Component
+    {
+        [SerializeField] internal bool m_Enabled = true;
+
+        public bool enabled
+        {
+            get => m_Enabled;
+            set
+            {
+                if (m_Enabled == value || IsDead) return;
+                m_Enabled = value;
+                if (this is MonoBehaviour mb && m_GameObject.activeInHierarchy && mb.m_Awoken)
+                {
+                    if (value) Engine.SendEnable(mb); else Engine.SendDisable(mb);
+                }
+            }
+        }
+        public bool isActiveAndEnabled => m_Enabled && !IsDead && m_GameObject.activeInHierarchy;
+    }
+
+    public class MonoBehaviour : Behaviour
+    {
+        internal bool m_Awoken, m_EnableSent, m_Started, m_Registered;
+        internal Messages.Set m_Msgs;
+        internal readonly List<Coroutine> m_Coroutines = new List<Coroutine>();
+        internal readonly List<Engine.Invocation> m_Invokes = new List<Engine.Invocation>();
+
+        public bool useGUILayout { get; set; } = true;
+
+        public Coroutine StartCoroutine(IEnumerator routine)
+        {
+            if (routine == null) throw new NullReferenceException("routine is null");
+            if (IsDead || !m_GameObject.activeInHierarchy)
+            {
+                Debug.LogError("Coroutine couldn't be started because the game object '" + name + "' is inactive!");
+                return null;
+            }
+            var co = new Coroutine(this, routine, null);
+            m_Coroutines.Add(co);
+            co.Resume();
+            return co;
+        }
+        public Coroutine StartCoroutine(string methodName) => StartCoroutine(methodName, null);
+        public Coroutine StartCoroutine(string methodName, object value)
+        {
+            var m = Messages.Find(GetType(), methodName, value);
+            if (m == null || !typeof(IEnumerator).IsAssignableFrom(m.ReturnType))
+            {
+                Debug.LogError("Coroutine '" + methodName + "' couldn't be started!");
+                return null;
+            }
+            var co = StartCoroutine((IEnumerator)m.Invoke(this, m.GetParameters().Length == 0 ? null : new[] { value }));
+            if (co != null) co.m_MethodName = methodName;
+            return co;
+        }
+        public void StopCoroutine(Coroutine routine) { if (routine != null && routine.m_Owner == this) routine.Stop(); }
+        public void StopCoroutine(IEnumerator routine)
+        {
+            foreach (var co in m_Coroutines.ToArray()) if (co.m_Root == routine) co.Stop();
+        }
+        public void StopCoroutine(string methodName)
+        {
+            foreach (var co in m_Coroutines.ToArray()) if (co.m_MethodName == methodName) co.Stop();
+        }
+        public void StopAllCoroutines() { foreach (var co in m_Coroutines.ToArray()) co.Stop(); }
+
+        public void Invoke(string methodName, float time) => InvokeRepeating(methodName, time, -1f);
+        public void InvokeRepeating(string methodName, float time, float repeatRate)
+        {
+            var m = Messages.Find(GetType(), methodName, null);
+            if (m == null) { Debug.LogError("Trying to Invoke method: " + GetType().Name + "." + methodName + " couldn't be called."); return; }
+            m_Invokes.Add(new Engine.Invocation { Method = m, Name = methodName, Due = Time.time + Mathf.Max(0f, time), Repeat = repeatRate });
+            Engine.NoteInvoke(this);
+        }
+        public void CancelInvoke() => m_Invokes.Clear();
+        public void CancelInvoke(string methodName) => m_Invokes.RemoveAll(i => i.Name == methodName);
+        public bool IsInvoking() => m_Invokes.Count > 0;
+        public bool IsInvoking(string methodName) => m_Invokes.Exists(i => i.Name == methodName);
+
+        public static void print(object message) => Debug.Log(message);
+    }
+}

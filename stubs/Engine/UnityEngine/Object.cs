@@ -1,0 +1,88 @@
+// Stand-in for UnityEngine.Object (Unity engine): the base of every engine object. Names,
+// instance ids, Instantiate (deep copy, see Cloner.cs), Destroy at the end of the frame,
+// DontDestroyOnLoad, and Unity's "destroyed object == null" comparison.
+using System;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public class Object
+    {
+        static int sNextId;
+        internal int m_Id = ++sNextId;
+        internal static int NewId() => ++sNextId;
+        internal bool m_Destroyed;
+        string m_Name = "";
+
+        public virtual string name { get => m_Name; set => m_Name = value ?? ""; }
+        public HideFlags hideFlags { get; set; }
+        public int GetInstanceID() => m_Id;
+        public override string ToString() => IsNull(this) ? "null" : name + " (" + GetType().FullName + ")";
+        public override bool Equals(object other) => other is Object o ? this == o : other == null && IsNull(this);
+        public override int GetHashCode() => m_Id;
+
+        internal static bool IsNull(Object o) => ReferenceEquals(o, null) || o.IsDead;
+        internal virtual bool IsDead => m_Destroyed;
+
+        public static bool operator ==(Object a, Object b)
+        {
+            bool an = IsNull(a), bn = IsNull(b);
+            return an || bn ? an && bn : ReferenceEquals(a, b);
+        }
+        public static bool operator !=(Object a, Object b) => !(a == b);
+        public static implicit operator bool(Object o) => !IsNull(o);
+
+        // ---- Instantiate ----
+        public static Object Instantiate(Object original) => Cloner.Clone(original, null, false, null, null);
+        public static Object Instantiate(Object original, Transform parent) => Cloner.Clone(original, parent, false, null, null);
+        public static Object Instantiate(Object original, Transform parent, bool instantiateInWorldSpace) => Cloner.Clone(original, parent, instantiateInWorldSpace, null, null);
+        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) => Cloner.Clone(original, null, false, position, rotation);
+        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation, Transform parent) => Cloner.Clone(original, parent, false, position, rotation);
+        public static T Instantiate<T>(T original) where T : Object => (T)Instantiate((Object)original);
+        public static T Instantiate<T>(T original, Transform parent) where T : Object => (T)Instantiate((Object)original, parent);
+        public static T Instantiate<T>(T original, Transform parent, bool worldPositionStays) where T : Object => (T)Instantiate((Object)original, parent, worldPositionStays);
+        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object => (T)Instantiate((Object)original, position, rotation);
+        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation, Transform parent) where T : Object => (T)Instantiate((Object)original, position, rotation, parent);
+
+        // ---- Destroy ----
+        public static void Destroy(Object obj) => Destroy(obj, 0f);
+        public static void Destroy(Object obj, float t)
+        {
+            if (IsNull(obj)) return;
+            if (obj is Transform) { Debug.LogError("Can't destroy Transform component of '" + obj.name + "'. Destroy the GameObject instead."); return; }
+            Engine.QueueDestroy(obj, t);
+        }
+        public static void DestroyImmediate(Object obj) => DestroyImmediate(obj, false);
+        public static void DestroyImmediate(Object obj, bool allowDestroyingAssets) { if (!IsNull(obj)) Engine.DestroyNow(obj); }
+
+        public static void DontDestroyOnLoad(Object target)
+        {
+            GameObject go = target as GameObject ?? (target as Component)?.gameObject;
+            if (IsNull(go)) return;
+            if (go.transform.parent != null) { Debug.LogWarning("DontDestroyOnLoad only works for root GameObjects or components on root GameObjects."); return; }
+            Engine.MoveToScene(go, Engine.DdolScene);
+        }
+
+        // ---- Find ----
+        public static T FindObjectOfType<T>() where T : Object => (T)FindObjectOfType(typeof(T));
+        public static Object FindObjectOfType(Type type)
+        {
+            foreach (var o in FindObjectsOfType(type)) return o;
+            return null;
+        }
+        public static T[] FindObjectsOfType<T>() where T : Object => Array.ConvertAll(FindObjectsOfType(typeof(T)), o => (T)o);
+        public static Object[] FindObjectsOfType(Type type)
+        {
+            var list = new List<Object>();
+            foreach (var root in Engine.Roots)
+            {
+                if (!root.activeSelf) continue;
+                if (type == typeof(GameObject)) { foreach (var go in root.transform.Walk(false)) list.Add(go.gameObject); }
+                else foreach (var c in root.GetComponentsInChildren(type, false)) if (!(c is Behaviour b) || b.enabled) list.Add(c);
+            }
+            return list.ToArray();
+        }
+    }
+
+    public enum HideFlags { None = 0, HideInHierarchy = 1, HideInInspector = 2, DontSaveInEditor = 4, NotEditable = 8, DontSaveInBuild = 16, DontUnloadUnusedAsset = 32, DontSave = 52, HideAndDontSave = 61 }
+}
