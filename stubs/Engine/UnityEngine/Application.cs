@@ -156,7 +156,7 @@ namespace UnityEngine
             string line = prefix + msg.Replace("\r", "").Replace("\n", " | ");
             if (t == LogType.Exception && trace.Length > 0)
             {
-                var frames = trace.Split('\n');
+                var frames = Array.FindAll(trace.Split('\n'), f => !f.Contains("System.Reflection."));
                 line += " @ " + string.Join(" <- ", Array.ConvertAll(frames.Length > 3 ? frames[..3] : frames, f => f.Trim()));
             }
             Console.Out.WriteLine(line);
