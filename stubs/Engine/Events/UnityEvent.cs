@@ -20,8 +20,6 @@ namespace UnityEngine.Events
         /// The listeners at the time of the call: those added or removed while it runs don't change it.
         private protected Delegate[] Snapshot() => m_Listeners.ToArray();
         public void RemoveAllListeners() => m_Listeners.Clear();
-        public int GetPersistentEventCount() => 0;
-        internal int ListenerCount => m_Listeners.Count;
     }
 
     [Serializable]

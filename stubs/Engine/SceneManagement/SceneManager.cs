@@ -17,8 +17,6 @@ namespace UnityEngine.SceneManagement
         public int buildIndex => m_Data?.BuildIndex ?? -1;
         public int handle => m_Data?.Handle ?? 0;
         public bool IsValid() => m_Data != null;
-        public bool isLoaded => m_Data != null && (m_Data == Engine.ActiveSceneData || m_Data == Engine.DdolScene);
-        public int rootCount => m_Data?.Roots.Count ?? 0;
         public GameObject[] GetRootGameObjects() => m_Data?.Roots.ToArray() ?? new GameObject[0];
         public static bool operator ==(Scene a, Scene b) => a.m_Data == b.m_Data;
         public static bool operator !=(Scene a, Scene b) => a.m_Data != b.m_Data;
@@ -29,8 +27,6 @@ namespace UnityEngine.SceneManagement
     public static class SceneManager
     {
         public static event UnityAction<Scene, LoadSceneMode> sceneLoaded;
-        public static int sceneCount => 1;
-        public static int sceneCountInBuildSettings => Engine.BuildScenes.Count;
         public static Scene GetActiveScene() => new Scene(Engine.ActiveSceneData);
 
         public static void LoadScene(string sceneName) => LoadScene(sceneName, LoadSceneMode.Single);
@@ -42,7 +38,5 @@ namespace UnityEngine.SceneManagement
         }
         public static void LoadScene(int sceneBuildIndex) =>
             LoadScene(sceneBuildIndex >= 0 && sceneBuildIndex < Engine.BuildScenes.Count ? Engine.BuildScenes[sceneBuildIndex] : "Scene" + sceneBuildIndex);
-        public static AsyncOperation LoadSceneAsync(string sceneName) { LoadScene(sceneName); return new AsyncOperation(); }
-        public static AsyncOperation LoadSceneAsync(int sceneBuildIndex) { LoadScene(sceneBuildIndex); return new AsyncOperation(); }
     }
 }

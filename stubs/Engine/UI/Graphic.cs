@@ -9,7 +9,6 @@ namespace UnityEngine
     public enum TextAnchor { UpperLeft = 0, UpperCenter = 1, UpperRight = 2, MiddleLeft = 3, MiddleCenter = 4, MiddleRight = 5, LowerLeft = 6, LowerCenter = 7, LowerRight = 8 }
     public enum FontStyle { Normal = 0, Bold = 1, Italic = 2, BoldAndItalic = 3 }
     public enum HorizontalWrapMode { Wrap = 0, Overflow = 1 }
-    public enum VerticalWrapMode { Truncate = 0, Overflow = 1 }
 }
 
 namespace UnityEngine.UI
@@ -28,27 +27,14 @@ namespace UnityEngine.UI
         /// As in Unity: with no material set, the default UI material.
         public virtual Material material { get => m_Material != null ? m_Material : defaultMaterial; set => m_Material = value; }
         public virtual Material defaultMaterial => defaultGraphicMaterial;
-        public virtual Material materialForRendering => material;
-        public virtual Texture mainTexture => null;
         public RectTransform rectTransform => (RectTransform)transform;
         public Canvas canvas => GetComponentInParent<Canvas>();
-        public CanvasRenderer canvasRenderer => GetComponent<CanvasRenderer>() ?? gameObject.AddComponent<CanvasRenderer>();
-        public int depth => -1;
 
-        public virtual void SetAllDirty() { }
-        public virtual void SetLayoutDirty() { }
-        public virtual void SetVerticesDirty() { }
-        public virtual void SetMaterialDirty() { }
         public virtual void SetNativeSize() { }
-        public virtual void Rebuild(CanvasUpdate update) { }
-        /// Fades are not animated: the target colour/alpha is applied at once.
-        public virtual void CrossFadeColor(Color targetColor, float duration, bool ignoreTimeScale, bool useAlpha) =>
-            m_Color = useAlpha ? targetColor : new Color(targetColor.r, targetColor.g, targetColor.b, m_Color.a);
+        /// Fades are not animated: the target alpha is applied at once.
         public virtual void CrossFadeAlpha(float alpha, float duration, bool ignoreTimeScale) =>
             m_Color = new Color(m_Color.r, m_Color.g, m_Color.b, alpha);
     }
-
-    public enum CanvasUpdate { Prelayout = 0, Layout = 1, PostLayout = 2, PreRender = 3, LatePreRender = 4 }
 
     public abstract class MaskableGraphic : Graphic
     {
@@ -60,9 +46,6 @@ namespace UnityEngine.UI
     {
         public enum Type { Simple = 0, Sliced = 1, Tiled = 2, Filled = 3 }
         public enum FillMethod { Horizontal = 0, Vertical = 1, Radial90 = 2, Radial180 = 3, Radial360 = 4 }
-        public enum OriginHorizontal { Left = 0, Right = 1 }
-        public enum OriginVertical { Bottom = 0, Top = 1 }
-        public enum Origin360 { Bottom = 0, Right = 1, Top = 2, Left = 3 }
 
         [SerializeField] Sprite m_Sprite;
         [SerializeField] Sprite m_OverrideSprite;
@@ -72,7 +55,6 @@ namespace UnityEngine.UI
         [SerializeField] bool m_FillClockwise = true;
         [SerializeField] int m_FillOrigin;
         [SerializeField] bool m_PreserveAspect;
-        [SerializeField] bool m_FillCenter = true;
 
         public Sprite sprite { get => m_Sprite; set => m_Sprite = value; }
         public Sprite overrideSprite { get => m_OverrideSprite != null ? m_OverrideSprite : m_Sprite; set => m_OverrideSprite = value; }
@@ -82,9 +64,6 @@ namespace UnityEngine.UI
         public bool fillClockwise { get => m_FillClockwise; set => m_FillClockwise = value; }
         public int fillOrigin { get => m_FillOrigin; set => m_FillOrigin = value; }
         public bool preserveAspect { get => m_PreserveAspect; set => m_PreserveAspect = value; }
-        public bool fillCenter { get => m_FillCenter; set => m_FillCenter = value; }
-        public bool hasBorder => false;
-        public override Texture mainTexture => overrideSprite != null ? overrideSprite.texture : null;
         public override void SetNativeSize()
         {
             var s = overrideSprite;
@@ -95,10 +74,7 @@ namespace UnityEngine.UI
     public class RawImage : MaskableGraphic
     {
         [SerializeField] Texture m_Texture;
-        [SerializeField] Rect m_UVRect = new Rect(0, 0, 1, 1);
         public Texture texture { get => m_Texture; set => m_Texture = value; }
-        public Rect uvRect { get => m_UVRect; set => m_UVRect = value; }
-        public override Texture mainTexture => m_Texture;
         public override void SetNativeSize() { if (m_Texture != null) rectTransform.sizeDelta = new Vector2(m_Texture.width, m_Texture.height); }
     }
 
@@ -110,10 +86,7 @@ namespace UnityEngine.UI
         [SerializeField] FontStyle m_FontStyle;
         [SerializeField] TextAnchor m_Alignment;
         [SerializeField] bool m_RichText = true;
-        [SerializeField] bool m_BestFit;
-        [SerializeField] float m_LineSpacing = 1f;
         [SerializeField] HorizontalWrapMode m_HorizontalOverflow;
-        [SerializeField] VerticalWrapMode m_VerticalOverflow;
 
         public virtual string text { get => m_Text; set => m_Text = value ?? ""; }
         public Font font { get => m_Font; set => m_Font = value; }
@@ -121,11 +94,7 @@ namespace UnityEngine.UI
         public FontStyle fontStyle { get => m_FontStyle; set => m_FontStyle = value; }
         public TextAnchor alignment { get => m_Alignment; set => m_Alignment = value; }
         public bool supportRichText { get => m_RichText; set => m_RichText = value; }
-        public bool resizeTextForBestFit { get => m_BestFit; set => m_BestFit = value; }
-        public float lineSpacing { get => m_LineSpacing; set => m_LineSpacing = value; }
         public HorizontalWrapMode horizontalOverflow { get => m_HorizontalOverflow; set => m_HorizontalOverflow = value; }
-        public VerticalWrapMode verticalOverflow { get => m_VerticalOverflow; set => m_VerticalOverflow = value; }
-        public bool alignByGeometry { get; set; }
 
         // Rough metrics: a character is half the font size wide, a line 1.2 font sizes high;
         // with wrapping the width is the rect's.
@@ -139,7 +108,7 @@ namespace UnityEngine.UI
                 float width = rectTransform.rect.width, lines = 0f, perLine = Math.Max(1f, width / (m_FontSize * 0.5f));
                 foreach (var l in Plain.Split('\n'))
                     lines += m_HorizontalOverflow == HorizontalWrapMode.Wrap && width > 0f ? Math.Max(1f, (float)Math.Ceiling(l.Length / perLine)) : 1f;
-                return lines * m_FontSize * 1.2f * m_LineSpacing;
+                return lines * m_FontSize * 1.2f;
             }
         }
     }

@@ -29,12 +29,6 @@ namespace UnityEngine.UI
         [SerializeField] protected TextAnchor m_ChildAlignment;
         public RectOffset padding { get => m_Padding; set => m_Padding = value; }
         public TextAnchor childAlignment { get => m_ChildAlignment; set => m_ChildAlignment = value; }
-        protected RectTransform rectTransform => (RectTransform)transform;
-        public virtual void CalculateLayoutInputHorizontal() { }
-        public virtual void CalculateLayoutInputVertical() { }
-        public virtual void SetLayoutHorizontal() { }
-        public virtual void SetLayoutVertical() { }
-        protected void SetDirty() { }
     }
 
     public abstract class HorizontalOrVerticalLayoutGroup : LayoutGroup
@@ -76,8 +70,6 @@ namespace UnityEngine.UI
         [SerializeField] FitMode m_HorizontalFit, m_VerticalFit;
         public FitMode horizontalFit { get => m_HorizontalFit; set => m_HorizontalFit = value; }
         public FitMode verticalFit { get => m_VerticalFit; set => m_VerticalFit = value; }
-        public virtual void SetLayoutHorizontal() { }
-        public virtual void SetLayoutVertical() { }
     }
 
     public class LayoutElement : UIBehaviour
@@ -108,45 +100,29 @@ namespace UnityEngine.UI
         [SerializeField] ScreenMatchMode m_ScreenMatchMode;
         [SerializeField] float m_MatchWidthOrHeight;
         [SerializeField] float m_ScaleFactor = 1f;
-        [SerializeField] float m_ReferencePixelsPerUnit = 100f;
         public ScaleMode uiScaleMode { get => m_UiScaleMode; set => m_UiScaleMode = value; }
         public Vector2 referenceResolution { get => m_ReferenceResolution; set => m_ReferenceResolution = value; }
         public ScreenMatchMode screenMatchMode { get => m_ScreenMatchMode; set => m_ScreenMatchMode = value; }
         public float matchWidthOrHeight { get => m_MatchWidthOrHeight; set => m_MatchWidthOrHeight = value; }
         public float scaleFactor { get => m_ScaleFactor; set => m_ScaleFactor = value; }
-        public float referencePixelsPerUnit { get => m_ReferencePixelsPerUnit; set => m_ReferencePixelsPerUnit = value; }
     }
 
-    public class GraphicRaycaster : UIBehaviour
-    {
-        public enum BlockingObjects { None = 0, TwoD = 1, ThreeD = 2, All = 3 }
-        public bool ignoreReversedGraphics { get; set; } = true;
-        public BlockingObjects blockingObjects { get; set; }
-        public Camera eventCamera => GetComponent<Canvas>()?.worldCamera;
-    }
+    public class GraphicRaycaster : UIBehaviour { }
 
     public class Mask : UIBehaviour
     {
         [SerializeField] bool m_ShowMaskGraphic = true;
         public bool showMaskGraphic { get => m_ShowMaskGraphic; set => m_ShowMaskGraphic = value; }
-        public RectTransform rectTransform => (RectTransform)transform;
-        public Graphic graphic => GetComponent<Graphic>();
     }
 
-    public class RectMask2D : UIBehaviour
-    {
-        public RectTransform rectTransform => (RectTransform)transform;
-        public Rect canvasRect => rectTransform.rect;
-    }
+    public class RectMask2D : UIBehaviour { }
 
     public class Shadow : UIBehaviour
     {
         [SerializeField] Color m_EffectColor = new Color(0f, 0f, 0f, 0.5f);
         [SerializeField] Vector2 m_EffectDistance = new Vector2(1f, -1f);
-        [SerializeField] bool m_UseGraphicAlpha = true;
         public Color effectColor { get => m_EffectColor; set => m_EffectColor = value; }
         public Vector2 effectDistance { get => m_EffectDistance; set => m_EffectDistance = value; }
-        public bool useGraphicAlpha { get => m_UseGraphicAlpha; set => m_UseGraphicAlpha = value; }
     }
     public class Outline : Shadow { }
 }

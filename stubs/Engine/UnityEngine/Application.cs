@@ -11,8 +11,7 @@ namespace UnityEngine
 {
     public enum RuntimePlatform { OSXEditor = 0, OSXPlayer = 1, WindowsPlayer = 2, WindowsEditor = 7, IPhonePlayer = 8, Android = 11, LinuxPlayer = 13, LinuxEditor = 16, WebGLPlayer = 17 }
     public enum NetworkReachability { NotReachable = 0, ReachableViaCarrierDataNetwork = 1, ReachableViaLocalAreaNetwork = 2 }
-    public enum LogType { Error = 0, Assert = 1, Warning = 2, Log = 3, Exception = 4 }
-    public enum SystemLanguage { Chinese = 6, English = 10, Unknown = 42 }
+    public enum LogType { Error = 0, Warning = 2, Log = 3, Exception = 4 }
 
     public class UnityException : Exception
     {
@@ -39,68 +38,42 @@ namespace UnityEngine
         }
         public static string dataPath => AppContext.BaseDirectory.TrimEnd('/', '\\');
         public static string streamingAssetsPath => Path.Combine(dataPath, "StreamingAssets");
-        public static string temporaryCachePath => Path.GetTempPath().TrimEnd('/', '\\');
         public static RuntimePlatform platform => RuntimePlatform.LinuxPlayer;
         public static bool isEditor => false;
-        public static bool isMobilePlatform => false;
-        public static bool isPlaying => true;
-        public static bool isFocused => true;
-        public static bool runInBackground { get; set; } = true;
         public static int targetFrameRate { get; set; } = -1;
         public static string version => "0.1.84";
-        public static string productName => "Game";
-        public static string companyName => "Game";
-        public static string identifier => "com.game.client";
-        public static string unityVersion => "2019.4.0f1";
-        public static SystemLanguage systemLanguage => SystemLanguage.English;
         public static NetworkReachability internetReachability => NetworkReachability.ReachableViaLocalAreaNetwork;
         public static void OpenURL(string url) => Debug.Log("OpenURL: " + url);
         public static void Quit() { Debug.Log("Application.Quit"); Engine.QuitRequested = true; }
-        public static void Quit(int exitCode) => Quit();
     }
 
     public static class Screen
     {
         public static int width { get; set; } = 1080;
         public static int height { get; set; } = 1920;
-        public static float dpi => 326f;
-        public static bool fullScreen { get; set; } = true;
-        public static int sleepTimeout { get; set; }
-        public static Rect safeArea => new Rect(0, 0, width, height);
-        public static void SetResolution(int w, int h, bool full) { width = w; height = h; fullScreen = full; }
     }
 
     public static class SystemInfo
     {
         public static int systemMemorySize => 8192;
-        public static int graphicsMemorySize => 2048;
-        public static int processorCount => Environment.ProcessorCount;
         public static string deviceUniqueIdentifier => "headless-" + Environment.MachineName;
         public static string deviceModel => "Headless";
-        public static string deviceName => Environment.MachineName;
-        public static string operatingSystem => Environment.OSVersion.ToString();
     }
 
     public static class QualitySettings
     {
         public static int antiAliasing { get; set; }
         public static int masterTextureLimit { get; set; }
-        public static int vSyncCount { get; set; }
-        public static void SetQualityLevel(int index) { }
     }
 
     public static class Time
     {
-        static double sTime, sUnscaled, sLevelLoad;
+        static double sTime, sUnscaled;
         public static float time => (float)sTime;
         public static float unscaledTime => (float)sUnscaled;
         public static float realtimeSinceStartup => (float)sUnscaled;
-        public static float timeSinceLevelLoad => (float)(sTime - sLevelLoad);
         public static float deltaTime { get; private set; }
         public static float unscaledDeltaTime { get; private set; }
-        public static float smoothDeltaTime => deltaTime;
-        public static float fixedDeltaTime { get; set; } = 0.02f;
-        public static float maximumDeltaTime { get; set; } = 0.3333333f;
         public static float timeScale { get; set; } = 1f;
         public static int frameCount { get; private set; }
 
@@ -112,10 +85,9 @@ namespace UnityEngine
             sUnscaled += dt;
             sTime += deltaTime;
         }
-        internal static void LevelLoaded() => sLevelLoad = sTime;
         internal static void ResetClock()
         {
-            sTime = sUnscaled = sLevelLoad = 0;
+            sTime = sUnscaled = 0;
             deltaTime = unscaledDeltaTime = 0f;
             frameCount = 0;
             timeScale = 1f;
@@ -124,7 +96,6 @@ namespace UnityEngine
 
     public static class Debug
     {
-        public static bool isDebugBuild => true;
         public static void Log(object message) => Write(LogType.Log, message);
         public static void Log(object message, Object context) => Write(LogType.Log, message);
         public static void LogFormat(string format, params object[] args) => Write(LogType.Log, string.Format(format, args));
@@ -140,11 +111,6 @@ namespace UnityEngine
             string msg = exception.GetType().FullName + ": " + exception.Message;
             Emit("EXCEPTION: ", msg, exception.StackTrace ?? "", LogType.Exception);
         }
-        public static void Assert(bool condition) { if (!condition) Write(LogType.Assert, "Assertion failed"); }
-        public static void Assert(bool condition, object message) { if (!condition) Write(LogType.Assert, message); }
-        public static void DrawLine(Vector3 start, Vector3 end, Color color = default, float duration = 0f) { }
-        public static void DrawRay(Vector3 start, Vector3 dir, Color color = default, float duration = 0f) { }
-        public static void Break() { }
 
         static void Write(LogType t, object message)
         {

@@ -85,7 +85,7 @@ namespace UnityEngine
         static GameObject CopyTree(GameObject src, Dictionary<object, object> map)
         {
             var go = GameObject.CreateAsset(src.name);
-            go.m_Active = src.m_Active; go.tag = src.tag; go.layer = src.layer; go.hideFlags = src.hideFlags;
+            go.m_Active = src.m_Active; go.tag = src.tag; go.layer = src.layer;
             map[src] = go;
             map[src.m_Transform] = go.m_Transform;
             foreach (var c in src.m_Components)

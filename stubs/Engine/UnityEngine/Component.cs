@@ -46,7 +46,6 @@ namespace UnityEngine
         public void BroadcastMessage(string methodName) => m_GameObject.BroadcastMessage(methodName);
         public void BroadcastMessage(string methodName, object parameter) => m_GameObject.BroadcastMessage(methodName, parameter);
         public void BroadcastMessage(string methodName, object parameter, SendMessageOptions options) => m_GameObject.BroadcastMessage(methodName, parameter, options);
-        public void SendMessageUpwards(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) => m_GameObject.SendMessageUpwards(methodName, value, options);
     }
 
     public class Behaviour : Component
@@ -76,7 +75,6 @@ namespace UnityEngine
         internal readonly List<Coroutine> m_Coroutines = new List<Coroutine>();
         internal readonly List<Engine.Invocation> m_Invokes = new List<Engine.Invocation>();
 
-        public bool useGUILayout { get; set; } = true;
 
         public Coroutine StartCoroutine(IEnumerator routine)
         {
@@ -128,6 +126,5 @@ namespace UnityEngine
         public bool IsInvoking() => m_Invokes.Count > 0;
         public bool IsInvoking(string methodName) => m_Invokes.Exists(i => i.Name == methodName);
 
-        public static void print(object message) => Debug.Log(message);
     }
 }

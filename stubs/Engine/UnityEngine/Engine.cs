@@ -215,8 +215,7 @@ namespace UnityEngine
         {
             foreach (var go in ActiveSceneData.Roots.ToArray()) DestroyNow(go);
             ActiveSceneData = new SceneData(name, buildIndex);
-            Time.LevelLoaded();
-            var cam = new GameObject("Main Camera", typeof(Camera), typeof(AudioListener)) { tag = "MainCamera" };
+            var cam = new GameObject("Main Camera", typeof(Camera)) { tag = "MainCamera" };
             cam.transform.position = new Vector3(0f, 1f, -10f);
         }
 
@@ -278,15 +277,6 @@ namespace UnityEngine
             }
             c.m_Destroyed = true;
         }
-
-        // ---- application messages ----
-        /// Sends OnApplicationPause(paused) to every live behaviour, as Unity does when the app is (un)focused.
-        public static void SendApplicationPause(bool paused)
-        {
-            foreach (var mb in sBehaviours.ToArray())
-                if (!mb.m_Destroyed && mb.m_Msgs.OnApplicationPause != null && mb.m_GameObject.activeInHierarchy)
-                    Call(mb, mb.m_Msgs.OnApplicationPause, new object[] { paused });
-        }
     }
 
     /// Finds and caches the message methods of script types (private ones too, base classes included).
@@ -294,7 +284,7 @@ namespace UnityEngine
     {
         internal sealed class Set
         {
-            internal MethodInfo Awake, OnEnable, Start, Update, LateUpdate, OnDisable, OnDestroy, OnApplicationPause;
+            internal MethodInfo Awake, OnEnable, Start, Update, LateUpdate, OnDisable, OnDestroy;
         }
         static readonly Dictionary<Type, Set> sSets = new Dictionary<Type, Set>();
         const BindingFlags Flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
@@ -308,7 +298,6 @@ namespace UnityEngine
                     Awake = Find(t, "Awake", null, 0), OnEnable = Find(t, "OnEnable", null, 0), Start = Find(t, "Start", null, 0),
                     Update = Find(t, "Update", null, 0), LateUpdate = Find(t, "LateUpdate", null, 0),
                     OnDisable = Find(t, "OnDisable", null, 0), OnDestroy = Find(t, "OnDestroy", null, 0),
-                    OnApplicationPause = Find(t, "OnApplicationPause", null, 1),
                 };
             }
             return s;

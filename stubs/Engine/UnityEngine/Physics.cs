@@ -1,15 +1,8 @@
-// Stand-in for UnityEngine.Physics, Ray, RaycastHit and RectTransformUtility (Unity engine):
+// Stand-in for UnityEngine.Physics, RaycastHit and RectTransformUtility (Unity engine):
 // there is no physics scene, so casts hit nothing; screen/rect conversions use the camera's
 // plain mapping (Camera.cs), or the identity when no camera is given (overlay canvases).
 namespace UnityEngine
 {
-    public struct Ray
-    {
-        public Vector3 origin { get; set; }
-        public Vector3 direction { get; set; }
-        public Ray(Vector3 origin, Vector3 direction) { this.origin = origin; this.direction = direction.normalized; }
-        public Vector3 GetPoint(float distance) => origin + direction * distance;
-    }
 
     public struct RaycastHit
     {
@@ -23,9 +16,7 @@ namespace UnityEngine
     {
         public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance = float.PositiveInfinity) => false;
         public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hit, float maxDistance = float.PositiveInfinity) { hit = default; return false; }
-        public static bool Raycast(Ray ray, out RaycastHit hit, float maxDistance = float.PositiveInfinity) { hit = default; return false; }
         public static bool SphereCast(Vector3 origin, float radius, Vector3 direction, out RaycastHit hit, float maxDistance = float.PositiveInfinity) { hit = default; return false; }
-        public static bool SphereCast(Ray ray, float radius, out RaycastHit hit, float maxDistance = float.PositiveInfinity) { hit = default; return false; }
     }
 
     public static class RectTransformUtility

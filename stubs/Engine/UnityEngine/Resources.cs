@@ -63,8 +63,5 @@ namespace UnityEngine
             }
             return sTexts[path] = ta;
         }
-
-        public static AsyncOperation UnloadUnusedAssets() => new AsyncOperation();
-        public static void UnloadAsset(Object assetToUnload) { }
     }
 }

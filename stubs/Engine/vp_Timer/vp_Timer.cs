@@ -20,9 +20,7 @@ public class vp_Timer
     {
         internal Event m_Event;
         public bool Active => m_Event != null && sEvents.Contains(m_Event);
-        public float TimeLeft => Active ? Mathf.Max(0f, m_Event.Due - Time.time) : 0f;
         public void Cancel() { if (m_Event != null) sEvents.Remove(m_Event); m_Event = null; }
-        public void Execute() { var e = m_Event; Cancel(); if (e != null) Run(e); }
     }
 
     static readonly List<Event> sEvents = new List<Event>();
