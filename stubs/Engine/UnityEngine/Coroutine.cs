@@ -71,7 +71,7 @@ namespace UnityEngine
                         return;
                     case WaitForEndOfFrame _:
                         m_EndOfFrame = true;
-                        if (Engine.CurrentPhase != Engine.Phase.Idle && Engine.CurrentPhase != Engine.Phase.EndOfFrame) m_Frame = Time.frameCount;
+                        if (Engine.EndOfFrameAhead) m_Frame = Time.frameCount;
                         return;
                     default: return; // null and anything else: next frame
                 }

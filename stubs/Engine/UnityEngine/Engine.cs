@@ -39,8 +39,8 @@ namespace UnityEngine
         internal static readonly List<Coroutine> Coroutines = new List<Coroutine>();
         static readonly List<Object> sDestroyQueue = new List<Object>();
         static readonly List<KeyValuePair<float, Object>> sDelayedDestroys = new List<KeyValuePair<float, Object>>();
-        internal enum Phase { Idle, Start, Update, Coroutines, LateUpdate, EndOfFrame }
-        internal static Phase CurrentPhase = Phase.Idle;
+        /// True inside Step() until its end-of-frame coroutines run.
+        internal static bool EndOfFrameAhead;
 
         /// Per-frame work of the plugin stand-ins (timers, tweens), run after the coroutines.
         internal static event Action Ticks;
@@ -68,7 +68,7 @@ namespace UnityEngine
         public static void Step()
         {
             Time.Advance(FrameTime);
-            CurrentPhase = Phase.Start;
+            EndOfFrameAhead = true;
             for (int i = 0; i < sBehaviours.Count; i++)
             {
                 var mb = sBehaviours[i];
@@ -79,17 +79,13 @@ namespace UnityEngine
                 object r = Call(mb, start, null);
                 if (r is System.Collections.IEnumerator e && mb.isActiveAndEnabled) mb.StartCoroutine(e);
             }
-            CurrentPhase = Phase.Update;
             RunMessage(s => s.Update);
-            CurrentPhase = Phase.Coroutines;
             RunCoroutines(false);
             RunInvokes();
             try { Ticks?.Invoke(); } catch (Exception e) { Debug.LogException(e); }
-            CurrentPhase = Phase.LateUpdate;
             RunMessage(s => s.LateUpdate);
-            CurrentPhase = Phase.EndOfFrame;
+            EndOfFrameAhead = false;
             RunCoroutines(true);
-            CurrentPhase = Phase.Idle;
             FlushDestroys();
         }
 
