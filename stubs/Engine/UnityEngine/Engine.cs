@@ -130,7 +130,7 @@ namespace UnityEngine
             Coroutines.RemoveAll(c => c.m_Done);
         }
 
-        internal static void NoteInvoke(MonoBehaviour mb) { if (!sInvokers.Contains(mb)) sInvokers.Add(mb); }
+        internal static void NoteInvoke(MonoBehaviour mb) { if (sInvokers.IndexOfRef(mb) < 0) sInvokers.Add(mb); }
 
         static void RunInvokes()
         {
@@ -202,7 +202,7 @@ namespace UnityEngine
         // ---- scenes ----
         internal static void MoveToScene(GameObject go, SceneData scene)
         {
-            go.Root.m_Scene?.Roots.Remove(go);
+            go.Root.m_Scene?.Roots.RemoveRef(go);
             go.m_Scene = scene;
             scene?.Roots.Add(go);
         }
@@ -219,7 +219,7 @@ namespace UnityEngine
         internal static void QueueDestroy(Object obj, float delay)
         {
             if (delay > 0f) sDelayedDestroys.Add(new KeyValuePair<float, Object>(Time.time + delay, obj));
-            else if (!sDestroyQueue.Contains(obj)) sDestroyQueue.Add(obj);
+            else if (sDestroyQueue.IndexOfRef(obj) < 0) sDestroyQueue.Add(obj);
         }
 
         static void FlushDestroys()
@@ -249,14 +249,14 @@ namespace UnityEngine
                 foreach (var t in go.m_Transform.Walk(true))
                     foreach (var c in t.m_GameObject.m_Components.ToArray()) DestroyComponent(c);
                 foreach (var t in go.m_Transform.Walk(true)) t.m_GameObject.m_Destroyed = true;
-                if (go.m_Transform.m_Parent != null) go.m_Transform.m_Parent.m_Children.Remove(go.m_Transform);
-                else go.m_Scene?.Roots.Remove(go);
+                if (go.m_Transform.m_Parent != null) go.m_Transform.m_Parent.m_Children.RemoveRef(go.m_Transform);
+                else go.m_Scene?.Roots.RemoveRef(go);
             }
             else if (obj is Component c)
             {
                 if (c is Transform) return;
                 DestroyComponent(c);
-                c.m_GameObject.m_Components.Remove(c);
+                c.m_GameObject.m_Components.RemoveRef(c);
             }
             else obj.m_Destroyed = true;
         }

@@ -83,4 +83,21 @@ namespace UnityEngine
         }
     }
 
+
+    /// List lookups by reference: Object.Equals follows Unity (all destroyed objects equal null,
+    /// so equal each other), which the engine's own bookkeeping must not use.
+    internal static class RefList
+    {
+        internal static int IndexOfRef<T>(this List<T> list, T item) where T : class
+        {
+            for (int i = 0; i < list.Count; i++) if (ReferenceEquals(list[i], item)) return i;
+            return -1;
+        }
+        internal static bool RemoveRef<T>(this List<T> list, T item) where T : class
+        {
+            int i = list.IndexOfRef(item);
+            if (i >= 0) list.RemoveAt(i);
+            return i >= 0;
+        }
+    }
 }

@@ -41,8 +41,8 @@ namespace UnityEngine
             GameObject go = m_GameObject;
             bool wasActive = go.activeInHierarchy;
             var oldScene = go.Root.m_Scene;
-            if (m_Parent != null) m_Parent.m_Children.Remove(this);
-            else oldScene?.Roots.Remove(go);
+            if (m_Parent != null) m_Parent.m_Children.RemoveRef(this);
+            else oldScene?.Roots.RemoveRef(go);
             go.m_Scene = null;
             m_Parent = p;
             if (p != null) p.m_Children.Add(this);
@@ -86,17 +86,17 @@ namespace UnityEngine
 
         public int GetSiblingIndex()
         {
-            if (m_Parent != null) return m_Parent.m_Children.IndexOf(this);
-            return m_GameObject.m_Scene?.Roots.IndexOf(m_GameObject) ?? 0;
+            if (m_Parent != null) return m_Parent.m_Children.IndexOfRef(this);
+            return m_GameObject.m_Scene?.Roots.IndexOfRef(m_GameObject) ?? 0;
         }
         public void SetSiblingIndex(int index)
         {
             if (m_Parent != null) Move(m_Parent.m_Children, this, index);
             else if (m_GameObject.m_Scene != null) Move(m_GameObject.m_Scene.Roots, m_GameObject, index);
         }
-        static void Move<T>(List<T> list, T item, int index)
+        static void Move<T>(List<T> list, T item, int index) where T : class
         {
-            list.Remove(item);
+            list.RemoveRef(item);
             list.Insert(Mathf.Clamp(index, 0, list.Count), item);
         }
         public void SetAsFirstSibling() => SetSiblingIndex(0);
