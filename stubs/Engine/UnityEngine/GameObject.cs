@@ -39,20 +39,17 @@ namespace UnityEngine
         public string tag { get => m_Tag; set => m_Tag = string.IsNullOrEmpty(value) ? "Untagged" : value; }
         public bool CompareTag(string tag) => m_Tag == tag;
         public bool activeSelf => m_Active;
-        [Obsolete] public bool active { get => activeInHierarchy; set => SetActive(value); }
-        public bool activeInHierarchy
+        public bool activeInHierarchy => ActiveInTree && Root.m_Scene != null && !m_Destroyed;
+        /// Active here and in every parent; unlike activeInHierarchy also true inside assets (the
+        /// component searches use it, as they work on prefab assets in Unity too).
+        internal bool ActiveInTree
         {
             get
             {
-                for (Transform t = m_Transform; t != null; t = t.m_Parent)
-                {
-                    if (!t.m_GameObject.m_Active) return false;
-                    if (t.m_Parent == null) return t.m_GameObject.m_Scene != null && !m_Destroyed;
-                }
-                return false;
+                for (Transform t = m_Transform; t != null; t = t.m_Parent) if (!t.m_GameObject.m_Active) return false;
+                return true;
             }
         }
-        public SceneManagement.Scene scene => new SceneManagement.Scene(Root.m_Scene);
         internal GameObject Root { get { Transform t = m_Transform; while (t.m_Parent != null) t = t.m_Parent; return t.m_GameObject; } }
 
         public void SetActive(bool value)
@@ -159,7 +156,7 @@ namespace UnityEngine
         {
             for (Transform t = m_Transform; t != null; t = t.m_Parent)
             {
-                if (!includeInactive && !t.m_GameObject.activeInHierarchy) continue;
+                if (!includeInactive && !t.m_GameObject.ActiveInTree) continue;
                 var c = t.m_GameObject.GetComponent(type);
                 if (c != null) return c;
             }
@@ -169,7 +166,7 @@ namespace UnityEngine
         {
             var list = new List<T>();
             for (Transform t = m_Transform; t != null; t = t.m_Parent)
-                if (includeInactive || t.m_GameObject.activeInHierarchy) list.AddRange(t.m_GameObject.GetComponents<T>());
+                if (includeInactive || t.m_GameObject.ActiveInTree) list.AddRange(t.m_GameObject.GetComponents<T>());
             return list.ToArray();
         }
 

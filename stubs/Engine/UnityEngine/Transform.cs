@@ -108,10 +108,10 @@ namespace UnityEngine
         }
 
         /// Pre-order walk of this subtree; without includeInactive, inactive objects and what is
-        /// below them are left out (and nothing at all if this object is inactive in the hierarchy).
+        /// below them are left out (and nothing at all if this object or a parent is inactive).
         internal IEnumerable<Transform> Walk(bool includeInactive)
         {
-            if (!includeInactive && !m_GameObject.activeInHierarchy) yield break;
+            if (!includeInactive && !m_GameObject.ActiveInTree) yield break;
             var stack = new Stack<Transform>();
             stack.Push(this);
             while (stack.Count > 0)
