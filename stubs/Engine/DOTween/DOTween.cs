@@ -31,7 +31,7 @@ namespace DG.Tweening
     public static class DOTween
     {
         static readonly List<Tween> sActive = new List<Tween>();
-        static Runner sRunner;
+        static bool sHooked;
 
         public static Tweener To(DOGetter<float> getter, DOSetter<float> setter, float endValue, float duration)
         {
@@ -52,17 +52,17 @@ namespace DG.Tweening
 
         public static Sequence Sequence() { return new Sequence(); }
 
-        // Every new tween plays from the next frame on. The runner is a hidden object kept across
-        // scene loads whose Update advances the tweens by Time.deltaTime.
+        // Every new tween plays from the next frame on: the engine's per-frame plugin tick
+        // advances all tweens by Time.deltaTime, and its reset drops them.
         internal static void Add(Tween t)
         {
-            sActive.Add(t);
-            if (sRunner == null)
+            if (!sHooked)
             {
-                var go = new GameObject("[DOTween]");
-                UnityEngine.Object.DontDestroyOnLoad(go);
-                sRunner = go.AddComponent<Runner>();
+                sHooked = true;
+                Engine.Ticks += () => Step(Time.deltaTime);
+                Engine.Resets += () => sActive.Clear();
             }
+            sActive.Add(t);
         }
 
         internal static void Remove(Tween t) { sActive.Remove(t); }
@@ -73,11 +73,6 @@ namespace DG.Tweening
             foreach (var t in sActive.ToArray())
                 if (t.active && t.playing) t.Step(dt);
             sActive.RemoveAll(t => !t.active);
-        }
-
-        internal sealed class Runner : MonoBehaviour
-        {
-            void Update() { Step(Time.deltaTime); }
         }
 
         internal static float Evaluate(Ease ease, float t)

@@ -55,7 +55,7 @@ namespace UnityEngine.UI
                 if (cell == null) continue;
                 cell.transform.SetAsLastSibling();
                 cell.name = path.Substring(path.LastIndexOf('/') + 1) + "(" + i + ")";
-                cell.SendMessage("ScrollCellIndex", i);
+                cell.SendMessage("ScrollCellIndex", i, SendMessageOptions.DontRequireReceiver);
             }
             for (int i = mCells.Count - 1; i >= n; i--)
             {
