@@ -1,0 +1,12 @@
+namespace SUIFW
+{
+    /// <summary>
+    /// The XCanvas layer a form lives in.
+    /// </summary>
+    public enum UIFormType
+    {
+        Normal,
+        Fixed,
+        PopUp
+    }
+}
