@@ -1,0 +1,8 @@
+/// <summary>
+/// Notification ids of the battle flow.
+/// </summary>
+public enum EGameNotification
+{
+    onChangeWaveNums = 70,
+    onBattleUnitsReady = 71
+}
