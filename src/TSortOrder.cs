@@ -1,0 +1,8 @@
+/// <summary>
+/// The direction of an item list sort.
+/// </summary>
+public enum TSortOrder
+{
+    EAsc,
+    EDesc
+}

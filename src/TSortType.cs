@@ -1,0 +1,7 @@
+/// <summary>
+/// The sort key of an item list.
+/// </summary>
+public enum TSortType
+{
+    Power
+}
