@@ -570,7 +570,7 @@ public class XPlayerProfile : BaseUIForm
     /// </summary>
     void OnDisable()
     {
-        Transform ta = XCanvas.Instance.FixedMain;
+        Transform ta = XCanvas.Instance.m__FixedMain;
         mBgUp.transform.SetParent(ta);
         if (joinOrCreateGuildTopUIForm)
         {
