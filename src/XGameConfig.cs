@@ -13,7 +13,6 @@ public class XGameConfig
     const int KCampaignFactor = 100000;
     const int KSectionFactor = 1000;
     const int KMaxSections = 100;
-    const int KLevelsPerStar = 10;
     const int KStarsPerLevel = 3;
 
     static XGameConfig sInstance;
@@ -31,18 +30,18 @@ public class XGameConfig
     }
 
     /// <summary>
-    /// The tutorial battle: campaign 100 (campaign type 100), section 1, level 1.
+    /// The tutorial battle, in campaign 3 (campaign type 100).
     /// </summary>
-    public int KNewbieBattleID = 10001001;
+    public int KNewbieBattleID = 301001;
     public int KFirstBattleID = 101001;
     /// <summary>
     /// The loot that pays for awakening.
     /// </summary>
     public int KStaticID_AwakenMoney = 300010;
     /// <summary>
-    /// The hero the power-up tutorial asks for.
+    /// The fodder hero the power-up tutorial asks to sacrifice.
     /// </summary>
-    public int KHeroStaticID_ForLevelup = 10001;
+    public int KHeroStaticID_ForLevelup = 100061;
     public int KMaxMailCount = 50;
     /// <summary>
     /// The chests of the choose-your-leader tutorial, one per slot; the server takes the index.
@@ -51,7 +50,7 @@ public class XGameConfig
     /// <summary>
     /// The heroes those chests give.
     /// </summary>
-    public List<int> KNewbieHeroStaticIds = new List<int> { 10001, 10002, 10003 };
+    public List<int> KNewbieHeroStaticIds = new List<int> { 100013, 100023, 100033 };
     /// <summary>
     /// Weights of the six ball elements (red, green, blue, yellow, purple, heart) when the board
     /// fills: the tutorial battle, the first six battles, and every other battle.
@@ -106,33 +105,49 @@ public class XGameConfig
     }
 
     /// <summary>
-    /// Ten levels a star.
+    /// The top level of the item's exp table: hero_exp for heroes, gear_exp for the others (as
+    /// the server has it).
     /// </summary>
     public int MaxLevelOfStaticItem(Config.item.Types.Record record)
     {
-        return Mathf.Max(1, record.CurStar) * KLevelsPerStar;
+        int max = 1;
+        if (record.ItemType == (int)TItemType.Ehero)
+        {
+            foreach (Config.hero_exp.Types.Record level in CfgMgr.GetTable<Config.hero_exp>().Records)
+            {
+                max = Mathf.Max(max, level.Id);
+            }
+        }
+        else
+        {
+            foreach (Config.gear_exp.Types.Record level in CfgMgr.GetTable<Config.gear_exp>().Records)
+            {
+                max = Mathf.Max(max, level.Id);
+            }
+        }
+        return max;
     }
 
     /// <summary>
-    /// What selling the item gives: its SellType/SellId, ItemValue for each level.
+    /// What selling the item gives, as the server pays it: SellType (0 is gold), SellId and
+    /// ItemValue rounded, at least 1.
     /// </summary>
     public AwardItem GetSellInfo(Item item)
     {
         Config.item.Types.Record record = CfgMgr.GetRecordById(CfgMgr.GetTable<Config.item>(), item.StaticId);
         AwardItem award = new AwardItem();
-        award.AwardType = (TItemType)record.SellType;
+        award.AwardType = record.SellType == 0 ? TItemType.Egold : (TItemType)record.SellType;
         award.AwardId = record.SellId;
-        award.AwardNum = (int)(record.ItemValue * Mathf.Max(1, item.PowerupLevel));
+        award.AwardNum = Mathf.Max(1, (int)System.Math.Round(record.ItemValue));
         return award;
     }
 
     /// <summary>
-    /// The gold a power-up with this much exp costs: one for each exp point of a hero, two for
-    /// other items.
+    /// The gold a power-up with this much exp costs: one for each exp point.
     /// </summary>
     public int ExpToMoney(int exp, TItemType type)
     {
-        return type == TItemType.Ehero ? exp : exp * 2;
+        return exp;
     }
 
     /// <summary>
