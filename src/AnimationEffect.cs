@@ -54,6 +54,6 @@ public static class AnimationEffect
     public static void AnimationOpenPanelOne(Transform panel)
     {
         panel.localScale = Vector3.one * 0.8f;
-        panel.DOScale(1f, 0.2f).SetEase(Ease.OutBack);
+        panel.DOScale(1f, 0.2f).SetEase(Ease.OutQuad);
     }
 }
