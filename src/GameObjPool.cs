@@ -133,7 +133,7 @@ public class GameObjPool : ZaldeVex.MonoSingleton<GameObjPool>
             return null;
         }
         GameObject go = Instantiate(prefab, parent);
-        go.name = prefab.name;
+        go.name = path.Substring(path.LastIndexOf('/') + 1);
         mPathOf[go] = path;
         return go;
     }
