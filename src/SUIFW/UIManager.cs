@@ -140,6 +140,8 @@ namespace SUIFW
                 return null;
             }
             go.name = formName;
+            // Its Awake sets CurrentUIType, which the showing needs.
+            go.SetActive(true);
             form = go.GetComponent<BaseUIForm>();
             if (form == null)
             {
