@@ -16,7 +16,7 @@ namespace ZaldeVex
 
         public string IP_MAIN
         {
-            get { return "login.game-server.example"; }
+            get { var host = Environment.GetEnvironmentVariable("GAME_SERVER_HOST"); return string.IsNullOrEmpty(host) ? "login.game-server.example" : host; }
         }
 
         //动态URL类型
