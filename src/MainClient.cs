@@ -155,7 +155,7 @@ public class MainClient : ZaldeVex.MonoSingleton<MainClient>
 
     }
 
-    System.IEnumerator IE_LoopPing()
+    System.Collections.IEnumerator IE_LoopPing()
     {
 
         // Sending and receiving count milliseconds from the same local date. A ping sent at 1000
