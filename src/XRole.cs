@@ -738,21 +738,8 @@ public class XRole : MonoSingleton<XRole>
     /// </summary>
     public Msg.CampaignData CampaignData(int campaignId)
     {
-        return FindCampaignData(campaignId, false) ?? new Msg.CampaignData { Id = campaignId };
-    }
-
-    Msg.CampaignData FindCampaignData(int campaignId, bool create)
-    {
-        if (RoleInfo == null) return null;
-        var datas = RoleInfo.CampaignInfo.CampaignDatas;
-        foreach (var d in datas)
-        {
-            if (d.Id == campaignId) return d;
-        }
-        if (!create) return null;
-        var nd = new Msg.CampaignData { Id = campaignId };
-        datas.Add(nd);
-        return nd;
+        var data = RoleInfo == null ? null : RoleInfo.CampaignInfo.CampaignDatas.FirstOrDefault(d => d.Id == campaignId);
+        return data ?? new Msg.CampaignData { Id = campaignId };
     }
 
     public BattleActivity CampaignActiveData(int campaignId)
@@ -1383,29 +1370,6 @@ public class XRole : MonoSingleton<XRole>
             mCurBattleID = battleId;
             mCurSupporter = supporter;
             if (CurGuideBit() == TGuideBit.EguideStartCampaign && !IsNewbieBattle()) SetGuideDone(TGuideBit.EguideStartCampaign);
-        }, cb);
-    }
-
-    /// <summary>
-    /// Ends the battle started last (BattleUI fills r). The result is kept in mEndBattleA and
-    /// stamped as EndBattle for the campaign screens; stars are kept at their best.
-    /// </summary>
-    public void ReqEndBattle(EndBattleR r, Action<EndBattleA> cb)
-    {
-        Request<EndBattleA>(MsgType.TheEndBattleA, r, MsgType.TheEndBattleR, a =>
-        {
-            mEndBattleA = a;
-            var b = GetBattleRecord(a.BattleId);
-            if (b != null && a.StarNums > 0)
-            {
-                var data = FindCampaignData(b.CampaignId, true);
-                var level = data.LevelDatas.FirstOrDefault(l => l.BattleID == a.BattleId);
-                if (level == null) data.LevelDatas.Add(new LevelData { BattleID = a.BattleId, Star = a.StarNums });
-                else level.Star = Math.Max(level.Star, a.StarNums);
-            }
-            RoleInfo.PassedFirstBattle = 1;
-            UpsertUniqueItems(a.AwardItems);
-            Post(NotificationMsg.EndBattle);
         }, cb);
     }
 
