@@ -213,7 +213,7 @@ public class XRole : MonoSingleton<XRole>
             mNextFill = Math.Max(mNextFill, 0.2f + 0.5f * (i + 1) / names.Count);
         }
 
-        string region = System.Globalization.RegionInfo.CurrentRegion.TwoLetterISORegionName;
+        string region = System.Globalization.CultureInfo.CurrentCulture.Name;
         yield return IE_Step(mc.IE_DeviceLogin(XTools.GetUDID(), region, KChannelType, string.Empty), b => ok = b);
         if (!ok) yield break;
         mNextFill = Math.Max(mNextFill, 0.75f);
@@ -998,7 +998,7 @@ public class XRole : MonoSingleton<XRole>
         {
             if (g[i].Id == it.Id) idx = i;
         }
-        if (it.Nums <= 0 && IsStackable(it.Type))
+        if (it.Nums <= 0)
         {
             if (idx >= 0) g.RemoveAt(idx);
         }
@@ -1013,6 +1013,12 @@ public class XRole : MonoSingleton<XRole>
         SetDirty(it.Type);
     }
 
+    Item GetOwnItem(TItemType t, int id)
+    {
+        var g = Group(RoleInfo, t, false);
+        return g == null ? null : g.FirstOrDefault(i => i.Id == id);
+    }
+
     void RemoveItem(TItemType t, int id)
     {
         var g = Group(RoleInfo, t, false);
@@ -1024,21 +1030,21 @@ public class XRole : MonoSingleton<XRole>
         SetDirty(t);
     }
 
-    static bool IsStackable(TItemType t)
-    {
-        return t == TItemType.Ecatalyst || t == TItemType.Eloot;
-    }
-
     /// <summary>
-    /// Answers carry rewards as whole items; unique ones (heroes, relics, scrolls) are applied at
-    /// once. Stack counts and currencies come with the server's pushes.
+    /// Answers carry rewards as whole items: unique ones (heroes, relics, scrolls) not owned yet are
+    /// added at once. Stack counts and currencies come with the server's pushes.
     /// </summary>
     void UpsertUniqueItems(IEnumerable<Item> items)
     {
         if (items == null) return;
         foreach (var it in items)
         {
-            if ((it.Type == TItemType.Ehero || it.Type == TItemType.Egear || it.Type == TItemType.Escrolls) && it.Id > 0) UpsertItem(it);
+            if ((it.Type == TItemType.Ehero || it.Type == TItemType.Egear || it.Type == TItemType.Escrolls) && it.Id > 0 && GetOwnItem(it.Type, it.Id) == null)
+            {
+                var own = it.Clone();
+                own.Nums = Math.Max(1, own.Nums);
+                UpsertItem(own);
+            }
         }
     }
 
@@ -1827,7 +1833,7 @@ public class XRole : MonoSingleton<XRole>
     void OnItems(Items m)
     {
         var g = Group(RoleInfo, (TItemType)m.DispatchId, true);
-        Refill(g, m.ItemAry.Where(i => i.Nums > 0 || !IsStackable(i.Type)));
+        Refill(g, m.ItemAry.Where(i => i.Nums > 0));
         SetDirty((TItemType)m.DispatchId);
     }
 
