@@ -15,7 +15,7 @@ public class XParticleMgr : MonoBehaviour
     /// Looks for the exact element prefab, then the element-0 prefab, then the default one. The
     /// result is reset to unit scale at the parent's origin.
     /// </summary>
-    static public GameObject CreateFx(TParticleType particleType, int elementType, Transform parent, string prefix)
+    static public GameObject CreateFx(TParticleType particleType, int elementType, Transform parent, string prefix = "UIFx_{0}{1}")
     {
         string t = prefix;
         // The prefix is a format string: {0} gets the particle type name and {1} the element

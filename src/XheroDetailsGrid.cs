@@ -224,8 +224,8 @@ public class XheroDetailsGrid : MonoBehaviour
         ItemDynamicData mLocalDynamicData = MonoSingleton<XRole>.instance.GetDynamicData(mItem);
         Config.item.Types.Record irecord = MonoSingleton<XRole>.instance._GetStaticItem(mItem.StaticId);
         
-        skill leaderRec = CfgMgr.GetRecordById(CfgMgr.GetTable<skill>(), irecord.LeadSkillId);
-        skill activeRec = CfgMgr.GetRecordById(CfgMgr.GetTable<skill>(), irecord.BattleSkillId);
+        skill.Types.Record leaderRec = CfgMgr.GetRecordById(CfgMgr.GetTable<skill>(), irecord.LeadSkillId);
+        skill.Types.Record activeRec = CfgMgr.GetRecordById(CfgMgr.GetTable<skill>(), irecord.BattleSkillId);
         
         string leaderIcon = leaderRec.IconName;
         string activeIcon = activeRec.IconName;

@@ -369,6 +369,52 @@ namespace ZaldeVex
             return arr;
         }
 
+        /// <summary>
+        /// Team stats of a formation: the current one of XTeams (of XRole.OtherRoleInfo while it
+        /// is set) when isCurFormation, else the given one. Returns the heroes' attack summed per
+        /// element (index = element, 0..4) with the recovery in the last entry; pwrHpRcv is (PWR,
+        /// HP, recovery) and name the team's strongest element (mArrElementName).
+        /// </summary>
+        public static int[] GetElementDamagePwrHp(out Vector3 pwrHpRcv, out string name, bool isCurFormation, Msg.Formation formation)
+        {
+            XRole role = MonoSingleton<XRole>.instance;
+            if (isCurFormation || formation == null)
+            {
+                formation = role.OtherRoleInfo != null
+                    ? role.OtherRoleInfo.ExtendInfo.Formations[XTeams.sCurFormationIndex]
+                    : role.GetFormation(XTeams.sCurFormationIndex);
+            }
+            int rcvIndex = mArrElementName.Length - 1;
+            int[] damage = new int[mArrElementName.Length];
+            pwrHpRcv = Vector3.zero;
+            for (int i = 0; i < formation.HeroIds.Count; i++)
+            {
+                Msg.Item item = formation.HeroIds[i] > 0 ? role.GetItem(Msg.TItemType.Ehero, formation.HeroIds[i]) : null;
+                if (item == null)
+                {
+                    continue;
+                }
+                ItemDynamicData d = role.GetDynamicData(item);
+                int e = d.mRecord.ElementType;
+                if (e >= 0 && e < rcvIndex)
+                {
+                    damage[e] += d.mAttack;
+                }
+                pwrHpRcv += new Vector3(d.mPwr, d.mHp, d.mRecovery);
+            }
+            damage[rcvIndex] = (int)pwrHpRcv.z;
+            int best = 0;
+            for (int e = 1; e < rcvIndex; e++)
+            {
+                if (damage[e] > damage[best])
+                {
+                    best = e;
+                }
+            }
+            name = mArrElementName[best];
+            return damage;
+        }
+
         //刷新阵容下面小点的点击状态
         public static void RefreshPoint(List<Image> list, int index)
         {
