@@ -370,7 +370,7 @@ namespace ZaldeVex
         }
 
         /// <summary>
-        /// Team stats of a formation: the current one of XTeams (of XRole.OtherRoleInfo while it
+        /// Team stats of a formation: the current one of XTeams (XRole reads OtherRoleInfo while it
         /// is set) when isCurFormation, else the given one. Returns the heroes' attack summed per
         /// element (index = element, 0..4) with the recovery in the last entry; pwrHpRcv is (PWR,
         /// HP, recovery) and name the team's strongest element (mArrElementName).
@@ -380,9 +380,7 @@ namespace ZaldeVex
             XRole role = MonoSingleton<XRole>.instance;
             if (isCurFormation || formation == null)
             {
-                formation = role.OtherRoleInfo != null
-                    ? role.OtherRoleInfo.ExtendInfo.Formations[XTeams.sCurFormationIndex]
-                    : role.GetFormation(XTeams.sCurFormationIndex);
+                formation = role.GetFormation(XTeams.sCurFormationIndex);
             }
             int rcvIndex = mArrElementName.Length - 1;
             int[] damage = new int[mArrElementName.Length];
