@@ -52,7 +52,15 @@ public class XEventStore : SUIFW.BaseUIForm
         mTitle.text = shop != null ? Translator.Get(shop.Name, shop.Name) : string.Empty;
         UpdateCoinInfo();
         RefreshTime();
-        mLoopVerS.prefabSource.mPrefabNameRuleProvider.SetLineNums();
+        LoopScrollPrefabNameRuleProvider rule = mLoopVerS.prefabSource.mPrefabNameRuleProvider;
+        if (rule == null)
+        {
+            rule = mLoopVerS.GetComponent<LoopScrollPrefabNameRuleProvider>();
+        }
+        if (rule != null)
+        {
+            rule.SetLineNums();
+        }
         mLoopVerS.RefillCells();
     }
 
