@@ -61,7 +61,6 @@ public class HeroContainer : MonoBehaviour
             {
                 h.mMonitorGo.SetActive(i == KAllyIndex);
             }
-            h.ShowBigSkillNumber(0);
             h.RestoreUI();
             HeroItem tapped = h;
             EventTriggerListener.Get(h.gameObject).onClick = () => OnHeroClick(tapped);
