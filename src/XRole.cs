@@ -39,7 +39,7 @@ public class XRole : MonoSingleton<XRole>
 
     public Clan Clan { get { return RoleInfo == null ? null : RoleInfo.Clan; } }
 
-    public List<MailItem> mMails = new List<MailItem>();
+    public List<Msg.MailItem> mMails = new List<Msg.MailItem>();
     public int GetMailCount { get { return mMails.Count; } }
     /// <summary>
     /// True while the inbox has to be fetched (MailListR) the next time it opens.
@@ -1486,7 +1486,7 @@ public class XRole : MonoSingleton<XRole>
         }, a => cb?.Invoke());
     }
 
-    int AddMails(IEnumerable<MailItem> mails)
+    int AddMails(IEnumerable<Msg.MailItem> mails)
     {
         int n = 0;
         foreach (var m in mails)
@@ -1503,7 +1503,7 @@ public class XRole : MonoSingleton<XRole>
     /// Opens (claims) a mail, or answers a guild invitation (agree / disagree). The rewards come
     /// with the server's push.
     /// </summary>
-    public void ReqRecvMail(MailItem mail, TRequestOpt opt, Action cb)
+    public void ReqRecvMail(Msg.MailItem mail, TRequestOpt opt, Action cb)
     {
         Request<RecvMailA>(MsgType.TheRecvMailA, new RecvMailR { Id = mail.Id, Opt = opt }, MsgType.TheRecvMailR, a =>
         {

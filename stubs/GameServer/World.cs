@@ -21,7 +21,7 @@ namespace GameServer
         public long LastLogout;
         public long ClanId;
         public int NextItemId = 1, NextMailId = 1;
-        public readonly List<MailItem> Mails = new List<MailItem>();
+        public readonly List<Msg.MailItem> Mails = new List<Msg.MailItem>();
         public readonly HashSet<long> Friends = new HashSet<long>();
         /// <summary>Friend requests to this player.</summary>
         public readonly List<RequestEvent> Requests = new List<RequestEvent>();
@@ -298,9 +298,9 @@ namespace GameServer
             b.Requests.RemoveAll(e => e.ReqItem.RoleId == a.Id);
         }
 
-        MailItem NormalMail(Player p, Config.normal_mail.Types.Record rec, long time)
+        Msg.MailItem NormalMail(Player p, Config.normal_mail.Types.Record rec, long time)
         {
-            var m = new MailItem { Type = TMailType.Enormal, Id = p.NextMailId++, CreateTime = time, ParamEx = rec.Id };
+            var m = new Msg.MailItem { Type = TMailType.Enormal, Id = p.NextMailId++, CreateTime = time, ParamEx = rec.Id };
             m.Params.Add(rec.Name);
             for (int i = 0; i < Len(rec.SpelootType, rec.SpelootId); i++)
                 m.AwardItems.Add(new AwardItem { AwardType = (TItemType)At(rec.SpelootType, i, (int)TItemType.Egold), AwardId = At(rec.SpelootId, i, 0), AwardNum = At(rec.SpelootNums, i, 1), PowerupLevel = 1 });
@@ -308,16 +308,16 @@ namespace GameServer
             return m;
         }
 
-        MailItem InviteMail(Player p, Clan g, Player from, long time)
+        Msg.MailItem InviteMail(Player p, Clan g, Player from, long time)
         {
-            var m = new MailItem { Type = TMailType.EinviteJoinClan, Id = p.NextMailId++, CreateTime = time, ParamEx = g.Profile.ID };
+            var m = new Msg.MailItem { Type = TMailType.EinviteJoinClan, Id = p.NextMailId++, CreateTime = time, ParamEx = g.Profile.ID };
             m.Params.Add(g.Profile.Name);
             m.Params.Add(from.Role.Name);
             m.AwardItems.Add(new AwardItem { AwardType = TItemType.Egold, AwardNum = 0 });
             return m;
         }
 
-        void AddMail(Player p, MailItem m)
+        void AddMail(Player p, Msg.MailItem m)
         {
             p.Mails.Add(m);
             Push(p, new NewMailNotify { MailList = new MailItemList { Items = { m } } });
