@@ -27,7 +27,14 @@ namespace UnityEngine.UI
         readonly List<string> mCellPaths = new List<string>();
         readonly Dictionary<string, Stack<GameObject>> mPool = new Dictionary<string, Stack<GameObject>>();
 
-        public RectTransform viewRect { get { return viewport != null ? viewport : transform as RectTransform; } }
+        bool mUnsent;
+
+        // prefabSource.prefabName for prefab text, whose bindings reach only a component's own
+        // members: `LoopVerticalScrollRect.prefabName = Prefabs/Main/ItemLine_X`.
+        public string prefabName { get { return prefabSource.prefabName; } set { prefabSource.prefabName = value; } }
+
+        // Protected in ScrollRect; the game reads it from outside (XTitleHeadForEventTransfer).
+        public new RectTransform viewRect { get { return base.viewRect; } }
 
         // The offset (first line shown) does not matter when every line exists.
         public void RefillCells(int offset = 0) { Fill(); }
@@ -39,7 +46,14 @@ namespace UnityEngine.UI
             // A provider on the same object serves when the prefab did not bind one.
             var rule = prefabSource.mPrefabNameRuleProvider;
             if (rule == null) rule = prefabSource.mPrefabNameRuleProvider = GetComponent<LoopScrollPrefabNameRuleProvider>();
-            Transform parent = content != null ? content : transform;
+            if (content == null)
+            {
+                // A list whose prefab binds no content gets one, so that rows sit two levels
+                // below the list as in the game's prefabs.
+                var go = new GameObject("Content");
+                go.transform.SetParent(transform, false);
+                content = (RectTransform)go.transform;
+            }
             int n = Math.Max(0, totalCount);
             for (int i = 0; i < n; i++)
             {
@@ -49,13 +63,12 @@ namespace UnityEngine.UI
                 if (cell == null || mCellPaths[i] != path)
                 {
                     Return(i);
-                    mCells[i] = cell = Take(path, parent);
+                    mCells[i] = cell = Take(path, content);
                     mCellPaths[i] = path;
                 }
                 if (cell == null) continue;
                 cell.transform.SetAsLastSibling();
                 cell.name = path.Substring(path.LastIndexOf('/') + 1) + "(" + i + ")";
-                cell.SendMessage("ScrollCellIndex", i, SendMessageOptions.DontRequireReceiver);
             }
             for (int i = mCells.Count - 1; i >= n; i--)
             {
@@ -63,6 +76,23 @@ namespace UnityEngine.UI
                 mCells.RemoveAt(i);
                 mCellPaths.RemoveAt(i);
             }
+            Send();
+        }
+
+        // Messages reach only active objects; cells filled while the list was hidden get their
+        // line in the first LateUpdate after it shows, once they have woken.
+        void Send()
+        {
+            mUnsent = !gameObject.activeInHierarchy;
+            if (mUnsent) return;
+            var cells = mCells.ToArray();
+            for (int i = 0; i < cells.Length; i++)
+                if (cells[i] != null) cells[i].SendMessage("ScrollCellIndex", i, SendMessageOptions.DontRequireReceiver);
+        }
+
+        void LateUpdate()
+        {
+            if (mUnsent) Send();
         }
 
         GameObject Take(string path, Transform parent)
@@ -86,12 +116,13 @@ namespace UnityEngine.UI
             return Instantiate(prefab, parent);
         }
 
-        // Pooled cells wait inactive under content.
+        // Pooled cells wait inactive under content, named after their prefab only.
         void Return(int i)
         {
             var go = mCells[i];
             if (go == null) return;
             go.SetActive(false);
+            go.name = mCellPaths[i].Substring(mCellPaths[i].LastIndexOf('/') + 1);
             Stack<GameObject> pool;
             if (!mPool.TryGetValue(mCellPaths[i], out pool)) mPool[mCellPaths[i]] = pool = new Stack<GameObject>();
             pool.Push(go);
