@@ -52,7 +52,7 @@ namespace UnityEngine
             GameObject src = original as GameObject ?? (original as Component)?.gameObject;
             if (src == null)
             {
-                var copy = (Object)typeof(object).GetMethod("MemberwiseClone", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(original, null);
+                var copy = (Object)original.ShallowCopy();
                 copy.m_Id = Object.NewId();
                 copy.name = original.name + "(Clone)";
                 return copy;

@@ -70,13 +70,13 @@ namespace UnityEngine
 
     public class MonoBehaviour : Behaviour
     {
-        internal bool m_Awoken, m_EnableSent, m_Started, m_Registered;
+        internal bool m_Awoken, m_EnableSent, m_Started;
         internal Messages.Set m_Msgs;
         internal readonly List<Coroutine> m_Coroutines = new List<Coroutine>();
         internal readonly List<Engine.Invocation> m_Invokes = new List<Engine.Invocation>();
 
-
-        public Coroutine StartCoroutine(IEnumerator routine)
+        public Coroutine StartCoroutine(IEnumerator routine) => Run(routine, null);
+        Coroutine Run(IEnumerator routine, string methodName)
         {
             if (routine == null) throw new NullReferenceException("routine is null");
             if (IsDead || !m_GameObject.activeInHierarchy)
@@ -84,7 +84,7 @@ namespace UnityEngine
                 Debug.LogError("Coroutine couldn't be started because the game object '" + name + "' is inactive!");
                 return null;
             }
-            var co = new Coroutine(this, routine, null);
+            var co = new Coroutine(this, routine, methodName);
             m_Coroutines.Add(co);
             co.Resume();
             return co;
@@ -98,9 +98,7 @@ namespace UnityEngine
                 Debug.LogError("Coroutine '" + methodName + "' couldn't be started!");
                 return null;
             }
-            var co = StartCoroutine((IEnumerator)m.Invoke(this, m.GetParameters().Length == 0 ? null : new[] { value }));
-            if (co != null) co.m_MethodName = methodName;
-            return co;
+            return Run((IEnumerator)m.Invoke(this, m.GetParameters().Length == 0 ? null : new[] { value }), methodName);
         }
         public void StopCoroutine(Coroutine routine) { if (routine != null && routine.m_Owner == this) routine.Stop(); }
         public void StopCoroutine(IEnumerator routine)
@@ -116,7 +114,7 @@ namespace UnityEngine
         public void Invoke(string methodName, float time) => InvokeRepeating(methodName, time, -1f);
         public void InvokeRepeating(string methodName, float time, float repeatRate)
         {
-            var m = Messages.Find(GetType(), methodName, null);
+            var m = Messages.Find(GetType(), methodName, null, 0);
             if (m == null) { Debug.LogError("Trying to Invoke method: " + GetType().Name + "." + methodName + " couldn't be called."); return; }
             m_Invokes.Add(new Engine.Invocation { Method = m, Name = methodName, Due = Time.time + Mathf.Max(0f, time), Repeat = repeatRate });
             Engine.NoteInvoke(this);

@@ -14,7 +14,7 @@ namespace UnityEngine
     {
         internal readonly MonoBehaviour m_Owner;
         internal readonly IEnumerator m_Root;
-        internal string m_MethodName;
+        internal readonly string m_MethodName;
         internal bool m_Done;
         readonly Stack<IEnumerator> m_Stack = new Stack<IEnumerator>();
         readonly List<Coroutine> m_Waiters = new List<Coroutine>();

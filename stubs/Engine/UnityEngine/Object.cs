@@ -11,6 +11,7 @@ namespace UnityEngine
         static int sNextId;
         internal int m_Id = ++sNextId;
         internal static int NewId() => ++sNextId;
+        internal object ShallowCopy() => MemberwiseClone();
         internal bool m_Destroyed;
         string m_Name = "";
 
