@@ -67,7 +67,7 @@ namespace UnityEngine
             foreach (var part in n.Split('/'))
             {
                 if (part.Length == 0) continue;
-                t = part == ".." ? t.m_Parent : t.FindChild(part, false);
+                t = t.FindChild(part, false);
                 if (t == null) return null;
             }
             return t;
