@@ -15,7 +15,6 @@ namespace UnityEngine
         internal TextAsset(byte[] bytes, string name) { m_Bytes = bytes; this.name = name; }
         public string text => Encoding.UTF8.GetString(m_Bytes);
         public byte[] bytes => (byte[])m_Bytes.Clone();
-        public long dataSize => m_Bytes.Length;
         public override string ToString() => text;
     }
 
@@ -33,41 +32,24 @@ namespace UnityEngine
     public sealed class Sprite : Object
     {
         internal Sprite() { }
-        public Texture2D texture { get; internal set; }
         public Rect rect { get; internal set; } = new Rect(0, 0, 100, 100);
-        public Vector2 pivot { get; internal set; } = new Vector2(50, 50);
-        public float pixelsPerUnit => 100f;
-        internal static Sprite Placeholder(string name) => new Sprite { name = name, texture = new Texture2D(100, 100) { name = name } };
+        internal static Sprite Placeholder(string name) => new Sprite { name = name };
     }
-
 
     public class Material : Object
     {
-        readonly Dictionary<string, object> m_Props = new Dictionary<string, object>();
-        public Material(Material source) { name = source.name; foreach (var kv in source.m_Props) m_Props[kv.Key] = kv.Value; }
+        readonly Dictionary<string, Texture> m_Textures = new Dictionary<string, Texture>();
         internal Material(string name) { this.name = name; }
-        public Color color { get => GetColor("_Color"); set => SetColor("_Color", value); }
         public Texture mainTexture { get => GetTexture("_MainTex"); set => SetTexture("_MainTex", value); }
-        T Get<T>(string n, T def) => m_Props.TryGetValue(n, out var v) && v is T t ? t : def;
-        public void SetColor(string n, Color v) => m_Props[n] = v;
-        public Color GetColor(string n) => Get(n, Color.white);
-        public void SetFloat(string n, float v) => m_Props[n] = v;
-        public float GetFloat(string n) => Get(n, 0f);
-        public void SetTexture(string n, Texture v) => m_Props[n] = v;
-        public Texture GetTexture(string n) => Get<Texture>(n, null);
+        public void SetTexture(string name, Texture value) => m_Textures[name] = value;
+        public Texture GetTexture(string name) => m_Textures.TryGetValue(name, out var t) ? t : null;
     }
 
-    public class Font : Object
-    {
-        public Font() { }
-        public Font(string name) { this.name = name; }
-        public int fontSize => 14;
-    }
+    public class Font : Object { }
 
     public sealed class AudioClip : Object
     {
         internal AudioClip() { }
-        public float length => 0f;
     }
 
     public class RuntimeAnimatorController : Object

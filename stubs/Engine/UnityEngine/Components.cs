@@ -46,13 +46,10 @@ namespace UnityEngine
         [SerializeField] Camera m_Camera;
         [SerializeField] int m_SortingOrder;
         [SerializeField] bool m_OverrideSorting;
-        [SerializeField] float m_PlaneDistance = 100f;
         public RenderMode renderMode { get => m_RenderMode; set => m_RenderMode = value; }
         public Camera worldCamera { get => m_Camera; set => m_Camera = value; }
         public int sortingOrder { get => m_SortingOrder; set => m_SortingOrder = value; }
         public bool overrideSorting { get => m_OverrideSorting; set => m_OverrideSorting = value; }
-        public float planeDistance { get => m_PlaneDistance; set => m_PlaneDistance = value; }
-        public string sortingLayerName { get; set; } = "Default";
     }
 
     public sealed class CanvasGroup : Behaviour
@@ -80,14 +77,11 @@ namespace UnityEngine
         }
     }
 
-
-
     public class Animator : Behaviour
     {
         [SerializeField] RuntimeAnimatorController m_Controller;
         readonly Dictionary<int, object> m_Params = new Dictionary<int, object>();
         public RuntimeAnimatorController runtimeAnimatorController { get => m_Controller; set => m_Controller = value; }
-        public float speed { get; set; } = 1f;
         public static int StringToHash(string name) => name == null ? 0 : name.GetHashCode();
         T Get<T>(int id) => m_Params.TryGetValue(id, out var v) && v is T t ? t : default;
         public void SetBool(string name, bool v) => m_Params[StringToHash(name)] = v;
@@ -97,21 +91,12 @@ namespace UnityEngine
         public void SetInteger(string name, int v) => m_Params[StringToHash(name)] = v;
         public int GetInteger(string name) => Get<int>(StringToHash(name));
         public void SetTrigger(string name) => m_Params[StringToHash(name)] = true;
-        public void ResetTrigger(string name) => m_Params.Remove(StringToHash(name));
-        public void Play(string stateName, int layer = -1, float normalizedTime = 0f) { }
     }
 
     public sealed class ParticleSystem : Component
     {
-        bool m_Playing = true, m_Emitting = true;
-        public bool isPlaying => m_Playing;
+        bool m_Emitting = true;
         public EmissionModule emission => new EmissionModule(this);
-        public void Play() => Play(true);
-        public void Play(bool withChildren) { foreach (var p in Systems(withChildren)) p.m_Playing = true; }
-        public void Stop() => Stop(true);
-        public void Stop(bool withChildren) { foreach (var p in Systems(withChildren)) p.m_Playing = false; }
-        public void Clear(bool withChildren = true) { }
-        ParticleSystem[] Systems(bool withChildren) => withChildren ? GetComponentsInChildren<ParticleSystem>(true) : new[] { this };
 
         public struct EmissionModule
         {
@@ -126,7 +111,7 @@ namespace UnityEngine
         [SerializeField] bool m_Enabled = true;
         [SerializeField] Material m_Material;
         public bool enabled { get => m_Enabled; set => m_Enabled = value; }
-        /// Like Unity, reading material gives the renderer its own instance.
+        /// As in Unity, a default material when none is set.
         public Material material { get => m_Material ??= new Material("Default-Material"); set => m_Material = value; }
         public Material sharedMaterial { get => m_Material; set => m_Material = value; }
     }
@@ -135,8 +120,5 @@ namespace UnityEngine
     {
         [SerializeField] float m_Time = 5f;
         public float time { get => m_Time; set => m_Time = value; }
-        public void Clear() { }
     }
-
-
 }
