@@ -49,6 +49,7 @@ namespace UnityEngine
         {
             if (sPrefabs.TryGetValue(path, out var go)) return go;
             string file = FilePath(path, ".prefab");
+            sPrefabs[path] = null; // a prefab naming itself gets null, not endless recursion
             go = File.Exists(file) ? Prefab.Parse(File.ReadAllLines(file), file) : null;
             return sPrefabs[path] = go;
         }
