@@ -226,10 +226,8 @@ namespace UnityEngine
         public static GameObject FindWithTag(string tag) => FindGameObjectWithTag(tag);
         public static GameObject FindGameObjectWithTag(string tag)
         {
-            foreach (var root in Engine.Roots)
-                if (root.m_Active)
-                    foreach (var t in root.m_Transform.Walk(false)) if (t.m_GameObject.m_Tag == tag) return t.m_GameObject;
-            return null;
+            var all = FindGameObjectsWithTag(tag);
+            return all.Length > 0 ? all[0] : null;
         }
         public static GameObject[] FindGameObjectsWithTag(string tag)
         {
