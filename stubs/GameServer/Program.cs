@@ -6,13 +6,13 @@ namespace GameServer
 {
     static class Program
     {
-        const string Usage = "usage: GameServer [--port N] [--role FILE] [--require-build N] [--config DIR] [--seed N] [--verbose]\n" +
+        const string Usage = "usage: GameServer [--bind 127.x.y.z] [--port N] [--role FILE] [--require-build N] [--config DIR] [--seed N] [--verbose]\n" +
                              "stdin: drop (close every client connection), quit";
 
         static int Main(string[] args)
         {
             int port = Server.DefaultPort, build = 0;
-            string role = null, config = null;
+            string role = null, config = null, bind = "127.0.0.1";
             int? seed = null;
             bool verbose = false;
             try
@@ -21,6 +21,7 @@ namespace GameServer
                 {
                     switch (args[i])
                     {
+                        case "--bind": bind = args[++i]; break;
                         case "--port": port = int.Parse(args[++i]); break;
                         case "--role": role = args[++i]; break;
                         case "--require-build": build = int.Parse(args[++i]); break;
@@ -36,11 +37,11 @@ namespace GameServer
                 Console.Error.WriteLine(Usage);
                 return 2;
             }
-            var server = new Server(port, role, build) { Log = Console.WriteLine, Verbose = verbose };
+            var server = new Server(port, role, build) { Log = Console.WriteLine, Verbose = verbose, Bind = System.Net.IPAddress.Parse(bind) };
             if (config != null) server.ConfigDir = config;
             if (seed.HasValue) server.Rng = new Random(seed.Value);
             server.Start();
-            Console.WriteLine("GameServer listening on 127.0.0.1:" + server.Port + " (role file " + server.RoleFile + ")");
+            Console.WriteLine("GameServer listening on " + bind + ":" + server.Port + " (role file " + server.RoleFile + ")");
             var quit = new ManualResetEventSlim();
             Console.CancelKeyPress += (s, e) => { e.Cancel = true; quit.Set(); };
             // At the end of stdin the server keeps running (e.g. started with </dev/null) until killed.

@@ -93,6 +93,9 @@ namespace GameServer
         public Action<string> Log { get; set; }
         public bool Verbose { get; set; }
 
+        /// <summary>The loopback address listened on (another 127.x address lets several servers run at once).</summary>
+        public IPAddress Bind { get; set; } = IPAddress.Loopback;
+
         public int ConnectionCount { get { lock (gate) return sessions.Count; } }
 
         public void Start()
@@ -103,10 +106,13 @@ namespace GameServer
                 if (tables == null) LoadWorld();
                 cts = new CancellationTokenSource();
                 // A restart keeps the port, so clients find the server again.
-                var v4 = Listen(IPAddress.Loopback, Port != 0 ? Port : requestedPort);
+                var v4 = Listen(Bind, Port != 0 ? Port : requestedPort);
                 Port = ((IPEndPoint)v4.LocalEndpoint).Port;
-                try { Listen(IPAddress.IPv6Loopback, Port); }
-                catch (SocketException e) { Say("no ::1 listener: " + e.Message); }
+                if (Bind.Equals(IPAddress.Loopback))
+                {
+                    try { Listen(IPAddress.IPv6Loopback, Port); }
+                    catch (SocketException e) { Say("no ::1 listener: " + e.Message); }
+                }
             }
         }
 
