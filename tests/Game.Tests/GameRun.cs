@@ -10,10 +10,12 @@ using System.Threading;
 /// </summary>
 public sealed class GameRun : IDisposable
 {
-    static int sNextHost = 20;
+    static int sNextHost;
+    // A loopback address of this test process's own, so runs in parallel never share a server.
+    static readonly int sPid = Environment.ProcessId;
     public readonly GameServer.Server Server;
     public readonly string DataDir = Path.Combine(Path.GetTempPath(), "gamerun-" + Guid.NewGuid().ToString("N"));
-    public readonly string Host = "127.0.0." + Interlocked.Increment(ref sNextHost);
+    public readonly string Host = $"127.{sPid / 250 % 250 + 1}.{sPid % 250}.{Interlocked.Increment(ref sNextHost)}";
 
     public GameRun(string roleFile = null, int requireBuild = 0)
     {
