@@ -59,6 +59,7 @@ public class CampaignActivityUI : MonoBehaviour {
 			mTrafficPermitIcon.gameObject.SetActive(true);
 		}
 		RefreshUI();
+		TimeToUpdateUI();
 		mName.text = Translator.Instance.GetText(mRecord.Title);
 		mIcon.sprite = MonoSingleton<BundleMgr>.instance.LoadSpriteByRes("SpriteAtlas/Main", mRecord.IconRes);
 	}

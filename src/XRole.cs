@@ -749,7 +749,7 @@ public class XRole : MonoSingleton<XRole>
     }
 
     /// <summary>
-    /// Event campaigns to show: those waiting or open, and known to the campaign table.
+    /// Event campaigns to show: all but those closed for good, and known to the campaign table.
     /// </summary>
     public List<int> GetShowCampainIds()
     {
@@ -757,7 +757,7 @@ public class XRole : MonoSingleton<XRole>
         if (RoleInfo == null) return ids;
         foreach (var d in RoleInfo.BattleActivities.Datas)
         {
-            if (d.IsCloseForever || d.Status == TActivityStatus.EasClosing) continue;
+            if (d.IsCloseForever) continue;
             if (GetCampaignRecordByID(d.CampaignId) != null && !ids.Contains(d.CampaignId)) ids.Add(d.CampaignId);
         }
         ids.Sort();
