@@ -27,6 +27,19 @@ namespace GameServer
             On<EndBattleR>(EndBattle);
         }
 
+        /// <summary>Puts a device's role into a guild, as ClanJoinR does (runs that need guild helpers); false if either is unknown.</summary>
+        public bool JoinClan(string deviceId, long clanId)
+        {
+            lock (gate)
+            {
+                Player p;
+                Clan g;
+                if (!byDevice.TryGetValue(deviceId ?? LastDevice ?? "", out p) || !clans.TryGetValue(clanId, out g)) return false;
+                Join(p, g);
+                return true;
+            }
+        }
+
         /// <summary>Takes the battle's ConsumeNum of its campaign's ConsumeType (PVE energy when below 100).</summary>
         IMessage StartBattle(Player p, StartBattleR m)
         {

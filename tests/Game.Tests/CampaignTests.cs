@@ -1,0 +1,218 @@
+using System;
+using System.IO;
+using System.Linq;
+using Msg;
+using UnityEngine;
+using Xunit;
+
+// The PLAY tab: campaign buttons, sections and level nodes, the ally picker, activity campaigns,
+// and the map after a won battle; then the campaign rules they rest on.
+public class CampaignTests
+{
+    static string[] Run(params string[] commands) => GameRun.FirstStart.Concat(new[] { "wait 90", "click PLAY", "wait 1" }).Concat(commands).ToArray();
+
+    /// <summary>The output from the show of root (the first after from) to the next command's output at its depth.</summary>
+    static string Shown(string output, string root, int from = 0)
+    {
+        int i = output.IndexOf("\n" + root + "\n", from);
+        Assert.True(i >= 0, root + " not shown in:\n" + output);
+        var lines = output.Substring(i + 1).Split('\n');
+        return string.Join("\n", lines.Take(1).Concat(lines.Skip(1).TakeWhile(l => l.StartsWith(" "))));
+    }
+
+    static void InOrder(string output, params string[] parts)
+    {
+        int at = 0;
+        foreach (string p in parts)
+        {
+            int i = output.IndexOf(p, at);
+            Assert.True(i >= 0, "'" + p + "' not after " + at + " in:\n" + output);
+            at = i + p.Length;
+        }
+    }
+
+    /// <summary>role.json with some text replaced, as the role file of the players made from now on.</summary>
+    static void RoleFile(GameRun run, params string[] fromTo)
+    {
+        string text = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "role.json"));
+        for (int i = 0; i < fromTo.Length; i += 2) text = text.Replace(fromTo[i], fromTo[i + 1]);
+        run.Server.RoleFile = Path.Combine(run.DataDir, "role_test.json");
+        File.WriteAllText(run.Server.RoleFile, text);
+    }
+
+    [Fact]
+    public void CampaignListShowsStarsGatesEliteAndPagesSections()
+    {
+        using var run = new GameRun();
+        RoleFile(run, "\"level\": 15", "\"level\": 3", "\"exp\": 6980", "\"exp\": 0");
+        string o = run.Play(Run("show Campaigns", "click Campaigns/CampaignCommonUI#2", "wait 1",
+            "click CampaignCommonUI", "wait 1", "show Progress", "click Left", "wait 1", "show Progress"));
+        InOrder(Shown(o, "Campaigns"), "\"Main Campaign\"", "\"16/30\"", "\"Elite Campaign\"", "\"3/18\"");
+        Assert.Contains("Tips: UNLOCKS AT RANK 5", o);
+        Assert.DoesNotContain("ELITE BATTLE", o);
+        string second = Shown(o, "Progress"), first = Shown(o, "Progress", o.IndexOf(second) + 1);
+        InOrder(second, "\"ADVENTURE 2 OF 2\"", "\"2/12\"", "Left [button]");
+        Assert.DoesNotContain("Right", second);
+        InOrder(first, "\"ADVENTURE 1 OF 2\"", "\"14/18\"", "Right [button]");
+        Assert.DoesNotContain("Left", first);
+    }
+
+    [Fact]
+    public void LevelNodesShowClearedOpenAndLockedLevelsWithPathDots()
+    {
+        using var run = new GameRun();
+        RoleFile(run, "\"type\": \"EPVE_Energy\", \"cur\": 60", "\"type\": \"EPVE_Energy\", \"cur\": 5");
+        string o = run.Play(Run("click CampaignCommonUI", "wait 1", "show Map", "click Left", "wait 3", "show Map",
+            "click Back", "click Campaigns/CampaignCommonUI#2", "wait 1", "show Map",
+            "click Back", "click CampaignCommonUI", "click Section1/CustomItem5/btn", "wait 5", "click FriendItem(3)/Card1", "wait 5", "show Canvas"));
+        string[] maps = o.Split("\nMap\n").Skip(1).Select(m => Shown("\nMap\n" + m, "Map")).ToArray();
+        InOrder(maps[0], "Section2", "CustomItem0", "\"5/8\"", "CustomItem1", "CustomArrow", "CustomPoint(Clone)");
+        Assert.DoesNotContain("CustomItem2", maps[0]);
+        Assert.Equal(3, maps[0].Split("CustomPoint(Clone)").Length - 1);
+        InOrder(maps[1], "Section1", "CustomItem0", "\"5/6\"", "CustomItem5", "CustomPoint(Clone)");
+        Assert.DoesNotContain("CustomArrow", maps[1]);
+        Assert.Equal(15, maps[1].Split("CustomPoint(Clone)").Length - 1);
+        InOrder(maps[2], "Elite", "Section1", "CustomItem0", "CustomItem1", "CustomArrow");
+        Assert.DoesNotContain("CustomItem2", maps[2]);
+        // Too little energy for the battle: the server refuses it and the hub stays.
+        Assert.Contains("Tips: Not enough energy", o);
+        Assert.Contains("function2", Shown(o, "Canvas"));
+        Assert.Equal(5, run.Server.GetRole().ExtendInfo.Energies.First(e => e.Type == TItemType.EpveEnergy).Cur);
+    }
+
+    [Fact]
+    public void ChoosingAnAllyStartsTheBattleAndPutsTheAllyOnCooldown()
+    {
+        using var run = new GameRun();
+        string o = run.Play(Run("click CampaignCommonUI", "wait 1", "click CustomItem1/btn", "wait 5", "show SupportUIForm", "click SupportUIForm/Back", "wait 1", "show PopUp",
+            "click CustomItem1/btn", "wait 5", "click FriendItem(1)/Card1", "wait 5", "show Canvas"));
+        InOrder(Shown(o, "SupportUIForm"), "\"Bat Cave\"", "\"Friends get\"", "\"20\"", "[DAWN]", "\"Adventurers get\"", "\"10\"", "\"Hilda\"");
+        Assert.DoesNotContain("Guild members get", o);
+        Assert.DoesNotContain("SupportUIForm", Shown(o, "PopUp"));
+        Assert.Contains("__battle", Shown(o, "Canvas"));
+        Assert.DoesNotContain("function2", Shown(o, "Canvas"));
+        Assert.Equal(52, run.Server.GetRole().ExtendInfo.Energies.First(e => e.Type == TItemType.EpveEnergy).Cur);
+
+        // In a guild, its members help too; the ally taken is on cooldown and can't be taken again.
+        Assert.True(run.Server.JoinClan(null, 2));
+        o = run.Play(Run("click CampaignCommonUI", "wait 1", "click CustomItem1/btn", "wait 5", "show SupportUIForm", "click FriendItem(1)/Card2", "wait 2"));
+        InOrder(Shown(o, "SupportUIForm"), "\"Friends get\"", "FriendItem(1)", "Card2", "\"Available again in 00:0", "\"Guild members get\"", "\"30\"", "[WOLF]", "\"Adventurers get\"");
+        Assert.Contains("Tips: Available again in", o);
+        Assert.Equal(52, run.Server.GetRole().ExtendInfo.Energies.First(e => e.Type == TItemType.EpveEnergy).Cur);
+    }
+
+    [Fact]
+    public void ActivityCampaignsListOpenAndStartABattle()
+    {
+        using var run = new GameRun();
+        string o = run.Play(Run("show Activities", "click Activities/CampaignActivityUI#3", "wait 1", "click Activities/CampaignActivityUI#2", "wait 1", "show Events",
+            "click EventBack", "click Activities/CampaignActivityUI", "wait 1", "show EventTitle", "show Events", "click ActiveCustomContainer(5)", "wait 5", "show PopUp",
+            "click ActiveCustomContainer(4)", "wait 5", "show SupportUIForm", "click FriendItem(1)/Card1", "wait 5", "show Canvas"));
+        InOrder(Shown(o, "Activities"), "\"Forge Dungeon\"", "\"10/10\"", "\"Ends ", "mTimeBg", "\"Daily Dungeon\"", "\"Ends ", "mTimeBg", "\"Gold Mine\"", "\"Starts ");
+        Assert.DoesNotContain("mTimeBg", Shown(o, "Activities").Split("Gold Mine")[1]);
+        Assert.Contains("Tips: UNLOCKS AT RANK 20", o);
+        string daily = Shown(o, "Events"), forge = Shown(o, "Events", o.IndexOf(daily) + 1);
+        InOrder(daily, "AdBG(0)", "\"Daily Shop\"", "\"Training Grounds\"", "\"Practice Yard\"", "\"Masters' Court\"");
+        Assert.DoesNotContain("time", daily);
+        Assert.DoesNotContain("mMask", daily);
+        InOrder(Shown(o, "EventTitle"), "\"Forge Dungeon\"", "\"10/10\"");
+        InOrder(forge, "\"Ends ", "AdBG(0)", "\"30\"", "\"Forge Shop\"", "\"Forge Gate\"", "s3", "\"Anvil Hall\"", "s3", "\"Molten Core\"", "mMask");
+        Assert.DoesNotContain("SupportUIForm", Shown(o, "PopUp"));
+        Assert.Contains("\"Anvil Hall\"", Shown(o, "SupportUIForm"));
+        Assert.Contains("__battle", Shown(o, "Canvas"));
+        Assert.Equal(9, run.Server.GetRole().ExtendInfo.Energies.First(e => e.Type == TItemType.EgearEnergy).Cur);
+    }
+
+    [Fact]
+    public void AfterAWonBattleTheLevelShowsItsStarsAndTheNextOpens()
+    {
+        using var run = new GameRun();
+        run.Play(Run("click CampaignCommonUI", "wait 1", "click CustomItem1/btn", "wait 5", "click FriendItem(1)/Card1", "wait 5"));
+        run.Server.EditRole(null, r =>
+        {
+            r.CampaignInfo.CampaignDatas.First(d => d.Id == 1).LevelDatas.Add(new LevelData { BattleID = 102002, Star = 3 });
+            r.CampaignInfo.CampaignDatas.First(d => d.Id == 4).LevelDatas.Add(new LevelData { BattleID = 401002, Star = 2 });
+        });
+        string o = run.Play(Run("show Campaigns", "click CampaignCommonUI", "wait 1", "show Map", "show Progress", "click Back",
+            "click Activities/CampaignActivityUI", "wait 1", "show Events"));
+        Assert.Contains("\"19/30\"", Shown(o, "Campaigns"));
+        string map = Shown(o, "Map");
+        InOrder(map, "CustomItem1", "CustomItem2", "CustomArrow");
+        Assert.Single(map.Split("CustomArrow").Skip(1));
+        Assert.Equal(6, map.Split("CustomPoint(Clone)").Length - 1);
+        Assert.Contains("\"5/12\"", Shown(o, "Progress"));
+        InOrder(Shown(o, "Events"), "\"Anvil Hall\"", "\"Molten Core\"", "s3");
+        Assert.DoesNotContain("mMask", Shown(o, "Events"));
+    }
+}
+
+// The rules, in-process on the game's own classes (no scene running).
+public class CampaignRuleTests
+{
+    static XRole Role(params (int campaign, int battle, int star)[] levels)
+    {
+        var info = new RoleInfo { CampaignInfo = new CampaignInfo(), BattleActivities = new BattleActivities(), ExtendInfo = new RoleExtendInfo() };
+        foreach (var g in levels.GroupBy(l => l.campaign))
+        {
+            var data = new CampaignData { Id = g.Key };
+            data.LevelDatas.Add(g.Select(l => new LevelData { BattleID = l.battle, Star = l.star }));
+            info.CampaignInfo.CampaignDatas.Add(data);
+        }
+        typeof(XRole).GetProperty("RoleInfo").SetValue(XRole.instance, info);
+        return XRole.instance;
+    }
+
+    static (int, int, int)[] Main(int cleared) =>
+        new[] { 101001, 101002, 101003, 101004, 101005, 101006, 102001, 102002, 102003, 102004 }.Take(cleared).Select(b => (1, b, 2)).ToArray();
+
+    [Fact]
+    public void BattleIdsAreCampaignSectionAndLevelDigits()
+    {
+        var c = XGameConfig.Instance;
+        Assert.Equal(101001, c.BattleId(1, 1, 1));
+        Assert.Equal(202003, c.BattleId(2, 2, 3));
+        Assert.Equal(new[] { 2, 2, 3 }, new[] { c.CampaignIdFromBattleId(202003), c.SectionIdFromBattleId(202003), c.LevelIdFromBattleId(202003) });
+        Assert.All(new[] { c.BattleId(0, 1, 1), c.BattleId(1, -1, 1), c.BattleId(1, 100, 1), c.BattleId(1, 1, 1000) }, id => Assert.Equal(0, id));
+    }
+
+    [Fact]
+    public void TheNextLevelFollowsTheClearedOnesAcrossSections()
+    {
+        Assert.Equal(new Vector3Int(1, 1, 0), Role().GetNextLevelInfo(1));
+        Assert.Equal(new Vector3Int(1, 6, 5), Role(Main(5)).GetNextLevelInfo(1));
+        Assert.Equal(new Vector3Int(2, 1, 6), Role(Main(6)).GetNextLevelInfo(1));
+        Assert.Equal(new Vector3Int(2, 4, 10), Role(Main(10)).GetNextLevelInfo(1));
+        // A level played without a star is not cleared.
+        Assert.Equal(new Vector3Int(1, 2, 1), Role((2, 201001, 3), (2, 201002, 0)).GetNextLevelInfo(2));
+    }
+
+    [Fact]
+    public void StarsAddUpBySectionAndCampaign()
+    {
+        XRole role = Role(Main(7).Append((2, 201001, 3)).ToArray());
+        Assert.Equal(new[] { 30, 18, 0 }, new[] { 1, 2, 5 }.Select(XGameConfig.Instance.StarsByCampaign));
+        Assert.Equal(12, role.GetHaveStarOfSection(1, 1));
+        Assert.Equal(2, role.GetHaveStarOfSection(1, 2));
+        Assert.Equal(14, role.GetBattleStarAll(1));
+        Assert.Equal(3, role.GetBattleStarAll(2));
+    }
+
+    [Fact]
+    public void AnActivityLevelIsLockedUntilThePreviousHasAStar()
+    {
+        var mar = new GameObject("mar");
+        mar.SetActive(false);
+        CampaignActivityMar.Instance = mar.AddComponent<CampaignActivityMar>();
+        CampaignActivityMar.Instance.mCurSelectCampaign = 4;
+        var cell = UnityEngine.Object.Instantiate(Resources.Load<GameObject>("Prefabs/Main/ActiveCustomContainer")).GetComponent<ActiveCustomContainer>();
+        bool Locked(int line) { cell.ScrollCellIndex(line); return cell.mMask.activeSelf; }
+
+        // Lines 5, 4, 3 are levels 3, 2, 1.
+        Role();
+        Assert.Equal(new[] { true, true, false }, new[] { 5, 4, 3 }.Select(Locked).ToArray());
+        Role((4, 401001, 0));
+        Assert.Equal(new[] { true, true, false }, new[] { 5, 4, 3 }.Select(Locked).ToArray());
+        Role((4, 401001, 1));
+        Assert.Equal(new[] { true, false, false }, new[] { 5, 4, 3 }.Select(Locked).ToArray());
+    }
+}
