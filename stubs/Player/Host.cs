@@ -109,17 +109,13 @@ public class Host
         return null;
     }
 
-    // A part "name#k" is the k-th active child of that name (pooled rows share their name).
     private static GameObject Follow(GameObject go, string[] parts, int i)
     {
-        if (go.name != parts[i].Split('#')[0]) return null;
+        if (go.name != parts[i]) return null;
         if (i == parts.Length - 1) return go;
-        string[] next = parts[i + 1].Split('#');
-        int skip = next.Length > 1 ? int.Parse(next[1]) - 1 : 0;
         foreach (Transform child in go.transform)
         {
             if (!child.gameObject.activeInHierarchy) continue;
-            if (child.name == next[0] && skip-- > 0) continue;
             GameObject hit = Follow(child.gameObject, parts, i + 1);
             if (hit != null) return hit;
         }
