@@ -8,6 +8,28 @@ namespace GameServer
 {
     public sealed partial class Server
     {
+        const int KTableChunk = 4000;
+
+        /// <summary>A table newer than the client's goes down in chunks; otherwise the client keeps its own.</summary>
+        TableA Table(TableR m)
+        {
+            string file = System.IO.Path.Combine(ConfigDir, m.TableName + ".bytes");
+            var type = typeof(Config.shop).Assembly.GetType("Config." + m.TableName);
+            if (type == null || !System.IO.File.Exists(file)) return new TableA { Rlt = TableA.Types.Rlt.NoTable, TableName = m.TableName };
+            byte[] data = System.IO.File.ReadAllBytes(file);
+            var table = ((Google.Protobuf.Reflection.MessageDescriptor)type.GetProperty("Descriptor").GetValue(null)).Parser.ParseFrom(data);
+            long version = (long)table.Descriptor.FindFieldByName("version").Accessor.GetValue(table);
+            if (m.OldVersion >= version) return new TableA { Rlt = TableA.Types.Rlt.HasLatest, TableName = m.TableName };
+            int from = Math.Min(Math.Max(m.Offset, 0), data.Length);
+            return new TableA
+            {
+                Rlt = TableA.Types.Rlt.NeedUpdate,
+                TableName = m.TableName,
+                ByteData = ByteString.CopyFrom(data, from, Math.Min(KTableChunk, data.Length - from)),
+                Total = data.Length,
+            };
+        }
+
         void RegisterLogin()
         {
             On<Ping>((Session s, Ping m) => new Pong { SendTime = m.SendTime });
@@ -16,8 +38,7 @@ namespace GameServer
                 ? new VersionCheckA { Err = 1, ErrStr = "This version is too old; please update the game.", Url = UpdateUrl, VerDesc = "Build " + RequireBuild + " or later is needed." }
                 : new VersionCheckA());
             On<VerConfigR>((Session s, VerConfigR m) => new VerConfigA { Rlt = VerConfigA.Types.Rlt.Success });
-            // The client keeps the tables it ships.
-            On<TableR>((Session s, TableR m) => new TableA { Rlt = TableA.Types.Rlt.HasLatest, TableName = m.TableName });
+            On<TableR>((Session s, TableR m) => Table(m));
             On<DeviceLoginR>(DeviceLogin);
             On<RoleInfoR>((Player p, RoleInfoR m) => new RoleInfoA { Info = Out(p), LoginServerTime = Now });
             // Energies refill before every request (Refill), so the answer just reports it.

@@ -48,7 +48,8 @@ public class Host
             switch (words[0])
             {
                 case "show":
-                    Show(words.Length > 1 ? Find(words[1]) : null);
+                    if (words.Length > 1) Show(Need(words, 2));
+                    else Show(null);
                     break;
                 case "click":
                     Click(Need(words, 2));
@@ -154,6 +155,8 @@ public class Host
         Text text = go.GetComponent<Text>();
         if (input != null) line += " [input \"" + input.text + "\"]";
         else if (text != null && !string.IsNullOrEmpty(text.text)) line += " \"" + text.text.Replace("\n", "\\n") + "\"";
+        Image image = go.GetComponent<Image>();
+        if (image != null && image.sprite != null) line += " <" + image.sprite.name + ">";
         Button button = go.GetComponent<Button>();
         if (button != null) line += button.interactable ? " [button]" : " [button off]";
         Toggle toggle = go.GetComponent<Toggle>();

@@ -15,6 +15,7 @@ public sealed class GameRun : IDisposable
     static readonly int sPid = Environment.ProcessId;
     public readonly GameServer.Server Server;
     public readonly string DataDir = Path.Combine(Path.GetTempPath(), "gamerun-" + Guid.NewGuid().ToString("N"));
+    public readonly System.Collections.Generic.List<string> ServerLog = new System.Collections.Generic.List<string>();
     public readonly string Host = $"127.{sPid / 250 % 250 + 1}.{sPid % 250}.{Interlocked.Increment(ref sNextHost)}";
 
     public GameRun(string roleFile = null, int requireBuild = 0)
@@ -26,12 +27,14 @@ public sealed class GameRun : IDisposable
             Bind = IPAddress.Parse(Host),
             Rng = new Random(7),
         };
+        Server.Log = line => { lock (ServerLog) ServerLog.Add(line); };
         Server.Start();
     }
 
     /// <summary>
     /// Starts the game, types the commands one a line, and returns what the game printed.
-    /// Without accept: false, the run begins by accepting the privacy statement of a first start.
+    /// A line "!drop" is the server's: once the game has run the commands before it, the server
+    /// drops every connection. A line "!until path" waits until that object is active and shows it.
     /// </summary>
     public string Play(params string[] commands)
     {
@@ -44,15 +47,62 @@ public sealed class GameRun : IDisposable
         psi.Environment["GAME_DATA_DIR"] = DataDir;
         psi.Environment["GAME_SERVER_HOST"] = Host;
         using var p = Process.Start(psi);
-        var output = p.StandardOutput.ReadToEndAsync();
-        foreach (string c in commands) p.StandardInput.WriteLine(c);
+        var output = new System.Text.StringBuilder();
+        p.OutputDataReceived += (s, e) => { if (e.Data != null) lock (output) output.AppendLine(e.Data); };
+        p.BeginOutputReadLine();
+        int sync = 0;
+        // Runs the commands written so far and returns what they printed.
+        string Flush()
+        {
+            string marker = "no active object sync" + ++sync;
+            p.StandardInput.WriteLine("show sync" + sync);
+            var clock = Stopwatch.StartNew();
+            int from;
+            lock (output) from = output.Length;
+            while (clock.ElapsedMilliseconds < 60000 && !Printed(output, marker)) Thread.Sleep(5);
+            lock (output) return output.ToString(from, output.Length - from);
+        }
+        foreach (string c in commands)
+        {
+            if (c == "!drop")
+            {
+                Flush();
+                Server.DropAll();
+            }
+            else if (c.StartsWith("!until "))
+            {
+                // Shows the path once it is active, waiting half a second at a time (at most a minute).
+                string path = c.Substring(7);
+                for (int i = 0; i < 120; i++)
+                {
+                    p.StandardInput.WriteLine("show " + path);
+                    if (!Flush().Contains("no active object " + path)) break;
+                    p.StandardInput.WriteLine("wait 0.5");
+                }
+            }
+            else p.StandardInput.WriteLine(c);
+        }
         p.StandardInput.Close();
         if (!p.WaitForExit(120000)) p.Kill(true);
-        return output.Result;
+        p.WaitForExit();
+        lock (output) return output.ToString();
+    }
+
+    static bool Printed(System.Text.StringBuilder output, string text)
+    {
+        lock (output) return output.ToString().Contains(text);
     }
 
     /// <summary>The commands that take a first start through the privacy statement and the login.</summary>
-    public static readonly string[] FirstStart = { "wait 1", "click mBtnAccept", "wait 3" };
+    public static readonly string[] FirstStart = { "wait 1", "click mBtnAccept", "!until bgDown" };
+
+    /// <summary>FirstStart, then the given commands.</summary>
+    public string PlayFromFirstStart(params string[] commands)
+    {
+        var all = new System.Collections.Generic.List<string>(FirstStart);
+        all.AddRange(commands);
+        return Play(all.ToArray());
+    }
 
     public void Dispose()
     {
