@@ -81,3 +81,23 @@ public class ConfigDataTests
         Assert.All(role.BattleActivities.Datas, a => Assert.Contains(a.CampaignId, campaigns));
     }
 }
+
+public class CfgMgrTests
+{
+    [Xunit.Fact]
+    public void CfgMgrLoadsTheShippedTablesAndFindsRecordsAcrossThem()
+    {
+        Xunit.Assert.Equal(19, CfgMgr.TableNames.Count);
+        foreach (string name in CfgMgr.TableNames) Xunit.Assert.True(CfgMgr.GetTableVersion(name) > 0, name);
+        var battle = CfgMgr.GetTable<Config.battle>().GetRecordById(XGameConfig.Instance.KFirstBattleID);
+        var campaign = CfgMgr.GetTable<Config.campaign>().GetRecordByCampaignId(battle.CampaignId);
+        Xunit.Assert.Contains(battle.SectionId, campaign.SectionIds);
+        var loots = CfgMgr.GetTable<Config.loots>().GetRecordById(battle.LootsId);
+        foreach (int id in loots.LootIds) CfgMgr.GetTable<Config.item>().GetRecordById(id);
+        foreach (int staticId in XGameConfig.Instance.KNewbieHeroStaticIds)
+        {
+            var hero = CfgMgr.GetTable<Config.item>().GetRecordById(staticId);
+            Xunit.Assert.Equal(hero.BattleSkillId, CfgMgr.GetTable<Config.skill>().GetRecordById(hero.BattleSkillId).Id);
+        }
+    }
+}
