@@ -13,10 +13,23 @@ public class Host
 {
     private readonly TextWriter mOut;
     private float mWaitUntil;
+    private MainClient mClient;
 
     public bool Quit { get; private set; }
 
     public bool ReadyForCommand { get { return Time.time >= mWaitUntil; } }
+
+    /// <summary>
+    /// Whether the game waits for a server answer (MainClient holds a handler for an answer type).
+    /// </summary>
+    public bool AwaitingServer
+    {
+        get
+        {
+            if (mClient == null) mClient = UnityEngine.Object.FindObjectOfType<MainClient>();
+            return mClient != null && mClient.OpFuncs.Any(op => op.Value != null && op.Key.ToString().EndsWith("A"));
+        }
+    }
 
     public Host(TextWriter output)
     {

@@ -9,8 +9,9 @@ public static class Program
 {
     public static int Main(string[] args)
     {
-        // --fast runs frames at 1 ms instead of real pace (1/30 s), for tests.
-        int frameMs = Array.IndexOf(args, "--fast") >= 0 ? 1 : 33;
+        // --fast runs frames at 1 ms instead of real pace (1/30 s), for tests; at real pace still
+        // while the game waits for a server answer, so no wait runs ahead of the server.
+        bool fast = Array.IndexOf(args, "--fast") >= 0;
         if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable("GAME_DATA_DIR")))
         {
             Environment.SetEnvironmentVariable("GAME_DATA_DIR", System.IO.Path.Combine(AppContext.BaseDirectory, "data"));
@@ -27,14 +28,13 @@ public static class Program
         var host = new Host(Console.Out);
         host.Boot();
         var clock = Stopwatch.StartNew();
-        long frame = 0;
         while (!host.Quit)
         {
             while (host.ReadyForCommand && lines.TryTake(out string cmd)) host.Execute(cmd);
             if (host.Quit) break;
+            long start = clock.ElapsedMilliseconds;
             host.Frame();
-            frame++;
-            long ahead = frame * frameMs - clock.ElapsedMilliseconds;
+            long ahead = (fast && !host.AwaitingServer ? 1 : 33) - (clock.ElapsedMilliseconds - start);
             if (ahead > 0) Thread.Sleep((int)ahead);
         }
         Console.Out.Flush();
