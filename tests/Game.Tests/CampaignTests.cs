@@ -9,7 +9,7 @@ using Xunit;
 // and the map after a won battle; then the campaign rules they rest on.
 public class CampaignTests
 {
-    static string[] Run(params string[] commands) => GameRun.FirstStart.Concat(new[] { "wait 90", "click PLAY", "wait 1" }).Concat(commands).ToArray();
+    static string[] Run(params string[] commands) => GameRun.FirstStart.Concat(new[] { "click PLAY", "wait 1" }).Concat(commands).ToArray();
 
     /// <summary>The output from the show of root (the first after from) to the next command's output at its depth.</summary>
     static string Shown(string output, string root, int from = 0)
@@ -45,7 +45,7 @@ public class CampaignTests
     {
         using var run = new GameRun();
         RoleFile(run, "\"level\": 15", "\"level\": 3", "\"exp\": 6980", "\"exp\": 0");
-        string o = run.Play(Run("show Campaigns", "click Campaigns/CampaignCommonUI#2", "wait 1",
+        string o = run.Play(Run("show Campaigns", "click Campaigns/CampaignCommonUI#1", "wait 1",
             "click CampaignCommonUI", "wait 1", "show Progress", "click Left", "wait 1", "show Progress"));
         InOrder(Shown(o, "Campaigns"), "\"Main Campaign\"", "\"16/30\"", "\"Elite Campaign\"", "\"3/18\"");
         Assert.Contains("Tips: UNLOCKS AT RANK 5", o);
@@ -63,10 +63,10 @@ public class CampaignTests
         using var run = new GameRun();
         RoleFile(run, "\"type\": \"EPVE_Energy\", \"cur\": 60", "\"type\": \"EPVE_Energy\", \"cur\": 5");
         string o = run.Play(Run("click CampaignCommonUI", "wait 1", "show Map", "click Left", "wait 3", "show Map",
-            "click Back", "click Campaigns/CampaignCommonUI#2", "wait 1", "show Map",
+            "click Back", "click Campaigns/CampaignCommonUI#1", "wait 1", "show Map",
             "click Back", "click CampaignCommonUI", "click Section1/CustomItem5/btn", "wait 5", "click FriendItem(3)/Card1", "wait 5", "show Canvas"));
         string[] maps = o.Split("\nMap\n").Skip(1).Select(m => Shown("\nMap\n" + m, "Map")).ToArray();
-        InOrder(maps[0], "Section2", "CustomItem0", "\"5/8\"", "CustomItem1", "CustomArrow", "CustomPoint(Clone)");
+        InOrder(maps[0], "Section2", "CustomItem0", "\"5/8\"", "s2 <smallStar>", "s3\n", "CustomItem1", "s1\n", "CustomArrow", "CustomPoint(Clone)");
         Assert.DoesNotContain("CustomItem2", maps[0]);
         Assert.Equal(3, maps[0].Split("CustomPoint(Clone)").Length - 1);
         InOrder(maps[1], "Section1", "CustomItem0", "\"5/6\"", "CustomItem5", "CustomPoint(Clone)");
@@ -105,7 +105,7 @@ public class CampaignTests
     public void ActivityCampaignsListOpenAndStartABattle()
     {
         using var run = new GameRun();
-        string o = run.Play(Run("show Activities", "click Activities/CampaignActivityUI#3", "wait 1", "click Activities/CampaignActivityUI#2", "wait 1", "show Events",
+        string o = run.Play(Run("show Activities", "click Activities/CampaignActivityUI#2", "wait 1", "click Activities/CampaignActivityUI#1", "wait 1", "show Events",
             "click EventBack", "click Activities/CampaignActivityUI", "wait 1", "show EventTitle", "show Events", "click ActiveCustomContainer(5)", "wait 5", "show PopUp",
             "click ActiveCustomContainer(4)", "wait 5", "show SupportUIForm", "click FriendItem(1)/Card1", "wait 5", "show Canvas"));
         InOrder(Shown(o, "Activities"), "\"Forge Dungeon\"", "\"10/10\"", "\"Ends ", "mTimeBg", "\"Daily Dungeon\"", "\"Ends ", "mTimeBg", "\"Gold Mine\"", "\"Starts ");
@@ -116,7 +116,7 @@ public class CampaignTests
         Assert.DoesNotContain("time", daily);
         Assert.DoesNotContain("mMask", daily);
         InOrder(Shown(o, "EventTitle"), "\"Forge Dungeon\"", "\"10/10\"");
-        InOrder(forge, "\"Ends ", "AdBG(0)", "\"30\"", "\"Forge Shop\"", "\"Forge Gate\"", "s3", "\"Anvil Hall\"", "s3", "\"Molten Core\"", "mMask");
+        InOrder(forge, "\"Ends ", "AdBG(0)", "\"30\"", "\"Forge Shop\"", "\"Forge Gate\"", "s3 <star>", "\"Anvil Hall\"", "s1\n", "\"Molten Core\"", "mMask");
         Assert.DoesNotContain("SupportUIForm", Shown(o, "PopUp"));
         Assert.Contains("\"Anvil Hall\"", Shown(o, "SupportUIForm"));
         Assert.Contains("__battle", Shown(o, "Canvas"));
@@ -137,11 +137,11 @@ public class CampaignTests
             "click Activities/CampaignActivityUI", "wait 1", "show Events"));
         Assert.Contains("\"19/30\"", Shown(o, "Campaigns"));
         string map = Shown(o, "Map");
-        InOrder(map, "CustomItem1", "CustomItem2", "CustomArrow");
+        InOrder(map, "CustomItem1", "s3 <smallStar>", "CustomItem2", "s1\n", "CustomArrow");
         Assert.Single(map.Split("CustomArrow").Skip(1));
         Assert.Equal(6, map.Split("CustomPoint(Clone)").Length - 1);
         Assert.Contains("\"5/12\"", Shown(o, "Progress"));
-        InOrder(Shown(o, "Events"), "\"Anvil Hall\"", "\"Molten Core\"", "s3");
+        InOrder(Shown(o, "Events"), "\"Anvil Hall\"", "s2 <star>", "s3\n", "\"Molten Core\"", "s1\n");
         Assert.DoesNotContain("mMask", Shown(o, "Events"));
     }
 }
