@@ -1102,6 +1102,8 @@ public class XRole : MonoSingleton<XRole>
             if (kv.Key == TItemType.EpveEnergy) nc.PostNotification(21);
             nc.PostNotification((int)AddEventHandlerName.SetEnergy, this, new EventChangeEnergy { itemType = (int)kv.Key });
         }
+        // The INBOX badge: mails plus friend requests.
+        if (XMenu.sXMenu != null) XMenu.sXMenu.RefreshMenuTipLabel(4);
     }
 
     /// <summary>

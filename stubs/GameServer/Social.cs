@@ -52,15 +52,15 @@ namespace GameServer
             On<RecvMailAllR>((Player p, RecvMailAllR m) =>
             {
                 var a = new RecvMailAllA();
-                foreach (var id in m.Ids.Distinct())
+                var claimed = m.Ids.Distinct().Select(id => p.Mails.FirstOrDefault(x => x.Id == id)).Where(x => x != null && x.Type != TMailType.EinviteJoinClan).ToList();
+                foreach (var mail in claimed)
                 {
-                    var mail = p.Mails.FirstOrDefault(x => x.Id == id);
-                    if (mail == null || mail.Type == TMailType.EinviteJoinClan) continue;
                     Give(p, mail.AwardItems, null);
-                    p.Mails.Remove(mail);
-                    a.RecvedIds.Add(id);
+                    a.RecvedIds.Add(mail.Id);
                 }
+                // The push carries the rewards and the mail count before the claim: the client takes the claimed mails off when the answer comes.
                 PushRole(p);
+                foreach (var mail in claimed) p.Mails.Remove(mail);
                 return a;
             });
         }
@@ -112,8 +112,8 @@ namespace GameServer
                 }
             }
             else Give(p, mail.AwardItems, null);
-            p.Mails.Remove(mail);
             PushRole(p);
+            p.Mails.Remove(mail);
             return new RecvMailA();
         }
     }
