@@ -1,4 +1,7 @@
+using System.Diagnostics;
 using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
 using Xunit;
 
 /// <summary>INBOX (mail, friends, friend requests) and the player profile, from the start.</summary>
@@ -9,6 +12,17 @@ public class SocialTests
     const string Wait = "wait 20";
 
     static string After(string output, string mark) => output.Substring(output.LastIndexOf(mark));
+
+    /// <summary>Waits until the server has logged a line containing text (requests are logged when Verbose).</summary>
+    static void AwaitLog(GameRun run, string text)
+    {
+        var clock = Stopwatch.StartNew();
+        while (clock.ElapsedMilliseconds < 60000)
+        {
+            lock (run.ServerLog) if (run.ServerLog.Any(l => l.Contains(text))) return;
+            Thread.Sleep(5);
+        }
+    }
 
     [Fact]
     public void MailsAreListedOpenedClaimedOneAndAllAndTheInboxBadgeFollows()
@@ -33,6 +47,28 @@ public class SocialTests
     }
 
     [Fact]
+    public async Task ANewMailRaisesTheBadgeAndJoinsTheInboxOnceItWasFetched()
+    {
+        using var run = new GameRun();
+        run.Server.Verbose = true;
+        var play = Task.Run(() => run.PlayFromFirstStart("wait 40", "show INBOX", "click INBOX", "wait 40", "show INBOX", "show mCurMailLabel",
+            "click mAKeyRecBtn", Wait, "show MailPanel", "show INBOX"));
+        AwaitLog(run, "<- RequestListR");
+        Thread.Sleep(200);
+        run.Server.SendMail(null, 100);
+        AwaitLog(run, "<- MailListR");
+        Thread.Sleep(200);
+        run.Server.SendMail(null, 101);
+        string o = await play;
+        string[] badges = o.Split("\nINBOX <").Skip(1).Select(p => p.Split("mMailSum \"")[1].Split('"')[0]).ToArray();
+        Assert.Equal(new[] { "6", "7", "3" }, badges.Skip(badges.Length - 3));
+        Assert.Contains("mCurMailLabel \"INBOX(4/50)\"", o);
+        Assert.Contains("mCurMailLabel \"INBOX(1/50)\"", After(o, "MailPanel"));
+        var role = run.Server.GetRole();
+        Assert.Equal((20000 + 2 * 5000, 500 + 2 * 100, 1), (role.Gold, role.Gem, role.MailNums));
+    }
+
+    [Fact]
     public void FriendRequestsAreListedWithTheFriendsAndAcceptedOrDeclined()
     {
         using var run = new GameRun();
@@ -48,6 +84,20 @@ public class SocialTests
         Assert.Contains("Cedric", last);
         Assert.DoesNotContain("Dalia", last);
         Assert.Contains("mMailSum \"3\"", last);
+    }
+
+    [Fact]
+    public void AddingAPlayerWhoAskedMakesAFriendAtOnceAndTakesTheirRequestOff()
+    {
+        using var run = new GameRun();
+        string o = run.PlayFromFirstStart("click INBOX", "click mBtnFriends", Wait, "type mInout Cedric", "click mSeachBtn", "!until XPlayerProfile",
+            "click mOptFriendBtn", Wait, "click mBtnBack", "wait 1", "show FriendList", "show INBOX");
+        Assert.Contains("mOptFriendBtnLabel \"ADD FRIEND\"", o);
+        string last = After(o, "FriendList\n");
+        Assert.Contains("Title \"REQUESTFRIENDS(1)\"", last);
+        Assert.Contains("Title \"FRIENDS(3/32)\"", last);
+        Assert.Matches("FriendItem\\(2\\)\n(.*\n)*.*Dalia(.*\n)*.*FriendItem\\(4\\)(.*\n)*.*Aria(.*\n)*.*Borin(.*\n)*.*Cedric", last);
+        Assert.Contains("mMailSum \"4\"", last);
     }
 
     [Fact]
@@ -69,6 +119,26 @@ public class SocialTests
         string last = After(o, "FriendList\n");
         Assert.Contains("Title \"FRIENDS(2/32)\"", last);
         Assert.DoesNotContain("Aria", last);
+    }
+
+    [Fact]
+    public void AnotherPlayersProfileAndTheOwnShowLevelNameFlagGuildIntroAndCollection()
+    {
+        using var run = new GameRun();
+        string o = run.PlayFromFirstStart("click INBOX", "click mBtnFriends", Wait, "click FriendItem(4)/Card0/mThisBtn", "!until XPlayerProfile",
+            // Not in a guild: promoting a member of another guild is refused with a tip.
+            "click mPromoteBtn", "wait 1", "click mBtnBack", "wait 1", "click mBtnRank", "!until XPlayerProfile");
+        string other = o.Split("\nXPlayerProfile\n")[1];
+        foreach (string line in new[] { "mName \"Aria\"", "mLvExp \"RANK 16  0/1060 XP\"", "mFlagName \"China\"", "mIntro \"Hello, I am Aria.\"",
+            "mClanName \"Dawn Knights\"", "mClanTags \"DAWN\"", "mClanTitle \"Leader\"", "mOptFriendBtnLabel \"DEL FRIEND\"", "mCollection \"COLLECTION(13)\"" })
+            Assert.Contains(line, other);
+        Assert.DoesNotContain("mBtnEditInfo", other);
+        Assert.Contains("Tips: You are not in a guild.", o);
+        string own = After(o, "\nXPlayerProfile\n");
+        foreach (string line in new[] { "mName \"Player10001\"", "mLvExp \"RANK 15  120/1000 XP\"", "mIntro \"Hello from the stand-in.\"", "mBtnEditInfo [button]", "mCollection \"COLLECTION(13)\"" })
+            Assert.Contains(line, own);
+        Assert.DoesNotContain("mParentGuild", own);
+        Assert.DoesNotContain("mOptFriendBtn", own);
     }
 
     [Fact]
