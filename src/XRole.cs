@@ -1862,13 +1862,18 @@ public class XRole : MonoSingleton<XRole>
 
     /// <summary>
     /// New mails raise the inbox count (the menu badge); the mails themselves join the inbox when
-    /// it was fetched already, otherwise the next opening fetches them.
+    /// it was fetched already (its list is refilled when it shows next), otherwise the next opening
+    /// fetches them.
     /// </summary>
     void OnNewMail(NewMailNotify m)
     {
         if (m.MailList == null) return;
         int n = m.MailList.Items.Count;
-        if (!isNeedRefreshInbox) n = AddMails(m.MailList.Items);
+        if (!isNeedRefreshInbox)
+        {
+            n = AddMails(m.MailList.Items);
+            InBox.sNeedRefreshDBOnEnable = true;
+        }
         RoleInfo.MailNums += n;
     }
 

@@ -47,12 +47,12 @@ public class SocialTests
     }
 
     [Fact]
-    public async Task ANewMailRaisesTheBadgeAndJoinsTheInboxOnceItWasFetched()
+    public async Task ANewMailRaisesTheBadgeAndJoinsTheInboxListedWhenItWasFetched()
     {
         using var run = new GameRun();
         run.Server.Verbose = true;
         var play = Task.Run(() => run.PlayFromFirstStart("wait 40", "show INBOX", "click INBOX", "wait 40", "show INBOX", "show mCurMailLabel",
-            "click mAKeyRecBtn", Wait, "show MailPanel", "show INBOX"));
+            "click STORE", "click INBOX", "wait 1", "show mCurMailLabel", "click mAKeyRecBtn", Wait, "show MailPanel", "show INBOX"));
         AwaitLog(run, "<- RequestListR");
         Thread.Sleep(200);
         run.Server.SendMail(null, 100);
@@ -62,7 +62,7 @@ public class SocialTests
         string o = await play;
         string[] badges = o.Split("\nINBOX <").Skip(1).Select(p => p.Split("mMailSum \"")[1].Split('"')[0]).ToArray();
         Assert.Equal(new[] { "6", "7", "3" }, badges.Skip(badges.Length - 3));
-        Assert.Contains("mCurMailLabel \"INBOX(4/50)\"", o);
+        Assert.Contains("mCurMailLabel \"INBOX(5/50)\"", After(o, "mCurMailLabel \"INBOX(4/50)\""));
         Assert.Contains("mCurMailLabel \"INBOX(1/50)\"", After(o, "MailPanel"));
         var role = run.Server.GetRole();
         Assert.Equal((20000 + 2 * 5000, 500 + 2 * 100, 1), (role.Gold, role.Gem, role.MailNums));
