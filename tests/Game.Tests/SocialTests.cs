@@ -9,7 +9,7 @@ public class SocialTests
 {
     // A new device has mails Welcome (100 gems, 30 of loot 300010), Compensation (5000 gold, 60 energy) and a guild invitation,
     // friends Aria and Borin, and friend requests from Cedric and Dalia (stubs/GameServer/World.cs).
-    const string Wait = "wait 20";
+    const string Wait = "wait 2";
 
     static string After(string output, string mark) => output.Substring(output.LastIndexOf(mark));
 
@@ -73,7 +73,7 @@ public class SocialTests
     {
         using var run = new GameRun();
         string o = run.PlayFromFirstStart("click INBOX", "click mBtnFriends", Wait, "show FriendList",
-            "click FriendItem(2)/Card0/mAgreeBtn", Wait, "click FriendItem(2)/Card0/mRefuseBtn", Wait, "show FriendList", "show INBOX");
+            "click FriendItem(2)/Card1/mAgreeBtn", Wait, "click FriendItem(2)/Card1/mRefuseBtn", Wait, "show FriendList", "show INBOX");
         string first = o.Substring(o.IndexOf("FriendList\n"));
         Assert.Contains("Title \"REQUESTFRIENDS(2)\"", first);
         Assert.Contains("Title \"FRIENDS(2/32)\"", first);
@@ -107,7 +107,7 @@ public class SocialTests
         string o = run.PlayFromFirstStart("click INBOX", "click mBtnFriends", Wait,
             "type mInout Nobody", "click mSeachBtn", Wait, "show PopUp",
             "type mInout elwin", "click mSeachBtn", "!until XPlayerProfile", "click mOptFriendBtn", Wait, "click mBtnBack", "wait 1", "show FriendList",
-            "click FriendItem(4)/Card0/mThisBtn", "!until XPlayerProfile", "click mOptFriendBtn", Wait, "click mBtnBack", "wait 1", "show FriendList");
+            "click FriendItem(4)/Card1", "!until XPlayerProfile", "click mOptFriendBtn", Wait, "click mBtnBack", "wait 1", "show FriendList");
         Assert.Contains("Tips: Player not found", o);
         Assert.DoesNotContain("XPlayerProfile", o.Split("PopUp\n")[1].Split("? no active")[0]);
         Assert.Contains("mName \"Elwin\"", o);
@@ -125,7 +125,7 @@ public class SocialTests
     public void AnotherPlayersProfileAndTheOwnShowLevelNameFlagGuildIntroAndCollection()
     {
         using var run = new GameRun();
-        string o = run.PlayFromFirstStart("click INBOX", "click mBtnFriends", Wait, "click FriendItem(4)/Card0/mThisBtn", "!until XPlayerProfile",
+        string o = run.PlayFromFirstStart("click INBOX", "click mBtnFriends", Wait, "click FriendItem(4)/Card1", "!until XPlayerProfile",
             // Not in a guild: promoting a member of another guild is refused with a tip.
             "click mPromoteBtn", "wait 1", "click mBtnBack", "wait 1", "click mBtnRank", "!until XPlayerProfile");
         string other = o.Split("\nXPlayerProfile\n")[1];
