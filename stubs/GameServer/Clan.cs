@@ -137,6 +137,12 @@ namespace GameServer
             });
         }
 
+        /// <summary>A copy of a guild as it is sent; null when there is none.</summary>
+        public Clan GetClan(long id)
+        {
+            lock (gate) return clans.ContainsKey(id) ? ClanOut(id) : null;
+        }
+
         Clan ClanOf(long id)
         {
             Clan g;
@@ -253,7 +259,7 @@ namespace GameServer
                 clans.Remove(g.Profile.ID);
                 return;
             }
-            var e = ClanEventOf(kicker ?? p, TClanEventType.EclanEventLeave, "", kicker == null ? null : p);
+            var e = ClanEventOf(p, TClanEventType.EclanEventLeave, "", kicker);
             AddEvent(g, e);
             ToClan(g, new ClanOnLeavedNotifyToClan { DestId = p.Id });
             if (kicker != null) Push(p, new ClanOnLeavedNotifyToClan { DestId = p.Id });
