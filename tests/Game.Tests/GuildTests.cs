@@ -5,8 +5,8 @@ using Xunit;
 public class GuildTests
 {
     // The server stand-in's NPC guilds: Dawn Knights (free, id 1), Iron Wolves (by application, 2), Silent Order (by invitation, 3).
-    // Reply: time for an answer that shows no new object.
-    const string Reply = "wait 10";
+    // Reply: a wait after a request whose answer shows no new object (frames keep real pace while an answer is due).
+    const string Reply = "wait 1";
 
     static string[] Guild(params string[] commands) => GameRun.FirstStart.Concat(new[] { "click GUILD", "!until JoinOrCreateGuildTopUIForm" }).Concat(commands).ToArray();
 
