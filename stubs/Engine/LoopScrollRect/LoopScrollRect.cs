@@ -33,6 +33,9 @@ namespace UnityEngine.UI
         // members: `LoopVerticalScrollRect.prefabName = Prefabs/Main/ItemLine_X`.
         public string prefabName { get { return prefabSource.prefabName; } set { prefabSource.prefabName = value; } }
 
+        // prefabSource.mPrefabNameRuleProvider for prefab text, as prefabName above.
+        public LoopScrollPrefabNameRuleProvider prefabNameRule { get { return prefabSource.mPrefabNameRuleProvider; } set { prefabSource.mPrefabNameRuleProvider = value; } }
+
         // Protected in ScrollRect; the game reads it from outside (XTitleHeadForEventTransfer).
         public new RectTransform viewRect { get { return base.viewRect; } }
 

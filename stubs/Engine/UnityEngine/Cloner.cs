@@ -127,7 +127,7 @@ namespace UnityEngine
                 }
             }
             Type t = v.GetType();
-            if (t.IsPrimitive || t.IsEnum || t.Assembly == typeof(Object).Assembly || !IsPlainSerializable(t)) return v;
+            if (t.IsPrimitive || t.IsEnum || t.IsValueType && t.Assembly == typeof(Object).Assembly || !IsPlainSerializable(t)) return v;
             if (depth >= 8) return null; // Unity's serialization depth limit
             object dst = t.IsValueType ? v : NewPlain(t);
             CopyFields(v, dst, map, depth + 1);
