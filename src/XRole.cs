@@ -962,6 +962,7 @@ public class XRole : MonoSingleton<XRole>
     void SetExtendInfo(RoleExtendInfo src)
     {
         var ex = RoleInfo.ExtendInfo;
+        KeepItemObjects(ex.ItemsAry, src.ItemsAry);
         Refill(ex.ItemsAry, src.ItemsAry);
         Refill(ex.Formations, src.Formations);
         Refill(ex.ShopBuyNums, src.ShopBuyNums);
@@ -971,6 +972,26 @@ public class XRole : MonoSingleton<XRole>
         Refill(ex.ChestItems, src.ChestItems);
         Normalize(RoleInfo);
         SetAllDirty();
+    }
+
+    /// <summary>
+    /// Screens keep the items they show (the hero details after a power-up, awakening or
+    /// evolving): an item still owned keeps its object, updated in place.
+    /// </summary>
+    static void KeepItemObjects(RepeatedField<Items> own, RepeatedField<Items> src)
+    {
+        var was = new Dictionary<(int, int), Item>();
+        foreach (var g in own) foreach (var it in g.ItemAry) was[(g.DispatchId, it.Id)] = it;
+        foreach (var g in src)
+        {
+            for (int i = 0; i < g.ItemAry.Count; i++)
+            {
+                Item it;
+                if (!was.TryGetValue((g.DispatchId, g.ItemAry[i].Id), out it)) continue;
+                foreach (var f in Item.Descriptor.Fields.InDeclarationOrder()) f.Accessor.SetValue(it, f.Accessor.GetValue(g.ItemAry[i]));
+                g.ItemAry[i] = it;
+            }
+        }
     }
 
     /// <summary>

@@ -90,7 +90,8 @@ public class Host
     }
 
     /// <summary>
-    /// A '/' path from a root, else from any active object, else the first active object of that name.
+    /// A '/' path from a root, else from any active object, else the first active object of that name;
+    /// "name#k" below the first part picks the k-th active child of that name.
     /// </summary>
     public static GameObject Find(string path)
     {
@@ -111,15 +112,30 @@ public class Host
 
     private static GameObject Follow(GameObject go, string[] parts, int i)
     {
-        if (go.name != parts[i]) return null;
+        if (go.name != Name(parts[i])) return null;
         if (i == parts.Length - 1) return go;
+        int skip = Index(parts[i + 1]);
         foreach (Transform child in go.transform)
         {
             if (!child.gameObject.activeInHierarchy) continue;
+            if (skip > 0 && child.name == Name(parts[i + 1])) { skip--; continue; }
             GameObject hit = Follow(child.gameObject, parts, i + 1);
             if (hit != null) return hit;
         }
         return null;
+    }
+
+    // A path part "name#k" (below the first) is the k-th active child of that name, from 0.
+    private static string Name(string part)
+    {
+        int hash = part.LastIndexOf('#');
+        return hash < 0 ? part : part.Substring(0, hash);
+    }
+
+    private static int Index(string part)
+    {
+        int hash = part.LastIndexOf('#');
+        return hash < 0 ? 0 : int.Parse(part.Substring(hash + 1), CultureInfo.InvariantCulture);
     }
 
     private static IEnumerable<GameObject> ActiveObjects()
