@@ -92,7 +92,8 @@ public class Host
 
     /// <summary>
     /// A '/' path from a root, else from any active object, else the first active object of that name;
-    /// "name#k" below the first part picks the k-th active child of that name.
+    /// "name#k" below the first part picks the k-th active child of that name (a name that holds
+    /// the "#" itself, as the copies of a form do, matches as it is).
     /// </summary>
     public static GameObject Find(string path)
     {
@@ -113,7 +114,7 @@ public class Host
 
     private static GameObject Follow(GameObject go, string[] parts, int i)
     {
-        if (go.name != Name(parts[i])) return null;
+        if (go.name != parts[i] && go.name != Name(parts[i])) return null;
         if (i == parts.Length - 1) return go;
         int skip = Index(parts[i + 1]);
         foreach (Transform child in go.transform)
@@ -206,8 +207,9 @@ public class Host
             pressPosition = new Vector2(x1, y1),
         };
         ExecuteEvents.ExecuteHierarchy(go, data, ExecuteEvents.pointerDownHandler);
-        ExecuteEvents.ExecuteHierarchy(go, data, ExecuteEvents.beginDragHandler);
+        // As in Unity, the drag begins with the pointer's move already in delta.
         data.delta = new Vector2(x2 - x1, y2 - y1);
+        ExecuteEvents.ExecuteHierarchy(go, data, ExecuteEvents.beginDragHandler);
         data.position = new Vector2(x2, y2);
         ExecuteEvents.ExecuteHierarchy(go, data, ExecuteEvents.dragHandler);
         ExecuteEvents.ExecuteHierarchy(go, data, ExecuteEvents.endDragHandler);
