@@ -90,23 +90,22 @@ public class Host
     }
 
     /// <summary>
-    /// A '/' path from a root, else from any active object, else the first active object of that name.
+    /// A '/' path from a root, else from any active object, else the first active object of that name;
+    /// "path#n" is its n-th match (same-named rows).
     /// </summary>
     public static GameObject Find(string path)
     {
+        int hash = path.LastIndexOf('#'), nth;
+        if (hash <= 0 || !int.TryParse(path.Substring(hash + 1), out nth)) nth = 1;
+        else path = path.Substring(0, hash);
         string[] parts = path.Split('/', StringSplitOptions.RemoveEmptyEntries);
-        List<GameObject> all = ActiveObjects().ToList();
-        foreach (GameObject root in Engine.Roots.Where(r => r.activeInHierarchy))
-        {
-            GameObject hit = Follow(root, parts, 0);
-            if (hit != null) return hit;
-        }
-        foreach (GameObject go in all)
+        var hits = new List<GameObject>();
+        foreach (GameObject go in Engine.Roots.Where(r => r.activeInHierarchy).Concat(ActiveObjects()))
         {
             GameObject hit = Follow(go, parts, 0);
-            if (hit != null) return hit;
+            if (hit != null && !hits.Contains(hit)) hits.Add(hit);
         }
-        return null;
+        return nth >= 1 && nth <= hits.Count ? hits[nth - 1] : null;
     }
 
     private static GameObject Follow(GameObject go, string[] parts, int i)
