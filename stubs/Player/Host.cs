@@ -13,10 +13,23 @@ public class Host
 {
     private readonly TextWriter mOut;
     private float mWaitUntil;
+    private MainClient mClient;
 
     public bool Quit { get; private set; }
 
     public bool ReadyForCommand { get { return Time.time >= mWaitUntil; } }
+
+    /// <summary>
+    /// Whether the game waits for a server answer (MainClient holds a handler for an answer type).
+    /// </summary>
+    public bool AwaitingServer
+    {
+        get
+        {
+            if (mClient == null) mClient = UnityEngine.Object.FindObjectOfType<MainClient>();
+            return mClient != null && mClient.OpFuncs.Any(op => op.Value != null && op.Key.ToString().EndsWith("A"));
+        }
+    }
 
     public Host(TextWriter output)
     {
@@ -48,7 +61,8 @@ public class Host
             switch (words[0])
             {
                 case "show":
-                    Show(words.Length > 1 ? Find(words[1]) : null);
+                    if (words.Length > 1) Show(Need(words, 2));
+                    else Show(null);
                     break;
                 case "click":
                     Click(Need(words, 2));
@@ -153,6 +167,8 @@ public class Host
         Text text = go.GetComponent<Text>();
         if (input != null) line += " [input \"" + input.text + "\"]";
         else if (text != null && !string.IsNullOrEmpty(text.text)) line += " \"" + text.text.Replace("\n", "\\n") + "\"";
+        Image image = go.GetComponent<Image>();
+        if (image != null && image.sprite != null) line += " <" + image.sprite.name + ">";
         Button button = go.GetComponent<Button>();
         if (button != null) line += button.interactable ? " [button]" : " [button off]";
         Toggle toggle = go.GetComponent<Toggle>();
