@@ -10,8 +10,6 @@ using Xunit;
 // The STORE tab and the top bar's stamina and gem shops (issue 10), from the start through the hub.
 public class StoreTests
 {
-    static readonly string[] Hub = { "wait 1", "click mBtnAccept", "wait 150" };
-
     /// <summary>A run whose new role is the role file changed by edit.</summary>
     static GameRun Run(Action<RoleInfo> edit = null, string roleFile = "role.json")
     {
@@ -24,7 +22,7 @@ public class StoreTests
         return run;
     }
 
-    static string Play(GameRun run, params string[] commands) => run.Play(Hub.Concat(commands).ToArray());
+    static string Play(GameRun run, params string[] commands) => run.PlayFromFirstStart(commands);
 
     static List<Item> Items(RoleInfo r, TItemType t) =>
         r.ExtendInfo.ItemsAry.Where(g => g.DispatchId == (int)t).SelectMany(g => g.ItemAry).ToList();
@@ -57,9 +55,9 @@ public class StoreTests
     public void OpenPacksOpenAgainAndKeepTheRewards()
     {
         using var run = Run();
-        string o = Play(run, "click HeroPack/mBtn", "wait 1", "show XPackDetails", "click mTwoOpenPack", "wait 15",
-            "show mXPackRewardShow", "click mBtnOneAgain", "wait 15", "show mXPackRewardShow", "click mBtnOneContinue", "wait 1",
-            "click CatalystPack/mBtn", "wait 1", "click mTwoOpenPack", "wait 15", "show mXPackRewardShow", "click mBtnOneContinue",
+        string o = Play(run, "click HeroPack/mBtn", "wait 1", "show XPackDetails", "click mTwoOpenPack", "wait 10",
+            "show mXPackRewardShow", "click mBtnOneAgain", "wait 10", "show mXPackRewardShow", "click mBtnOneContinue", "wait 1",
+            "click CatalystPack/mBtn", "wait 1", "click mTwoOpenPack", "wait 10", "show mXPackRewardShow", "click mBtnOneContinue",
             "wait 1", "show function0");
         Assert.Contains("mTwoPrice \"30\"", Shown(o, "XPackDetails"));
         for (int i = 1; i <= 2; i++)
@@ -82,8 +80,8 @@ public class StoreTests
     public void APriceThePlayerCantPayIsRefused()
     {
         using var run = Run(r => { r.Gem = 10; r.Gold = 100; });
-        string o = Play(run, "click HeroPack/mBtn", "wait 1", "click mTwoOpenPack", "wait 6", "show mXPackRewardShow",
-            "click XPackDetails/mBtnBack", "click RelicPack/mBtn", "wait 1", "click mTwoOpenPack", "wait 6", "show XPackDetails");
+        string o = Play(run, "click HeroPack/mBtn", "wait 1", "click mTwoOpenPack", "wait 3", "show mXPackRewardShow",
+            "click XPackDetails/mBtnBack", "click RelicPack/mBtn", "wait 1", "click mTwoOpenPack", "wait 3", "show XPackDetails");
         Assert.Contains("Tips: Not enough gems", o);
         Assert.DoesNotContain("packRewardShowItem", o);
         Assert.Contains("NOT ENOUGH", Shown(o, "XPackDetails"));
@@ -96,7 +94,7 @@ public class StoreTests
         // The newbie, past the first battle, at the choose-hero step of the guide.
         using var run = Run(r => r.PassedFirstBattle = 1, "role_newbie.json");
         string o = Play(run, "show function0", "click Leader1/mBtn", "wait 1", "show XPackDetails", "click XPackDetails/mBtnBack",
-            "click Leader2/mBtn", "wait 1", "click mOneOpenPack", "wait 15", "click mBtnMaskForCardBack", "wait 1",
+            "click Leader2/mBtn", "wait 1", "click mOneOpenPack", "wait 10", "click mBtnMaskForCardBack", "wait 1",
             "show mXPackRewardShow", "click mBtnTwoContinue", "wait 1", "show function0");
         string before = Shown(o, "function0");
         Assert.Contains("CHOOSE YOUR LEADER", before);
@@ -135,8 +133,8 @@ public class StoreTests
     public void BuyStaminaFromTheTopBar()
     {
         using var run = Run(r => r.Gem = 100);
-        string o = Play(run, "click mOpenStanminaUIFormBtn", "wait 1", "show GetStanminaUIForm", "click GetStanminaItem/mBuyBtn#1", "wait 6",
-            "click GetStanminaItem/mBuyBtn#2", "wait 6", "show bgUp", "click UIMask", "wait 1", "show PopUp");
+        string o = Play(run, "click mOpenStanminaUIFormBtn", "wait 1", "show GetStanminaUIForm", "click GetStanminaItem/mBuyBtn#1", "wait 3",
+            "click GetStanminaItem/mBuyBtn#2", "wait 3", "show bgUp", "click UIMask", "wait 1", "show PopUp");
         Assert.Contains("mTittle \"120 Stamina + 20 Bonus Stamina\"", Shown(o, "GetStanminaUIForm"));
         Assert.Contains("Tips: Not enough gems", o);
         string bar = Shown(o, "bgUp");
@@ -151,8 +149,8 @@ public class StoreTests
     public void BuyGoodsInTheDustStore()
     {
         using var run = Run();
-        string o = Play(run, "click mBtnDust", "wait 6", "show XEventStore", "click ItemLine_EventStore(0)/Good3/Buy", "wait 6",
-            "click ItemLine_EventStore(0)/Good2/Buy", "wait 6", "click ItemLine_EventStore(0)/Good1/Buy", "wait 6", "show XEventStore");
+        string o = Play(run, "click mBtnDust", "wait 3", "show XEventStore", "click ItemLine_EventStore(0)/Good3/Buy", "wait 3",
+            "click ItemLine_EventStore(0)/Good2/Buy", "wait 3", "click ItemLine_EventStore(0)/Good1/Buy", "wait 3", "show XEventStore");
         string first = Shown(o, "XEventStore");
         Assert.Contains("mTitle \"Dust Store\"", first);
         Assert.Contains("Left \"3 Left\"", first);
@@ -173,8 +171,8 @@ public class StoreTests
     public void AnUnpaidGemPurchaseGrantsNothing()
     {
         using var run = Run();
-        string o = Play(run, "click mOpenShopUIFormBtn", "wait 1", "show ShoppingUIForm", "click ShopItem/mBuyBtn#2", "wait 6",
-            "click ShopItem/mBuyBtn#4", "wait 6", "show bgUp");
+        string o = Play(run, "click mOpenShopUIFormBtn", "wait 1", "show ShoppingUIForm", "click ShopItem/mBuyBtn#2", "wait 3",
+            "click ShopItem/mBuyBtn#4", "wait 3", "show bgUp");
         string shop = Shown(o, "ShoppingUIForm");
         Assert.Contains("mTittle \"Bag of Gems\"", shop);
         Assert.Contains("mBuyPrice \"$19.99\"", shop);
@@ -213,10 +211,16 @@ public class StoreTests
             try
             {
                 host.Boot();
-                foreach (string c in Hub.Concat(new[] { "click mOpenShopUIFormBtn", "wait 1", "click ShopItem/mBuyBtn#2", "wait 6", "show bgUp" }))
+                foreach (string c in new[] { "wait 1", "click mBtnAccept", "!until bgDown", "click mOpenShopUIFormBtn", "wait 1", "click ShopItem/mBuyBtn#2", "wait 3", "show bgUp" })
                 {
-                    for (; !host.ReadyForCommand; System.Threading.Thread.Sleep(1)) host.Frame();
-                    host.Execute(c);
+                    // Real pace while the game waits for the server, as the host runs it.
+                    bool until = c.StartsWith("!until ");
+                    for (int i = 0; i < 3000 && (!host.ReadyForCommand || until && Host.Find(c.Substring(7)) == null); i++)
+                    {
+                        host.Frame();
+                        System.Threading.Thread.Sleep(host.AwaitingServer ? 33 : 1);
+                    }
+                    if (c[0] != '!') host.Execute(c);
                 }
             }
             finally
