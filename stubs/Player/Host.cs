@@ -105,34 +105,52 @@ public class Host
 
     /// <summary>
     /// A '/' path from a root, else from any active object, else the first active object of that name;
-    /// "path#n" is its n-th match (same-named rows).
+    /// "name#k" below the first part picks the k-th active child of that name (a name that holds
+    /// the "#" itself, as the copies of a form do, matches as it is).
     /// </summary>
     public static GameObject Find(string path)
     {
-        int hash = path.LastIndexOf('#'), nth;
-        if (hash <= 0 || !int.TryParse(path.Substring(hash + 1), out nth)) nth = 1;
-        else path = path.Substring(0, hash);
         string[] parts = path.Split('/', StringSplitOptions.RemoveEmptyEntries);
-        var hits = new List<GameObject>();
-        foreach (GameObject go in Engine.Roots.Where(r => r.activeInHierarchy).Concat(ActiveObjects()))
+        List<GameObject> all = ActiveObjects().ToList();
+        foreach (GameObject root in Engine.Roots.Where(r => r.activeInHierarchy))
+        {
+            GameObject hit = Follow(root, parts, 0);
+            if (hit != null) return hit;
+        }
+        foreach (GameObject go in all)
         {
             GameObject hit = Follow(go, parts, 0);
-            if (hit != null && !hits.Contains(hit)) hits.Add(hit);
+            if (hit != null) return hit;
         }
-        return nth >= 1 && nth <= hits.Count ? hits[nth - 1] : null;
+        return null;
     }
 
     private static GameObject Follow(GameObject go, string[] parts, int i)
     {
-        if (go.name != parts[i]) return null;
+        if (go.name != parts[i] && go.name != Name(parts[i])) return null;
         if (i == parts.Length - 1) return go;
+        int skip = Index(parts[i + 1]);
         foreach (Transform child in go.transform)
         {
             if (!child.gameObject.activeInHierarchy) continue;
+            if (skip > 0 && child.name == Name(parts[i + 1])) { skip--; continue; }
             GameObject hit = Follow(child.gameObject, parts, i + 1);
             if (hit != null) return hit;
         }
         return null;
+    }
+
+    // A path part "name#k" (below the first) is the k-th active child of that name, from 0.
+    private static string Name(string part)
+    {
+        int hash = part.LastIndexOf('#');
+        return hash < 0 ? part : part.Substring(0, hash);
+    }
+
+    private static int Index(string part)
+    {
+        int hash = part.LastIndexOf('#');
+        return hash < 0 ? 0 : int.Parse(part.Substring(hash + 1), CultureInfo.InvariantCulture);
     }
 
     private static IEnumerable<GameObject> ActiveObjects()
@@ -202,8 +220,9 @@ public class Host
             pressPosition = new Vector2(x1, y1),
         };
         ExecuteEvents.ExecuteHierarchy(go, data, ExecuteEvents.pointerDownHandler);
-        ExecuteEvents.ExecuteHierarchy(go, data, ExecuteEvents.beginDragHandler);
+        // As in Unity, the drag begins with the pointer's move already in delta.
         data.delta = new Vector2(x2 - x1, y2 - y1);
+        ExecuteEvents.ExecuteHierarchy(go, data, ExecuteEvents.beginDragHandler);
         data.position = new Vector2(x2, y2);
         ExecuteEvents.ExecuteHierarchy(go, data, ExecuteEvents.dragHandler);
         ExecuteEvents.ExecuteHierarchy(go, data, ExecuteEvents.endDragHandler);

@@ -133,8 +133,8 @@ public class StoreTests
     public void BuyStaminaFromTheTopBar()
     {
         using var run = Run(r => r.Gem = 100);
-        string o = Play(run, "click mOpenStanminaUIFormBtn", "wait 1", "show GetStanminaUIForm", "click GetStanminaItem/mBuyBtn#1", "wait 3",
-            "click GetStanminaItem/mBuyBtn#2", "wait 3", "show bgUp", "click UIMask", "wait 1", "show PopUp");
+        string o = Play(run, "click mOpenStanminaUIFormBtn", "wait 1", "show GetStanminaUIForm", "click GetStanminaItem/mBuyBtn", "wait 3",
+            "click mLayout/GetStanminaItem#1/mBuyBtn", "wait 3", "show bgUp", "click UIMask", "wait 1", "show PopUp");
         Assert.Contains("mTittle \"120 Stamina + 20 Bonus Stamina\"", Shown(o, "GetStanminaUIForm"));
         Assert.Contains("Tips: Not enough gems", o);
         string bar = Shown(o, "bgUp");
@@ -171,8 +171,8 @@ public class StoreTests
     public void AnUnpaidGemPurchaseGrantsNothing()
     {
         using var run = Run();
-        string o = Play(run, "click mOpenShopUIFormBtn", "wait 1", "show ShoppingUIForm", "click ShopItem/mBuyBtn#2", "wait 3",
-            "click ShopItem/mBuyBtn#4", "wait 3", "show bgUp");
+        string o = Play(run, "click mOpenShopUIFormBtn", "wait 1", "show ShoppingUIForm", "click mLayout/ShopItem#1/mBuyBtn", "wait 3",
+            "click mLayout/ShopItem#3/mBuyBtn", "wait 3", "show bgUp");
         string shop = Shown(o, "ShoppingUIForm");
         Assert.Contains("mTittle \"Bag of Gems\"", shop);
         Assert.Contains("mBuyPrice \"$19.99\"", shop);
@@ -211,7 +211,7 @@ public class StoreTests
             try
             {
                 host.Boot();
-                foreach (string c in new[] { "wait 1", "click mBtnAccept", "!until bgDown", "click mOpenShopUIFormBtn", "wait 1", "click ShopItem/mBuyBtn#2", "wait 3", "show bgUp" })
+                foreach (string c in new[] { "wait 1", "click mBtnAccept", "!until bgDown", "click mOpenShopUIFormBtn", "wait 1", "click mLayout/ShopItem#1/mBuyBtn", "wait 3", "show bgUp" })
                 {
                     // Real pace while the game waits for the server, as the host runs it.
                     bool until = c.StartsWith("!until ");
