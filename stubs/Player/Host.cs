@@ -220,8 +220,9 @@ public class Host
             pressPosition = new Vector2(x1, y1),
         };
         ExecuteEvents.ExecuteHierarchy(go, data, ExecuteEvents.pointerDownHandler);
-        ExecuteEvents.ExecuteHierarchy(go, data, ExecuteEvents.beginDragHandler);
+        // As in Unity, the drag begins with the pointer's move already in delta.
         data.delta = new Vector2(x2 - x1, y2 - y1);
+        ExecuteEvents.ExecuteHierarchy(go, data, ExecuteEvents.beginDragHandler);
         data.position = new Vector2(x2, y2);
         ExecuteEvents.ExecuteHierarchy(go, data, ExecuteEvents.dragHandler);
         ExecuteEvents.ExecuteHierarchy(go, data, ExecuteEvents.endDragHandler);
