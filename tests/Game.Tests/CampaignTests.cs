@@ -106,7 +106,8 @@ public class CampaignTests
     {
         using var run = new GameRun();
         string o = run.Play(Run("show Activities", "click Activities/CampaignActivityUI#2", "wait 1", "click Activities/CampaignActivityUI#1", "wait 1", "show Events",
-            "click EventBack", "click Activities/CampaignActivityUI", "wait 1", "show EventTitle", "show Events", "click ActiveCustomContainer(5)", "wait 5", "show PopUp",
+            "click EventBack", "click Activities/CampaignActivityUI", "wait 1", "show EventTitle", "show Events",
+            "click DungeonItem", "wait 2", "show XEventStore", "click XEventStore/mBtnBack", "wait 1", "click ActiveCustomContainer(5)", "wait 5", "show PopUp",
             "click ActiveCustomContainer(4)", "wait 5", "show SupportUIForm", "click FriendItem(1)/Card1", "wait 5", "show Canvas"));
         InOrder(Shown(o, "Activities"), "\"Forge Dungeon\"", "\"10/10\"", "\"Ends ", "mTimeBg", "\"Daily Dungeon\"", "\"Ends ", "mTimeBg", "\"Gold Mine\"", "\"Starts ");
         Assert.DoesNotContain("mTimeBg", Shown(o, "Activities").Split("Gold Mine")[1]);
@@ -117,7 +118,10 @@ public class CampaignTests
         Assert.DoesNotContain("mMask", daily);
         InOrder(Shown(o, "EventTitle"), "\"Forge Dungeon\"", "\"10/10\"");
         InOrder(forge, "\"Ends ", "AdBG(0)", "\"30\"", "\"Forge Shop\"", "\"Forge Gate\"", "s3 <star>", "\"Anvil Hall\"", "s1\n", "\"Molten Core\"", "mMask");
+        // The dungeon shop row opens the event store of the campaign's shop, paid in its coin.
+        InOrder(Shown(o, "XEventStore"), "<l_forge_token_card>", "\"30\"", "ItemLine_EventStore(0)", "<l_forge_token_card>");
         Assert.DoesNotContain("SupportUIForm", Shown(o, "PopUp"));
+        Assert.DoesNotContain("XEventStore", Shown(o, "PopUp"));
         Assert.Contains("\"Anvil Hall\"", Shown(o, "SupportUIForm"));
         Assert.Contains("__battle", Shown(o, "Canvas"));
         Assert.Equal(9, run.Server.GetRole().ExtendInfo.Energies.First(e => e.Type == TItemType.EgearEnergy).Cur);
