@@ -150,9 +150,13 @@ public class CampaignTests
     }
 }
 
-// The rules, in-process on the game's own classes (no scene running).
-public class CampaignRuleTests
+// The rules, in-process on the game's own classes (no scene running); alone, as other in-process
+// runs share the engine's objects and XRole, and cleared after.
+[Collection(nameof(InProcessGame))]
+public class CampaignRuleTests : IDisposable
 {
+    public void Dispose() { UnityEngine.Engine.Reset(); }
+
     static XRole Role(params (int campaign, int battle, int star)[] levels)
     {
         var info = new RoleInfo { CampaignInfo = new CampaignInfo(), BattleActivities = new BattleActivities(), ExtendInfo = new RoleExtendInfo() };
