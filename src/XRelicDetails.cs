@@ -296,7 +296,7 @@ public class XRelicDetails : SUIFW.BaseUIForm
     //manual when on formation
     void EventUnequip()
     {
-        int[][] _formationArr = ZaldeVex.XMainGeneralMethod.ExtractMothedGetFormationArr(Msg.TItemType.Egear, mSelectedIndex);
+        int[][] _formationArr = ZaldeVex.XMainGeneralMethod.ExtractMothedGetFormationArr(Msg.TItemType.Egear, mSelectedIndex, 0);
 
         ZaldeVex.MonoSingleton<XRole>.instance.ReqChangeFormation(0, Msg.TItemType.Egear, _formationArr,
             (Msg.ChangeFormationA cb) =>
