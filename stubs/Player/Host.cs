@@ -17,7 +17,7 @@ public class Host
 
     public bool Quit { get; private set; }
 
-    public bool ReadyForCommand { get { return Time.time >= mWaitUntil; } }
+    public bool ReadyForCommand { get { return Time.unscaledTime >= mWaitUntil; } }
 
     /// <summary>
     /// Whether the game waits for a server answer (MainClient holds a handler for an answer type).
@@ -74,7 +74,7 @@ public class Host
                     Drag(Need(words, 6), Num(words[2]), Num(words[3]), Num(words[4]), Num(words[5]));
                     break;
                 case "wait":
-                    mWaitUntil = Time.time + Num(words[1]);
+                    mWaitUntil = Time.unscaledTime + Num(words[1]);
                     break;
                 case "quit":
                     Quit = true;

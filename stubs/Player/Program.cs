@@ -16,6 +16,8 @@ public static class Program
         {
             Environment.SetEnvironmentVariable("GAME_DATA_DIR", System.IO.Path.Combine(AppContext.BaseDirectory, "data"));
         }
+        // GAME_RANDOM_SEED seeds the engine's Random, so a run (a battle's board) can be repeated.
+        if (int.TryParse(Environment.GetEnvironmentVariable("GAME_RANDOM_SEED"), out int seed)) UnityEngine.Random.InitState(seed);
         var lines = new BlockingCollection<string>();
         var reader = new Thread(() =>
         {

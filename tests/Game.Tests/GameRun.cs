@@ -16,6 +16,8 @@ public sealed class GameRun : IDisposable
     public readonly GameServer.Server Server;
     public readonly string DataDir = Path.Combine(Path.GetTempPath(), "gamerun-" + Guid.NewGuid().ToString("N"));
     public readonly System.Collections.Generic.List<string> ServerLog = new System.Collections.Generic.List<string>();
+    /// <summary>Seeds the game's Random (GAME_RANDOM_SEED), so a battle's board repeats.</summary>
+    public int Seed = 7;
     public readonly string Host = $"127.{sPid / 250 % 250 + 1}.{sPid % 250}.{Interlocked.Increment(ref sNextHost)}";
 
     public GameRun(string roleFile = null, int requireBuild = 0)
@@ -46,6 +48,7 @@ public sealed class GameRun : IDisposable
         };
         psi.Environment["GAME_DATA_DIR"] = DataDir;
         psi.Environment["GAME_SERVER_HOST"] = Host;
+        psi.Environment["GAME_RANDOM_SEED"] = Seed.ToString();
         using var p = Process.Start(psi);
         var output = new System.Text.StringBuilder();
         p.OutputDataReceived += (s, e) => { if (e.Data != null) lock (output) output.AppendLine(e.Data); };
