@@ -109,7 +109,8 @@ public class EnemyItem : CardBase
 
         Config.item.Types.Record r = info.enemyItem;
         mElementType = r.ElementType;
-        // The monster stats scaled by the battle's difficulty percents (0 counts as 100).
+        // The monster stats (x100 in the item table, as the heroes' *Base100) scaled by the
+        // battle's difficulty percents (0 counts as 100).
         mBaseAttack = Percent(r.AtkMonster100, info.atkDifficult100);
         mMaxHP = Mathf.Max(1, Percent(r.HpMonster100, info.hpDifficult100));
         mCurHP = mMaxHP;
@@ -125,7 +126,7 @@ public class EnemyItem : CardBase
 
     static int Percent(int value, int percent100)
     {
-        return percent100 > 0 ? value * percent100 / 100 : value;
+        return (percent100 > 0 ? value * percent100 / 100 : value) / 100;
     }
 
     int Cd()
