@@ -160,6 +160,7 @@ public class BattleTests
         Assert.Contains("mLevel \"RANK 2\"", end);
         Assert.Contains("BattleEndAwardItem", end);
         Assert.Contains("mGold \"20500\"", After(end, "bgUp"));
+        Assert.Contains("mRank \"RANK 2\"", After(end, "bgUp"));
         Assert.Contains("Text \"PLAY\"", end);
         var role = run.Server.GetRole();
         Assert.Equal(1, role.PassedFirstBattle);
