@@ -51,6 +51,7 @@ public class StoreTests
         Assert.Contains("mDustNum \"120\"", store);
         Assert.DoesNotContain("CHOOSE YOUR LEADER", store);
     }
+
     [Fact]
     public void OpenPacksOpenAgainAndKeepTheRewards()
     {
@@ -88,6 +89,7 @@ public class StoreTests
         var role = run.Server.GetRole();
         Assert.Equal((10, 100), (role.Gem, role.Gold));
     }
+
     [Fact]
     public void ChooseYourLeader()
     {
@@ -162,7 +164,7 @@ public class StoreTests
         Assert.Contains("Left \"1 Left\"", after);
         var role = run.Server.GetRole();
         Assert.Equal(40, Loot(role, 300020));
-        Assert.Equal(2, Items(role, TItemType.Egear).Count(i => i.StaticId == 200011 && i.Id > 104) + 1);
+        Assert.Single(Items(role, TItemType.Egear), i => i.StaticId == 200011 && i.Id > 104);
         Assert.Equal(17, Items(role, TItemType.Ecatalyst).Single(i => i.StaticId == 400010).Nums);
         Assert.Equal(new[] { (802, 1), (803, 1) }, role.ExtendInfo.GoodBuyDatas.Datas.Select(d => (d.GoodId, d.Nums)).OrderBy(d => d));
     }
@@ -180,6 +182,7 @@ public class StoreTests
         Assert.Contains("mGem \"500\"", Shown(o, "bgUp"));
         Assert.Equal(500, run.Server.GetRole().Gem);
     }
+
     [Fact]
     public void PacksAndTheDustStoreAreGatedByLevel()
     {
@@ -211,7 +214,8 @@ public class StoreTests
             try
             {
                 host.Boot();
-                foreach (string c in new[] { "wait 1", "click mBtnAccept", "!until bgDown", "click mOpenShopUIFormBtn", "wait 1", "click mLayout/ShopItem#1/mBuyBtn", "wait 3", "show bgUp" })
+                foreach (string c in new[] { "wait 1", "click mBtnAccept", "!until bgDown", "click mOpenShopUIFormBtn", "wait 1", "click mLayout/ShopItem#1/mBuyBtn", "wait 3",
+                    "click mLayout/ShopItem#3/mBuyBtn", "wait 3", "show bgUp" })
                 {
                     // Real pace while the game waits for the server, as the host runs it.
                     bool until = c.StartsWith("!until ");
@@ -228,9 +232,9 @@ public class StoreTests
                 UnityEngine.Purchasing.StoreBilling.TestOnly_AnswerPaid = false;
                 UnityEngine.Engine.Reset();
             }
-            Assert.Contains("mGem \"1050\"", Shown(output.ToString(), "bgUp"));
+            Assert.Contains("mGem \"3650\"", Shown(output.ToString(), "bgUp"));
             var role = run.Server.GetRole();
-            Assert.Equal((1050, 25000), (role.Gem, role.Gold));
+            Assert.Equal((3650, 65000, 220), (role.Gem, role.Gold, Loot(role, 300020)));
         }
     }
 }
