@@ -749,7 +749,7 @@ public class XRole : MonoSingleton<XRole>
     }
 
     /// <summary>
-    /// Event campaigns to show: those waiting or open, and known to the campaign table.
+    /// Event campaigns to show: all but those closed for good, and known to the campaign table.
     /// </summary>
     public List<int> GetShowCampainIds()
     {
@@ -757,7 +757,7 @@ public class XRole : MonoSingleton<XRole>
         if (RoleInfo == null) return ids;
         foreach (var d in RoleInfo.BattleActivities.Datas)
         {
-            if (d.IsCloseForever || d.Status == TActivityStatus.EasClosing) continue;
+            if (d.IsCloseForever) continue;
             if (GetCampaignRecordByID(d.CampaignId) != null && !ids.Contains(d.CampaignId)) ids.Add(d.CampaignId);
         }
         ids.Sort();
@@ -1123,6 +1123,8 @@ public class XRole : MonoSingleton<XRole>
             if (kv.Key == TItemType.EpveEnergy) nc.PostNotification(21);
             nc.PostNotification((int)AddEventHandlerName.SetEnergy, this, new EventChangeEnergy { itemType = (int)kv.Key });
         }
+        // The INBOX badge: mails plus friend requests.
+        if (XMenu.sXMenu != null) XMenu.sXMenu.RefreshMenuTipLabel(4);
     }
 
     /// <summary>
@@ -1881,13 +1883,18 @@ public class XRole : MonoSingleton<XRole>
 
     /// <summary>
     /// New mails raise the inbox count (the menu badge); the mails themselves join the inbox when
-    /// it was fetched already, otherwise the next opening fetches them.
+    /// it was fetched already (its list is refilled when it shows next), otherwise the next opening
+    /// fetches them.
     /// </summary>
     void OnNewMail(NewMailNotify m)
     {
         if (m.MailList == null) return;
         int n = m.MailList.Items.Count;
-        if (!isNeedRefreshInbox) n = AddMails(m.MailList.Items);
+        if (!isNeedRefreshInbox)
+        {
+            n = AddMails(m.MailList.Items);
+            InBox.sNeedRefreshDBOnEnable = true;
+        }
         RoleInfo.MailNums += n;
     }
 
