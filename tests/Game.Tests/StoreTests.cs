@@ -170,6 +170,19 @@ public class StoreTests
     }
 
     [Fact]
+    public void ADungeonsShopListsItsOwnGoodsAfterTheDustStore()
+    {
+        using var run = Run();
+        string o = Play(run, "click mBtnDust", "wait 3", "click XEventStore/mBtnBack", "click PLAY", "wait 1",
+            "click Activities/CampaignActivityUI", "wait 1", "click DungeonItem", "wait 3", "show XEventStore");
+        string forge = Shown(o, "XEventStore");
+        Assert.Contains("mTitle \"Forge Shop\"", forge);
+        // The rows' prices and stock are the Forge Shop's too (its provider read the shop's id).
+        foreach (var line in new[] { "mLootName \"Universal Scroll\"", "Price \"45\"", "Price \"15\"", "Left \"1 Left\"" })
+            Assert.Contains(line, forge);
+    }
+
+    [Fact]
     public void AnUnpaidGemPurchaseGrantsNothing()
     {
         using var run = Run();
