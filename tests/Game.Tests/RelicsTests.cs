@@ -165,7 +165,7 @@ public class RelicsTests
     }
 
     [Fact]
-    public void ACatalystCraftsWhileItsMaterialsLastAndShowsWhereToGetThem()
+    public void ACatalystCraftsWhileItsMaterialsLastAndItsClearedSourceOpensThatBattle()
     {
         using var run = new GameRun();
         const string form = "XCatelystSynthesis#0/";
@@ -173,7 +173,8 @@ public class RelicsTests
             "!until " + form + "mPart2", "show " + form + "mPart4", "click " + form + "mPart2/mBtnCraft", "wait 5", "click " + form + "mPart2/mBtnCraft", "wait 5",
             "click " + form + "mPart2/mBtnCraft", "wait 5", "show " + form + "mPart2", "click " + form + "mPart4/source1",
             "click " + form + "mPart2/material0", "!until XCatelystSynthesis#1/mPart4", "click XCatelystSynthesis#1/mBtnBack", "click " + form + "mBtnBack",
-            "wait 1", "show ItemLine_Inventory_Catelyst(6)");
+            "wait 1", "show ItemLine_Inventory_Catelyst(6)", "click ItemLine_Inventory_Catelyst(6)/catalyst0", "!until " + form + "mPart4",
+            "click " + form + "mPart4/source0", "!until SupportUIForm/mCoinLabel", "wait 3", "show SupportUIForm/mCoinLabel");
         var role = run.Server.GetRole();
         Assert.Contains("mLootName \"Universal Scroll\"", output);
         Assert.Contains("mCatalystsName \"Prism Core\"", output);
@@ -188,6 +189,7 @@ public class RelicsTests
         Assert.Contains("Tips: Clear this battle in PLAY first.", output);
         Assert.Contains("mName1 \"[Main] 1-1 Forest Edge\"", After(output, "Quests for Ember Shard"));
         Assert.Contains("mCatalystsNum \"3\"", After(output, "ItemLine_Inventory_Catelyst(6)"));
+        Assert.Contains("mCoinLabel \"Forge Gate\"", output);
     }
 
     [Fact]
