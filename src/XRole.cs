@@ -749,7 +749,7 @@ public class XRole : MonoSingleton<XRole>
     }
 
     /// <summary>
-    /// Event campaigns to show: those waiting or open, and known to the campaign table.
+    /// Event campaigns to show: all but those closed for good, and known to the campaign table.
     /// </summary>
     public List<int> GetShowCampainIds()
     {
@@ -757,7 +757,7 @@ public class XRole : MonoSingleton<XRole>
         if (RoleInfo == null) return ids;
         foreach (var d in RoleInfo.BattleActivities.Datas)
         {
-            if (d.IsCloseForever || d.Status == TActivityStatus.EasClosing) continue;
+            if (d.IsCloseForever) continue;
             if (GetCampaignRecordByID(d.CampaignId) != null && !ids.Contains(d.CampaignId)) ids.Add(d.CampaignId);
         }
         ids.Sort();
@@ -962,6 +962,7 @@ public class XRole : MonoSingleton<XRole>
     void SetExtendInfo(RoleExtendInfo src)
     {
         var ex = RoleInfo.ExtendInfo;
+        KeepItemObjects(ex.ItemsAry, src.ItemsAry);
         Refill(ex.ItemsAry, src.ItemsAry);
         Refill(ex.Formations, src.Formations);
         Refill(ex.ShopBuyNums, src.ShopBuyNums);
@@ -971,6 +972,26 @@ public class XRole : MonoSingleton<XRole>
         Refill(ex.ChestItems, src.ChestItems);
         Normalize(RoleInfo);
         SetAllDirty();
+    }
+
+    /// <summary>
+    /// Screens keep the items they show (the hero details after a power-up, awakening or
+    /// evolving): an item still owned keeps its object, updated in place.
+    /// </summary>
+    static void KeepItemObjects(RepeatedField<Items> own, RepeatedField<Items> src)
+    {
+        var was = new Dictionary<(int, int), Item>();
+        foreach (var g in own) foreach (var it in g.ItemAry) was[(g.DispatchId, it.Id)] = it;
+        foreach (var g in src)
+        {
+            for (int i = 0; i < g.ItemAry.Count; i++)
+            {
+                Item it;
+                if (!was.TryGetValue((g.DispatchId, g.ItemAry[i].Id), out it)) continue;
+                foreach (var f in Item.Descriptor.Fields.InDeclarationOrder()) f.Accessor.SetValue(it, f.Accessor.GetValue(g.ItemAry[i]));
+                g.ItemAry[i] = it;
+            }
+        }
     }
 
     /// <summary>
@@ -1102,6 +1123,8 @@ public class XRole : MonoSingleton<XRole>
             if (kv.Key == TItemType.EpveEnergy) nc.PostNotification(21);
             nc.PostNotification((int)AddEventHandlerName.SetEnergy, this, new EventChangeEnergy { itemType = (int)kv.Key });
         }
+        // The INBOX badge: mails plus friend requests.
+        if (XMenu.sXMenu != null) XMenu.sXMenu.RefreshMenuTipLabel(4);
     }
 
     /// <summary>
@@ -1860,13 +1883,18 @@ public class XRole : MonoSingleton<XRole>
 
     /// <summary>
     /// New mails raise the inbox count (the menu badge); the mails themselves join the inbox when
-    /// it was fetched already, otherwise the next opening fetches them.
+    /// it was fetched already (its list is refilled when it shows next), otherwise the next opening
+    /// fetches them.
     /// </summary>
     void OnNewMail(NewMailNotify m)
     {
         if (m.MailList == null) return;
         int n = m.MailList.Items.Count;
-        if (!isNeedRefreshInbox) n = AddMails(m.MailList.Items);
+        if (!isNeedRefreshInbox)
+        {
+            n = AddMails(m.MailList.Items);
+            InBox.sNeedRefreshDBOnEnable = true;
+        }
         RoleInfo.MailNums += n;
     }
 
