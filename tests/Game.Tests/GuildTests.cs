@@ -149,4 +149,62 @@ public class GuildTests
         Assert.DoesNotContain("CreateOrEditorGuildItem", o);
         Assert.Equal(0, Requests(run, "ClanRecommendListR"));
     }
+
+    static string[] Profile(string name) => new[] { "click INBOX", "click mBtnFriends", "!until mInout", "type mInout " + name, "click mSeachBtn", "!until XPlayerProfile" };
+
+    static string[] Confirm(string button) => new[] { "click " + button, "!until DialogUIForm", "click mSureBtn", Reply };
+
+    [Fact]
+    public void ALeaderInvitesPlayersFromTheirProfile()
+    {
+        using var run = new GameRun();
+        run.Server.Verbose = true;
+        string o = run.Play(Guild(CreateOwls.Concat(Profile("Fenna")).Concat(new[] { "click mInviteGuildBtn", Reply, "click mBtnBack" })
+            .Concat(Profile("Cedric")).Concat(new[] { "click mInviteGuildBtn", Reply, "click mBtnBack" })
+            .Concat(Profile("Garrick")).Concat(new[] { "click mInviteGuildBtn", Reply }).ToArray()));
+        Assert.Equal(2, Count(o, "Tips: Invitation sent"));
+        Assert.Contains("Tips: That player is already in a guild.", o);
+        Assert.Equal(2, Requests(run, "ClanInviteR"));
+        var g = run.Server.GetClan(run.Server.GetRole().Clan.Profile.ID);
+        Assert.Equal(new[] { "Player10001", "Fenna", "Garrick" }, g.Members.BriefInfos.Select(b => b.Name));
+    }
+
+    [Fact]
+    public void AnInvitationMailIsAcceptedAndAPlainMemberInvitesNobody()
+    {
+        using var run = new GameRun();
+        run.Server.Verbose = true;
+        string o = run.Play(GameRun.FirstStart.Concat(new[] { "click INBOX", "!until MailItem(2)", "click MailItem(2)/mOpenBtn", "!until RewardUIForm",
+            "click mOptCont/mAcceptBtn", Reply, "click GUILD", "!until GuildMainUIForm" }).Concat(Profile("Fenna")).Concat(new[] { "click mInviteGuildBtn", Reply }).ToArray());
+        Assert.Contains("mTittle \"Guild invitation\"", o);
+        Assert.Contains("mGuildName \"Silent Order\"", o);
+        Assert.Equal(3, run.Server.GetRole().Clan.Profile.ID);
+        Assert.Equal(0, Requests(run, "ClanInviteR"));
+        Assert.DoesNotContain("Invitation sent", o);
+    }
+
+    [Fact]
+    public void ALeaderPromotesDemotesKicksAndHandsOverTheLeadFromAMembersProfile()
+    {
+        using var run = new GameRun();
+        run.Server.Verbose = true;
+        var steps = new[] { "click JoinOrCreateGuildTopUIForm/mCreateBtn", "!until CreateOrEditorGuildItem", "type mGuildName Night Owls",
+            "click CreateOrEditorGuildItem/mCteatePanle/mCreateBtn", "!until GuildMainUIForm", "click mOpenGuildUIFormBtn", "!until GuildUIForm",
+            "click mMemberLayout/MemberItem", "!until XPlayerProfile" }
+            .Concat(Confirm("mPromoteBtn")).Concat(Confirm("mPromoteBtn")).Concat(Confirm("mDemotionBtn")).Concat(Confirm("mKickBtn"))
+            .Concat(new[] { "click mBtnBack", "click mMemberLayout/MemberItem", "!until XPlayerProfile", "click mDemotionBtn", "show PopUp" })
+            .Concat(Confirm("mTransferBtn"))
+            .Concat(new[] { "click mBtnBack", "click mLeaderLayout/MemberItem", "!until XPlayerProfile", "click mKickBtn", "show PopUp" });
+        string o = run.Play(Guild(steps.ToArray()));
+        Assert.Contains("mTittle \"CHANGE TITLE\"", o);
+        Assert.Contains("mTittle \"KICK MEMBER\"", o);
+        Assert.Contains("mTittle \"TRANSFER LEADERSHIP\"", o);
+        // Garrick (a plain member) can't be demoted; after the hand-over the former leader can't kick the new one.
+        Assert.Equal(2, Count(o, "\nPopUp\n"));
+        Assert.DoesNotContain(" DialogUIForm\n", o);
+        Assert.Equal((3, 1, 1), (Requests(run, "ClanChangeTitleR"), Requests(run, "ClanKickR"), Requests(run, "ClanChangeLeaderR")));
+        var g = run.Server.GetClan(run.Server.GetRole().Clan.Profile.ID);
+        Assert.Equal(new[] { "Garrick Eleader", "Hilda Emember", "Player10001 Emember" }, g.Members.BriefInfos.Select(b => b.Name + " " + b.Title).OrderBy(x => x));
+        Assert.Equal(new[] { "Etitle1", "Etitle2", "Etitle1" }, g.Events.Events.Where(e => e.OptPlayerID != 0 && e.EventType != TClanEventType.EclanEventLeave && e.EventType != TClanEventType.EclanEventPassLeader).Select(e => e.NewTitle.ToString()));
+    }
 }
