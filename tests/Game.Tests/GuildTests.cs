@@ -205,6 +205,7 @@ public class GuildTests
         Assert.Equal((3, 1, 1), (Requests(run, "ClanChangeTitleR"), Requests(run, "ClanKickR"), Requests(run, "ClanChangeLeaderR")));
         var g = run.Server.GetClan(run.Server.GetRole().Clan.Profile.ID);
         Assert.Equal(new[] { "Garrick Eleader", "Hilda Emember", "Player10001 Emember" }, g.Members.BriefInfos.Select(b => b.Name + " " + b.Title).OrderBy(x => x));
-        Assert.Equal(new[] { "Etitle1", "Etitle2", "Etitle1" }, g.Events.Events.Where(e => e.OptPlayerID != 0 && e.EventType != TClanEventType.EclanEventLeave && e.EventType != TClanEventType.EclanEventPassLeader).Select(e => e.NewTitle.ToString()));
+        Assert.Equal(new[] { "EclanEventPromote Etitle1", "EclanEventPromote Etitle2", "EclanEventDemote Etitle1" },
+            g.Events.Events.Where(e => e.NewTitle != TClanTitle.EtitleInvalid).Select(e => e.EventType + " " + e.NewTitle));
     }
 }
