@@ -85,6 +85,8 @@ namespace GameServer
             string device = string.IsNullOrEmpty(m.DeviceId) ? "session" + s.No : m.DeviceId;
             Player p;
             if (!byDevice.TryGetValue(device, out p)) p = NewPlayer(device);
+            // A role that never logged out counts from its first login.
+            if (p.LastLogout == 0) p.LastLogout = Now;
             s.Player = p;
             p.Session = s;
             LastDevice = device;
