@@ -234,6 +234,31 @@ public class HeroesTests
         Assert.Equal(60, run.Server.GetRole().CardPackSize);
     }
 
+    [Fact]
+    public void CardViewerFlipsAndBrowsesAnotherPlayersCollectionAndTeam()
+    {
+        using var run = new GameRun();
+        const string Viewer = "XheroDetailsEvolve/mFScrollPage";
+        string output = run.PlayFromFirstStart("click INBOX", "click mBtnFriends", "wait 2", "click FriendItem(4)/Card1", "!until XPlayerProfile",
+            "click XPlayerProfile/mBtnCollection", "wait 1", "click ItemLine_Collection(0)/hero1", "wait 1",
+            "click " + Viewer, "wait 1", "show " + Viewer + "/evolvePageItem#1", "click " + Viewer, "wait 1", "show " + Viewer + "/evolvePageItem#1",
+            "drag " + Viewer + " 0 0 400 0", "wait 1", "show XheroDetailsEvolve/mPwr", "click XheroDetailsEvolve/mBtnClose",
+            "click XCollection/mBtnRelics", "wait 1", "show XCollection/mLVS_Relics", "click XCollection/mBtnBack", "wait 1",
+            "click XPlayerProfile/mXTeamFormation/mFScrollPage/playerProfilePageItem/heroFormationItem/slot4", "wait 1", "show XheroDetailsEvolve");
+        string[] card = output.Split("\nevolvePageItem\n");
+        // A tap turns the card to its back (affinity and skills), a second tap turns it back.
+        Assert.Contains("mHeroName \"Thorn Ranger\"", card[1]);
+        Assert.Contains("mElementName \"<color=#4FD450FF>EARTH AFFINITY</color>\"", card[1]);
+        Assert.DoesNotContain("AFFINITY", card[2].Split("\nmPwr")[0]);
+        Assert.Contains("mPwr \"PWR  446\"", card[2]);
+        Assert.Contains("mNameRelics \"Guardian Shield\"", output);
+        // The team's cards in slot order 0, 3, 4, 2, 1, from the leader.
+        string team = After(output, "\nXheroDetailsEvolve\n");
+        Assert.Equal(new[] { "Thorn Ranger", "Shade Rogue", "Ember Knight", "Dawn Priest", "Tide Mage" },
+            Regex.Matches(team, "mHeroName \"([^\"]+)\"").Select(m => m.Groups[1].Value).ToArray());
+        Assert.Contains("mPwr \"PWR  446\"\n  Dots", team);
+    }
+
     // The rules below run in-process on role.json's heroes (XRole reads OtherRoleInfo while it is set).
     static readonly RoleInfo Role = new Google.Protobuf.JsonParser(Google.Protobuf.JsonParser.Settings.Default.WithIgnoreUnknownFields(true)).Parse<RoleInfo>(System.IO.File.ReadAllText(
         System.IO.Path.Combine(System.AppContext.BaseDirectory, "role.json")));
