@@ -28,7 +28,7 @@ namespace FScrollPage
 
         /// <summary>
         /// Replaces the pages with items (keys "0".."n-1") and starts at curIndex, clamped to
-        /// the pages there are.
+        /// the pages there are, as a page change to it.
         /// </summary>
         public void Init<T>(int curIndex, Dictionary<string, T> items) where T : FScrollItem
         {
@@ -58,6 +58,12 @@ namespace FScrollPage
             foreach (FScrollItem item in mItems)
             {
                 item.ShowContent(true);
+            }
+            // The start page counts as reached: its owner marks its dot and wires its page (the
+            // team screen's relic slots).
+            foreach (FScrollItem item in mItems.ToArray())
+            {
+                item.OnNowItemChanged(this, mCurIndex, true);
             }
         }
 

@@ -36,7 +36,8 @@ public class HeroesTests
     public void TeamScreenListsHeroesByPowerAndSwipesThroughSixTeams()
     {
         using var run = new GameRun();
-        string output = Cards(run, "show mXTeams", "drag TeamMyFormationGrid(0)/mFScrollPage 400 0 0 0", "wait 1",
+        string output = Cards(run, "show mXTeams", "click TeamMyFormationGrid(0)/relicSlot2", "wait 1", "show XRelicsUnlock/mName",
+            "click XRelicsUnlock/mBtnOk", "drag TeamMyFormationGrid(0)/mFScrollPage 400 0 0 0", "wait 1",
             "show mXTeams/mTeamName", "show TeamMyFormationGrid(0)/mPwr", "click " + Page + "#1/heroFormationItem/slot1", "wait 1", "show XAddCard");
         string list = output.Substring(output.IndexOf("ItemLine_Teams(2)"));
         int[] power = Regex.Matches(list.Substring(0, list.IndexOf("\nmTeamName")), "mHeroPwr \"PWR(\\d+)\"").Select(m => int.Parse(m.Groups[1].Value)).ToArray();
@@ -50,6 +51,8 @@ public class HeroesTests
         Assert.Contains("mTatleCardNum \"<color=#FFD366FF>(9/50)</color>\"", output);
         Assert.Contains("mNameRelics \"Flame Sword\"", output);
         Assert.Contains("rank2 \"RANK 20\"", output);
+        // A locked relic slot tells its rank.
+        Assert.Contains("mName \"UNLOCKS AT RANK 20\"", output);
         // The swipe shows TEAM 2; its empty slot opens the hero picker for that slot.
         Assert.Contains("mTeamName \"TEAM 2\"", After(output, "\nmTeamName"));
         Assert.Contains("mPwr \"PWR  682\"", After(output, "\nmPwr "));
