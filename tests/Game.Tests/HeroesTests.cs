@@ -110,7 +110,7 @@ public class HeroesTests
         string output = Cards(run, "click ItemLine_Teams(4)/hero1", "wait 1", "click mBtnAwakenHero", "wait 1",
             "click XAwakenHero/mBtnAwaken", "wait 1", "show XAwakenHero/LevelInfo", "click mBtnCard", "wait 1", "show XSelectSacrificeCard/mLVS",
             "click ItemLine_SelectSacrificeCard(0)/hero0", "wait 1", "show XAwakenHero", "click XAwakenHero/mBtnAwaken", "wait 2",
-            "show XheroDetailsPackage/mAwakenBg");
+            "show XheroDetailsPackage/mAwakenBg", "click mBtnAwakenHero", "wait 1", "click mBtnCard", "wait 1");
         var role = run.Server.GetRole();
         // Awaken before a copy is picked does nothing.
         Assert.Contains("LevelInfo\n  mAwakenInfo \"Level 0/5\"", output);
@@ -119,6 +119,8 @@ public class HeroesTests
         Assert.Equal(1, Hero(role, 6).AwakenLevel);
         Assert.Null(Hero(role, 7));
         Assert.Equal(190, Count(role, TItemType.Eloot, 300010));
+        // No copy is left for a second awakening.
+        Assert.Contains("Tips: Not enough materials", output);
     }
 
     [Fact]
@@ -201,11 +203,15 @@ public class HeroesTests
     {
         using var run = new GameRun();
         string output = Cards(run, "click mXTeams/mBtnEditName", "wait 1", "show XEditName", "click XEditName/mBtnOk", "wait 1",
-            "click mXTeams/mBtnEditName", "type mInputField Dragons", "click XEditName/mBtnOk", "wait 1", "show mXTeams/mTeamName");
+            "click mXTeams/mBtnEditName", "type mInputField Dragons", "click XEditName/mBtnOk", "wait 1", "show mXTeams/mTeamName",
+            "click mBtnEditHeroes", "wait 1", "drag mXEditHeroes/mFScrollPage 400 0 0 0", "click mXEditHeroes/mBtnEditName",
+            "type mInputField Wolves", "click XEditName/mBtnOk", "wait 1", "show mXEditHeroes/mTeamName");
         Assert.Contains("mPlaceholder \"TEAM 1\"", output);
         Assert.Contains("Tips: The name is empty", output);
-        Assert.Contains("mTeamName \"DRAGONS\"", After(output, "mTeamName"));
-        Assert.Equal("Dragons", run.Server.GetRole().ExtendInfo.Formations[0].Name);
+        Assert.Contains("mTeamName \"DRAGONS\"", output);
+        Assert.Contains("mTeamName \"WOLVES\"", After(output, "mTeamName"));
+        var teams = run.Server.GetRole().ExtendInfo.Formations;
+        Assert.Equal(("Dragons", "Wolves"), (teams[0].Name, teams[1].Name));
     }
 
     [Fact]
