@@ -60,10 +60,13 @@ namespace FScrollPage
                 item.ShowContent(true);
             }
             // The start page counts as reached: its owner marks its dot and wires its page (the
-            // team screen's relic slots).
-            foreach (FScrollItem item in mItems.ToArray())
+            // team screen's relic slots). A start of -1 names no page, so none is reached.
+            if (curIndex == mCurIndex)
             {
-                item.OnNowItemChanged(this, mCurIndex, true);
+                foreach (FScrollItem item in mItems.ToArray())
+                {
+                    item.OnNowItemChanged(this, mCurIndex, true);
+                }
             }
         }
 
