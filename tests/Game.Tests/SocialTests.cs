@@ -122,12 +122,14 @@ public class SocialTests
     }
 
     [Fact]
-    public void AnotherPlayersProfileAndTheOwnShowLevelNameFlagGuildIntroAndCollection()
+    public void ProfilesShowLevelNameFlagGuildIntroAndCollectionAndAnInvitationMailJoinsItsGuild()
     {
         using var run = new GameRun();
         string o = run.PlayFromFirstStart("click INBOX", "click mBtnFriends", Wait, "click FriendItem(4)/Card1", "!until XPlayerProfile",
             // Not in a guild: promoting a member of another guild is refused with a tip.
-            "click mPromoteBtn", "wait 1", "click mBtnBack", "wait 1", "click mBtnRank", "!until XPlayerProfile");
+            "click mPromoteBtn", "wait 1", "click mBtnBack", "wait 1",
+            // The guild invitation mail, accepted: the own profile shows that guild.
+            "click mBtnMail", "wait 1", "click MailItem(2)/mOpenBtn", "wait 1", "click mAcceptBtn", Wait, "click mBtnRank", "!until XPlayerProfile");
         string other = o.Split("\nXPlayerProfile\n")[1];
         foreach (string line in new[] { "mName \"Aria\"", "mLvExp \"RANK 16  0/1060 XP\"", "mFlagName \"China\"", "mIntro \"Hello, I am Aria.\"",
             "mClanName \"Dawn Knights\"", "mClanTags \"DAWN\"", "mClanTitle \"Leader\"", "mOptFriendBtnLabel \"DEL FRIEND\"", "mCollection \"COLLECTION(13)\"" })
@@ -135,9 +137,9 @@ public class SocialTests
         Assert.DoesNotContain("mBtnEditInfo", other);
         Assert.Contains("Tips: You are not in a guild.", o);
         string own = After(o, "\nXPlayerProfile\n");
-        foreach (string line in new[] { "mName \"Player10001\"", "mLvExp \"RANK 15  120/1000 XP\"", "mIntro \"Hello from the stand-in.\"", "mBtnEditInfo [button]", "mCollection \"COLLECTION(13)\"" })
+        foreach (string line in new[] { "mName \"Player10001\"", "mLvExp \"RANK 15  120/1000 XP\"", "mIntro \"Hello from the stand-in.\"", "mBtnEditInfo [button]",
+            "mClanName \"Silent Order\"", "mClanTitle \"Member\"", "mCollection \"COLLECTION(13)\"" })
             Assert.Contains(line, own);
-        Assert.DoesNotContain("mParentGuild", own);
         Assert.DoesNotContain("mOptFriendBtn", own);
     }
 
