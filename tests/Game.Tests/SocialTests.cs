@@ -72,12 +72,19 @@ public class SocialTests
     public void FriendRequestsAreListedWithTheFriendsAndAcceptedOrDeclined()
     {
         using var run = new GameRun();
+        run.Server.Verbose = true;
         string o = run.PlayFromFirstStart("click INBOX", "click mBtnFriends", Wait, "show FriendList",
-            "click FriendItem(2)/Card1/mAgreeBtn", Wait, "click FriendItem(2)/Card1/mRefuseBtn", Wait, "show FriendList", "show INBOX");
+            "click FriendItem(2)/Card1/mAgreeBtn", Wait, "click FriendItem(2)/Card1", "!until mParentFriendRequest", "show XPlayerProfile/mName",
+            // Declining twice: the second finds no request left and does nothing.
+            "click mParentFriendRequest/mBtnDecline", Wait, "click mParentFriendRequest/mBtnDecline", Wait, "click mBtnBack", "wait 1",
+            "show FriendList", "show INBOX");
         string first = o.Substring(o.IndexOf("FriendList\n"));
         Assert.Contains("Title \"REQUESTFRIENDS(2)\"", first);
         Assert.Contains("Title \"FRIENDS(2/32)\"", first);
         Assert.Matches("FriendItem\\(2\\)\n(.*\n)*.*mTagAndName \"\\[WOLF\\]Cedric\"(.*\n)*.*\\[WOLF\\]Dalia(.*\n)*.*FriendItem\\(4\\)(.*\n)*.*\\[DAWN\\]Aria(.*\n)*.*\\[DAWN\\]Borin", first);
+        Assert.Contains("mBtnDecline [button]", o);
+        Assert.Contains("\nmName \"Dalia\"", o);
+        Assert.Equal(2, run.ServerLog.Count(l => l.Contains("<- DealRequestEventR")));
         string last = After(o, "FriendList\n");
         Assert.DoesNotContain("REQUESTFRIENDS", last);
         Assert.Contains("Title \"FRIENDS(3/32)\"", last);
@@ -119,6 +126,23 @@ public class SocialTests
         string last = After(o, "FriendList\n");
         Assert.Contains("Title \"FRIENDS(2/32)\"", last);
         Assert.DoesNotContain("Aria", last);
+    }
+
+    [Fact]
+    public void AFriendsTeamsHeroesAndCollectionOpenFromTheirProfile()
+    {
+        using var run = new GameRun();
+        const string page2 = "mFScrollPage/playerProfilePageItem#1/heroFormationItem/";
+        string o = run.PlayFromFirstStart("click INBOX", "click mBtnFriends", Wait, "click FriendItem(4)/Card1", "!until XPlayerProfile",
+            "drag mFScrollPage 400 0 0 0", "wait 1", "show mTeamName", "show mPwr",
+            // The second team's second place is empty: tapping it opens nothing.
+            "click " + page2 + "slot1", "wait 1", "show PopUp", "click " + page2 + "slot0", "!until XheroDetailsEvolve",
+            "click XheroDetailsEvolve/mBtnClose", "wait 1", "click mBtnCollection", "!until XCollection");
+        Assert.Matches("playerProfilePageItem\n *heroFormationItem\n(.*\n)*.*mHeroName \"Thorn Ranger\"(.*\n)*.*Tide Mage(.*\n)*.*Dawn Priest(.*\n)*.*Shade Rogue(.*\n)*.*Ember Knight", o);
+        Assert.Contains("mTeamName \"TEAM 2\"\nmPwr \"PWR  682\"", o);
+        Assert.DoesNotContain("XheroDetailsEvolve", o.Split("PopUp\n")[1].Split("\nXheroDetailsEvolve\n")[0]);
+        Assert.Contains("mHeroName \"Tide Mage\"", o.Split("\nXheroDetailsEvolve\n")[1].Split("evolvePageItem")[1]);
+        Assert.Matches("ItemLine_Collection\\(0\\)\n(.*\n)*.*mHeroName \"Ember Knight\"", After(o, "\nXCollection\n"));
     }
 
     [Fact]
