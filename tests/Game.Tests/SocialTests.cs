@@ -36,7 +36,7 @@ public class SocialTests
         string[] parts = o.Split("\nINBOX <").Skip(1).ToArray();
         Assert.Equal(new[] { "5", "4", "4", "3" }, parts.Select(p => p.Split("mMailSum \"")[1].Split('"')[0]));
         Assert.Contains("mCurMailLabel \"INBOX(3/50)\"", o);
-        Assert.StartsWith("  mTittle \"Maintenance compensation\"\n", o.Split("RewardUIForm\n")[1]);
+        Assert.Matches("^  mTittle \"Maintenance compensation\"\n(.*\n)*.*mAnythingName \"Gold\"\n *mAnythingNum \"5000\"", o.Split("RewardUIForm\n")[1]);
         Assert.Contains("mCurMailLabel \"INBOX(2/50)\"", o);
         Assert.DoesNotContain("mClaimBtn", After(o, "RewardUIForm\n").Split("\nINBOX")[0]);
         string last = After(o, "MailPanel");
