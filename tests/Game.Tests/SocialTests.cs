@@ -36,7 +36,7 @@ public class SocialTests
         string[] parts = o.Split("\nINBOX <").Skip(1).ToArray();
         Assert.Equal(new[] { "5", "4", "4", "3" }, parts.Select(p => p.Split("mMailSum \"")[1].Split('"')[0]));
         Assert.Contains("mCurMailLabel \"INBOX(3/50)\"", o);
-        Assert.StartsWith("  mTittle \"Maintenance compensation\"\n", o.Split("RewardUIForm\n")[1]);
+        Assert.Matches("^  mTittle \"Maintenance compensation\"\n(.*\n)*.*mAnythingName \"Gold\"\n *mAnythingNum \"5000\"", o.Split("RewardUIForm\n")[1]);
         Assert.Contains("mCurMailLabel \"INBOX(2/50)\"", o);
         Assert.DoesNotContain("mClaimBtn", After(o, "RewardUIForm\n").Split("\nINBOX")[0]);
         string last = After(o, "MailPanel");
@@ -72,12 +72,19 @@ public class SocialTests
     public void FriendRequestsAreListedWithTheFriendsAndAcceptedOrDeclined()
     {
         using var run = new GameRun();
+        run.Server.Verbose = true;
         string o = run.PlayFromFirstStart("click INBOX", "click mBtnFriends", Wait, "show FriendList",
-            "click FriendItem(2)/Card1/mAgreeBtn", Wait, "click FriendItem(2)/Card1/mRefuseBtn", Wait, "show FriendList", "show INBOX");
+            "click FriendItem(2)/Card1/mAgreeBtn", Wait, "click FriendItem(2)/Card1", "!until mParentFriendRequest", "show XPlayerProfile/mName",
+            // Declining twice: the second finds no request left and does nothing.
+            "click mParentFriendRequest/mBtnDecline", Wait, "click mParentFriendRequest/mBtnDecline", Wait, "click mBtnBack", "wait 1",
+            "show FriendList", "show INBOX");
         string first = o.Substring(o.IndexOf("FriendList\n"));
         Assert.Contains("Title \"REQUESTFRIENDS(2)\"", first);
         Assert.Contains("Title \"FRIENDS(2/32)\"", first);
         Assert.Matches("FriendItem\\(2\\)\n(.*\n)*.*mTagAndName \"\\[WOLF\\]Cedric\"(.*\n)*.*\\[WOLF\\]Dalia(.*\n)*.*FriendItem\\(4\\)(.*\n)*.*\\[DAWN\\]Aria(.*\n)*.*\\[DAWN\\]Borin", first);
+        Assert.Contains("mBtnDecline [button]", o);
+        Assert.Contains("\nmName \"Dalia\"", o);
+        Assert.Equal(2, run.ServerLog.Count(l => l.Contains("<- DealRequestEventR")));
         string last = After(o, "FriendList\n");
         Assert.DoesNotContain("REQUESTFRIENDS", last);
         Assert.Contains("Title \"FRIENDS(3/32)\"", last);
@@ -122,12 +129,31 @@ public class SocialTests
     }
 
     [Fact]
-    public void AnotherPlayersProfileAndTheOwnShowLevelNameFlagGuildIntroAndCollection()
+    public void AFriendsTeamsHeroesAndCollectionOpenFromTheirProfile()
+    {
+        using var run = new GameRun();
+        const string page2 = "mFScrollPage/playerProfilePageItem#1/heroFormationItem/";
+        string o = run.PlayFromFirstStart("click INBOX", "click mBtnFriends", Wait, "click FriendItem(4)/Card1", "!until XPlayerProfile",
+            "drag mFScrollPage 400 0 0 0", "wait 1", "show mTeamName", "show mPwr",
+            // The second team's second place is empty: tapping it opens nothing.
+            "click " + page2 + "slot1", "wait 1", "show PopUp", "click " + page2 + "slot0", "!until XheroDetailsEvolve",
+            "click XheroDetailsEvolve/mBtnClose", "wait 1", "click mBtnCollection", "!until XCollection");
+        Assert.Matches("playerProfilePageItem\n *heroFormationItem\n(.*\n)*.*mHeroName \"Thorn Ranger\"(.*\n)*.*Tide Mage(.*\n)*.*Dawn Priest(.*\n)*.*Shade Rogue(.*\n)*.*Ember Knight", o);
+        Assert.Contains("mTeamName \"TEAM 2\"\nmPwr \"PWR  682\"", o);
+        Assert.DoesNotContain("XheroDetailsEvolve", o.Split("PopUp\n")[1].Split("\nXheroDetailsEvolve\n")[0]);
+        Assert.Contains("mHeroName \"Tide Mage\"", o.Split("\nXheroDetailsEvolve\n")[1].Split("evolvePageItem")[1]);
+        Assert.Matches("ItemLine_Collection\\(0\\)\n(.*\n)*.*mHeroName \"Ember Knight\"", After(o, "\nXCollection\n"));
+    }
+
+    [Fact]
+    public void ProfilesShowLevelNameFlagGuildIntroAndCollectionAndAnInvitationMailJoinsItsGuild()
     {
         using var run = new GameRun();
         string o = run.PlayFromFirstStart("click INBOX", "click mBtnFriends", Wait, "click FriendItem(4)/Card1", "!until XPlayerProfile",
             // Not in a guild: promoting a member of another guild is refused with a tip.
-            "click mPromoteBtn", "wait 1", "click mBtnBack", "wait 1", "click mBtnRank", "!until XPlayerProfile");
+            "click mPromoteBtn", "wait 1", "click mBtnBack", "wait 1",
+            // The guild invitation mail, accepted: the own profile shows that guild.
+            "click mBtnMail", "wait 1", "click MailItem(2)/mOpenBtn", "wait 1", "click mAcceptBtn", Wait, "click mBtnRank", "!until XPlayerProfile");
         string other = o.Split("\nXPlayerProfile\n")[1];
         foreach (string line in new[] { "mName \"Aria\"", "mLvExp \"RANK 16  0/1060 XP\"", "mFlagName \"China\"", "mIntro \"Hello, I am Aria.\"",
             "mClanName \"Dawn Knights\"", "mClanTags \"DAWN\"", "mClanTitle \"Leader\"", "mOptFriendBtnLabel \"DEL FRIEND\"", "mCollection \"COLLECTION(13)\"" })
@@ -135,9 +161,9 @@ public class SocialTests
         Assert.DoesNotContain("mBtnEditInfo", other);
         Assert.Contains("Tips: You are not in a guild.", o);
         string own = After(o, "\nXPlayerProfile\n");
-        foreach (string line in new[] { "mName \"Player10001\"", "mLvExp \"RANK 15  120/1000 XP\"", "mIntro \"Hello from the stand-in.\"", "mBtnEditInfo [button]", "mCollection \"COLLECTION(13)\"" })
+        foreach (string line in new[] { "mName \"Player10001\"", "mLvExp \"RANK 15  120/1000 XP\"", "mIntro \"Hello from the stand-in.\"", "mBtnEditInfo [button]",
+            "mClanName \"Silent Order\"", "mClanTitle \"Member\"", "mCollection \"COLLECTION(13)\"" })
             Assert.Contains(line, own);
-        Assert.DoesNotContain("mParentGuild", own);
         Assert.DoesNotContain("mOptFriendBtn", own);
     }
 
