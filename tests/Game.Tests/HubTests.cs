@@ -53,10 +53,11 @@ public class HubTests
     {
         using var run = new GameRun("role_rename.json");
         string output = run.Play("wait 1", "click mBtnAccept", "!until ReNameUIForm", "click mSureBtn", "wait 1", "show ReNameUIForm",
-            "type mInput Zed", "show mDes", "click mSureBtn", "wait 1", "show Canvas/PopUp");
+            "type mInput Zed", "show mDes", "click mSureBtn", "wait 1", "show Canvas/PopUp", "click mBtnRank", "!until XPlayerProfile/mName");
         Assert.Contains("mDes \"max 20 characters\"", output);
         Assert.Contains("mDes \"max 17 characters\"", output);
         Assert.Equal("Zed", run.Server.GetRole().Name);
+        Assert.Contains("mName \"Zed\"", output);
         Assert.DoesNotContain("ReNameUIForm", output.Substring(output.LastIndexOf("PopUp")));
     }
 
