@@ -85,7 +85,7 @@ public class ActiveCustomContainer : MonoBehaviour {
 		{
 			// Only the cell showing the battle just played refreshes; other cells only move their
 			// timestamp forward when that cell matches.
-			if(mTime.ContainsKey(mDic.Key) && mTime[mDic.Key] > mDic.Value &&
+			if(mTime.ContainsKey(mDic.Key) && mTime[mDic.Key] >= mDic.Value &&
 				MonoSingleton<XRole>.instance.mCurBattleID == mCurBattleID)
 			{
 				mDelete.Add(mDic.Key);

@@ -99,7 +99,7 @@ public class CustomItem : MonoBehaviour
         {
             if (localEventTime.ContainsKey(kv.Key))
             {
-                if (localEventTime[kv.Key] > kv.Value)
+                if (localEventTime[kv.Key] >= kv.Value)
                 {
                     if (ZaldeVex.MonoSingleton<XRole>.instance.mCurBattleID == mBattleID)
                     {

@@ -83,10 +83,11 @@ public class FriendUIManager : MonoBehaviour
         var removeArrary = new List<NotificationMsg>();
         foreach (var curTime in mEventTime)
         {
-            // Refreshes once for each event kind that XRole recorded after our last refresh;
+            // Refreshes once for each event kind that XRole recorded since our last refresh (stamps
+            // are whole seconds, so the same second counts);
             // isRefreshALLUI keeps RefreshUI from stamping every kind at once.
             if (revertTime.ContainsKey(curTime.Key) &&
-                revertTime[curTime.Key] > curTime.Value)
+                revertTime[curTime.Key] >= curTime.Value)
             {
                 isRefreshALLUI = true;
                 removeArrary.Add(curTime.Key);

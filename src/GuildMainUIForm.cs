@@ -132,7 +132,7 @@ public class GuildMainUIForm : BaseUIForm
             if (serverEventTime.ContainsKey(item.Key))
             {
                 long serverTimeTemp = serverEventTime[item.Key];
-                if (serverTimeTemp > item.Value)
+                if (serverTimeTemp >= item.Value)
                 {
                     delNMsg.Add(item.Key);
                     // Runs once for each outdated type, so the feed can be rebuilt several times

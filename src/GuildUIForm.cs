@@ -302,9 +302,10 @@ public class GuildUIForm : BaseUIForm
         List<NotificationMsg> keyList = new List<NotificationMsg>();
         foreach (var pair in mEventTime)
         {
-            // A kind is stale only when the role holds a newer time than this form. RefreshUI runs
-            // once for each stale kind, so several stale kinds mean several full rebuilds.
-            if (notificationDic.ContainsKey(pair.Key) && notificationDic[pair.Key] > pair.Value)
+            // A kind is stale when the role's time is not older than this form's (stamps are whole
+            // seconds). RefreshUI runs once for each stale kind, so several stale kinds mean several
+            // full rebuilds.
+            if (notificationDic.ContainsKey(pair.Key) && notificationDic[pair.Key] >= pair.Value)
             {
                 // While this flag is set, the handlers reached through RefreshUI skip their own
                 // timestamp writes. The single stamp taken after the loop then applies to every

@@ -56,8 +56,8 @@ public class MemberItem : MonoBehaviour
     }
 
     /// <summary>
-    /// On enable, any event XRole recorded after the stored time updates the tag, and its stored
-    /// time is then moved to now.
+    /// On enable, any event XRole recorded since the stored time (whole seconds, so the same second
+    /// counts) updates the tag, and its stored time is then moved to now.
     /// </summary>
     private void RefreshUI()
     {
@@ -65,7 +65,7 @@ public class MemberItem : MonoBehaviour
         List<NotificationMsg> clearMsgArry = new List<NotificationMsg>();
         foreach (KeyValuePair<NotificationMsg, long> items in mEventTime)
         {
-            if (eventTime.ContainsKey(items.Key) && eventTime[items.Key] > items.Value)
+            if (eventTime.ContainsKey(items.Key) && eventTime[items.Key] >= items.Value)
             {
                 isRefreshALLUI = true;
                 clearMsgArry.Add(items.Key);
