@@ -36,7 +36,8 @@ public class TCPClientEx
     // 0 pending, 1 connected, 2 failed; set by the connect callback, reported by Update.
     volatile int mConnectState;
     bool mResultReported;
-    float mConnectTime;
+    // The connect timeout runs on the clock, as the network does, not on game time.
+    DateTime mConnectStart;
     volatile bool mLost;
     volatile bool mClosed;
 
@@ -49,7 +50,7 @@ public class TCPClientEx
     {
         mConnectState = 0;
         mResultReported = false;
-        mConnectTime = 0;
+        mConnectStart = DateTime.UtcNow;
         try
         {
             mTcp = new TcpClient(address.AddressFamily) { NoDelay = true };
@@ -151,8 +152,7 @@ public class TCPClientEx
         {
             if (mConnectState == 0)
             {
-                mConnectTime += deltaTime;
-                if (mConnectTime < KConnectTimeout) return;
+                if ((DateTime.UtcNow - mConnectStart).TotalSeconds < KConnectTimeout) return;
                 mConnectState = 2;
             }
             mResultReported = true;
