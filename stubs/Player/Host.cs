@@ -1,5 +1,5 @@
 // Stand-in for the Unity player's part: the boot scene's objects, frames, and the typed commands
-// show, click, type, drag, wait and quit acting on the engine stand-in's objects.
+// show, click, type, drag, wait, until and quit acting on the engine stand-in's objects.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -13,11 +13,21 @@ public class Host
 {
     private readonly TextWriter mOut;
     private float mWaitUntil;
+    // "until <path>": the commands after it wait for that object to be active (at most 60 s).
+    private string mUntilPath;
+    private float mUntilEnd;
     private MainClient mClient;
 
     public bool Quit { get; private set; }
 
-    public bool ReadyForCommand { get { return Time.unscaledTime >= mWaitUntil; } }
+    public bool ReadyForCommand
+    {
+        get
+        {
+            if (mUntilPath != null && (Find(mUntilPath) != null || Time.unscaledTime >= mUntilEnd)) mUntilPath = null;
+            return mUntilPath == null && Time.unscaledTime >= mWaitUntil;
+        }
+    }
 
     /// <summary>
     /// Whether the game waits for a server answer (MainClient holds a handler for an answer type).
@@ -75,6 +85,10 @@ public class Host
                     break;
                 case "wait":
                     mWaitUntil = Time.unscaledTime + Num(words[1]);
+                    break;
+                case "until":
+                    mUntilPath = words.Length > 1 ? words[1] : throw new ArgumentException("usage: until <path>");
+                    mUntilEnd = Time.unscaledTime + 60;
                     break;
                 case "quit":
                     Quit = true;

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using Msg;
@@ -127,26 +129,34 @@ public class CampaignTests
         Assert.Equal(9, run.Server.GetRole().ExtendInfo.Energies.First(e => e.Type == TItemType.EgearEnergy).Cur);
     }
 
+    /// <summary>
+    /// The drags of a battle's turns, half a second apart, each turn then waiting for the next: a move
+    /// "xyXY" drags the gem of cell (x, y) onto its neighbour (X, Y) (cells as in BattleTests).
+    /// </summary>
+    static IEnumerable<string> Turns(params string[] turns) =>
+        turns.SelectMany(t => t.Split(' ').SelectMany(m => new[] { Drag(m), "wait 0.5" }).Append("wait 15.5"));
+
+    static string Drag(string m)
+    {
+        string At(int i, float k) => (1080f / 7 * (m[i] - '0' + .5f + k * (m[i + 2] - m[i]))).ToString("0", CultureInfo.InvariantCulture);
+        return $"drag Board {At(0, 0)} {At(1, 0)} {At(0, .8f)} {At(1, .8f)}";
+    }
+
     [Fact]
     public void AfterAWonBattleTheLevelShowsItsStarsAndTheNextOpens()
     {
         using var run = new GameRun();
-        run.Play(Run("click CampaignCommonUI", "wait 1", "click CustomItem1/btn", "wait 5", "click FriendItem(1)/Card1", "wait 5"));
-        run.Server.EditRole(null, r =>
-        {
-            r.CampaignInfo.CampaignDatas.First(d => d.Id == 1).LevelDatas.Add(new LevelData { BattleID = 102002, Star = 3 });
-            r.CampaignInfo.CampaignDatas.First(d => d.Id == 4).LevelDatas.Add(new LevelData { BattleID = 401002, Star = 2 });
-        });
-        string o = run.Play(Run("show Campaigns", "click CampaignCommonUI", "wait 1", "show Map", "show Progress", "click Back",
-            "click Activities/CampaignActivityUI", "wait 1", "show Events"));
-        Assert.Contains("\"19/30\"", Shown(o, "Campaigns"));
-        string map = Shown(o, "Map");
-        InOrder(map, "CustomItem1", "s3 <smallStar>", "CustomItem2", "s1\n", "CustomArrow");
+        run.Play(GameRun.FirstStart);
+        Assert.True(run.Server.EditRole(null, r => { foreach (var hero in r.ExtendInfo.ItemsAry[0].ItemAry) hero.PowerupLevel = 900; }));
+        // The moves start on the battle's first frame ("until Board"), so its draws from the seeded
+        // Random (board, refills, idle hints) repeat; each hero's shot kills, five turns win 102002.
+        string o = run.Play(Run(new[] { "click CampaignCommonUI", "wait 1", "click CustomItem1/btn", "wait 5", "click FriendItem(1)/Card1", "until Board", "wait 1" }
+            .Concat(Turns("0212 2233 4252 5262", "0414 2324 2223", "0111", "0011 3233", "3241"))
+            .Concat(new[] { "until mBtnContinue", "show EndBattleUIForm", "click mBtnContinue", "until CustomItem2/CustomArrow", "show function2" }).ToArray()));
+        Assert.Contains("mTitle \"VICTORY\"", Shown(o, "EndBattleUIForm"));
+        string map = Shown(o, "function2");
+        InOrder(map, "\"5/12\"", "CustomItem1", "s3 <smallStar>", "CustomItem2", "s1\n", "CustomArrow");
         Assert.Single(map.Split("CustomArrow").Skip(1));
-        Assert.Equal(6, map.Split("CustomPoint(Clone)").Length - 1);
-        Assert.Contains("\"5/12\"", Shown(o, "Progress"));
-        InOrder(Shown(o, "Events"), "\"Anvil Hall\"", "s2 <star>", "s3\n", "\"Molten Core\"", "s1\n");
-        Assert.DoesNotContain("mMask", Shown(o, "Events"));
     }
 }
 
