@@ -4,7 +4,8 @@ namespace ZaldeVex
 {
     /// <summary>
     /// Texts by key from the string_resource table, in the current language. A key with no text
-    /// gives the default the caller passes, or an empty string.
+    /// gives the default the caller passes; without one, a key the table doesn't hold is its own
+    /// text (callers also pass ready-made text, e.g. DialogUIForm's), and an empty text stays empty.
     /// </summary>
     public class Translator
     {
@@ -51,7 +52,7 @@ namespace ZaldeVex
             {
                 return args[0].ToString();
             }
-            return string.Empty;
+            return text == null && key != null ? key : string.Empty;
         }
 
         string Find(string key)

@@ -197,6 +197,7 @@ public class GuildTests
             .Concat(new[] { "click mBtnBack", "click mLeaderLayout/MemberItem", "!until XPlayerProfile", "click mKickBtn", "show PopUp" });
         string o = run.Play(Guild(steps.ToArray()));
         Assert.Contains("mTittle \"CHANGE TITLE\"", o);
+        Assert.Contains("mDes \"Promote ", o);
         Assert.Contains("mTittle \"KICK MEMBER\"", o);
         Assert.Contains("mTittle \"TRANSFER LEADERSHIP\"", o);
         // Garrick (a plain member) can't be demoted; after the hand-over the former leader can't kick the new one.
