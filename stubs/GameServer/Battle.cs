@@ -32,9 +32,9 @@ namespace GameServer
         {
             lock (gate)
             {
-                Player p;
+                Player p = RoleOf(deviceId);
                 Clan g;
-                if (!byDevice.TryGetValue(deviceId ?? LastDevice ?? "", out p) || !clans.TryGetValue(clanId, out g)) return false;
+                if (p == null || !clans.TryGetValue(clanId, out g)) return false;
                 Join(p, g);
                 return true;
             }

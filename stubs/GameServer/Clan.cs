@@ -1,6 +1,5 @@
 // Stands in for the game's server: guilds (clans) with their members, titles, feed, applications and the pushes to their members.
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using Google.Protobuf;
 using Msg;

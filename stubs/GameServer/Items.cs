@@ -9,8 +9,6 @@ namespace GameServer
 {
     public sealed partial class Server
     {
-        /// <summary>Loot item counted for awakening (300010, LOOT_AWAKEN_ESSENCE in the item table); must match XGameConfig.KStaticID_AwakenMoney.</summary>
-        public int AwakenMoneyId { get; set; } = 300010;
         public const int MaxAwakenLevel = 5, AffinityBonus100 = 50, CardPackStep = 10, CardPackPrice = 50;
 
         void RegisterItems()
@@ -48,9 +46,6 @@ namespace GameServer
             On<SellItemsR>(Sell);
         }
 
-        /// <summary>Gold for exp given in a power-up; must match XGameConfig.ExpToMoney.</summary>
-        public static int ExpToMoney(int exp, TItemType t) { return exp; }
-
         /// <summary>Price of an item: SellType (0: gold; 20: not for sale), SellId, max(1, round(ItemValue)); must match XGameConfig.GetSellInfo.</summary>
         AwardItem SellInfo(Item it)
         {
@@ -80,7 +75,7 @@ namespace GameServer
             if (m.Type == TItemType.Ehero) exp += sources.Where(x => x.ElementType == rec.ElementType).Sum(x => x.ExpProvide * AffinityBonus100 / 100);
             if (exp <= 0) throw new Refused("Pick something to power up with");
             if (target.PowerupLevel >= MaxLevel(target)) throw new Refused("This item is at its highest level");
-            Pay(r, TItemType.Egold, 0, ExpToMoney(exp, m.Type));
+            Pay(r, TItemType.Egold, 0, XGameConfig.Instance.ExpToMoney(exp, m.Type));
             foreach (var f in fodder) RemoveItem(r, f);
             foreach (var id in m.SacrifiedLootIds) Pay(r, TItemType.Eloot, id, 1);
             AddItemExp(target, exp);
@@ -98,8 +93,9 @@ namespace GameServer
             if (hero.AwakenLevel >= MaxAwakenLevel) throw new Refused("This hero is fully awakened");
             var rec = ItemRec(hero.StaticId);
             int cost = (rec == null ? 0 : rec.AwakenBase) * (hero.AwakenLevel + 1);
-            if (Count(r, TItemType.Eloot, AwakenMoneyId) < cost) throw new Refused("Not enough awakening material");
-            Pay(r, TItemType.Eloot, AwakenMoneyId, cost);
+            int money = XGameConfig.Instance.KStaticID_AwakenMoney;
+            if (Count(r, TItemType.Eloot, money) < cost) throw new Refused("Not enough awakening material");
+            Pay(r, TItemType.Eloot, money, cost);
             RemoveItem(r, sac);
             hero.AwakenLevel++;
             PushRole(p);

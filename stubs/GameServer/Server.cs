@@ -96,8 +96,6 @@ namespace GameServer
         /// <summary>The loopback address listened on (another 127.x address lets several servers run at once).</summary>
         public IPAddress Bind { get; set; } = IPAddress.Loopback;
 
-        public int ConnectionCount { get { lock (gate) return sessions.Count; } }
-
         public void Start()
         {
             lock (gate)

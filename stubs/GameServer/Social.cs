@@ -1,6 +1,5 @@
 // Stands in for the game's server: other players' roles, friends and friend requests (one graph over all roles), and mail.
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using Google.Protobuf;
 using Msg;

@@ -9,12 +9,6 @@ namespace GameServer
 {
     public sealed partial class Server
     {
-        /// <summary>
-        /// The choose-your-leader chests by ChooseGiftLeaderR.LeaderIndex (XGameConfig.KNewbieHeroSingleChest).
-        /// Null: the chests that cost nothing and hold a hero as their first fixed reward, by id.
-        /// </summary>
-        public int[] LeaderChests { get; set; }
-
         void RegisterStore()
         {
             On<OpenChestR>(OpenChest);
@@ -85,18 +79,12 @@ namespace GameServer
             return a;
         }
 
-        List<Config.chest.Types.Record> LeaderChestRecords()
-        {
-            if (LeaderChests != null) return LeaderChests.Select(id => tables.Chest.Records.FirstOrDefault(x => x.Id == id)).ToList();
-            return tables.Chest.Records.Where(x => x.ConsumeNum == 0 && x.SpelootIds.Count > 0 && At(x.SpelootTypes, 0, 0) == (int)TItemType.Ehero)
-                .OrderBy(x => x.Id).ToList();
-        }
-
         /// <summary>The newbie's free leader: the first fixed reward of that leader chest; the ChooseHero guide step is done.</summary>
         IMessage ChooseLeader(Player p, ChooseGiftLeaderR m)
         {
-            var chests = LeaderChestRecords();
-            var c = m.LeaderIndex >= 0 && m.LeaderIndex < chests.Count ? chests[m.LeaderIndex] : null;
+            // The leader chests by ChooseGiftLeaderR.LeaderIndex, as the client lists them.
+            int[] chests = XGameConfig.Instance.KNewbieHeroSingleChest;
+            var c = m.LeaderIndex >= 0 && m.LeaderIndex < chests.Length ? tables.Chest.Records.FirstOrDefault(x => x.Id == chests[m.LeaderIndex]) : null;
             if (c == null || c.SpelootIds.Count == 0) throw new Refused("No such leader");
             if ((p.Role.GuideBits & (int)TGuideBit.EguideChooseHero) != 0) throw new Refused("Your leader was chosen already");
             var got = new List<Item>();

@@ -13,7 +13,6 @@ namespace GameServer
     sealed class Player
     {
         public long Id;
-        public string Device;
         public bool Npc;
         /// <summary>The role; its Clan and MailNums are filled only when it is sent (see Out).</summary>
         public RoleInfo Role;
@@ -64,16 +63,20 @@ namespace GameServer
         /// <summary>Device id of the last DeviceLoginR.</summary>
         public string LastDevice { get; private set; }
 
-        /// <summary>Ids of devices with a role.</summary>
-        public IReadOnlyList<string> Devices { get { lock (gate) return byDevice.Keys.ToList(); } }
+        /// <summary>The player of a device (default: the last one logged in), or null.</summary>
+        Player RoleOf(string deviceId)
+        {
+            Player p;
+            return byDevice.TryGetValue(deviceId ?? LastDevice ?? "", out p) ? p : null;
+        }
 
         /// <summary>A copy of the role of a device (default: the last one logged in), as it is sent.</summary>
         public RoleInfo GetRole(string deviceId = null)
         {
             lock (gate)
             {
-                Player p;
-                return byDevice.TryGetValue(deviceId ?? LastDevice ?? "", out p) ? Out(p) : null;
+                Player p = RoleOf(deviceId);
+                return p != null ? Out(p) : null;
             }
         }
 
@@ -82,8 +85,8 @@ namespace GameServer
         {
             lock (gate)
             {
-                Player p;
-                if (!byDevice.TryGetValue(deviceId ?? LastDevice ?? "", out p)) return false;
+                Player p = RoleOf(deviceId);
+                if (p == null) return false;
                 edit(p.Role);
                 Normalize(p);
                 PushRole(p);
@@ -96,9 +99,9 @@ namespace GameServer
         {
             lock (gate)
             {
-                Player p;
+                Player p = RoleOf(deviceId);
                 var rec = tables == null ? null : tables.NormalMail.Records.FirstOrDefault(r => r.Id == normalMailId);
-                if (rec == null || !byDevice.TryGetValue(deviceId ?? LastDevice ?? "", out p)) return false;
+                if (rec == null || p == null) return false;
                 AddMail(p, NormalMail(p, rec, Now));
                 return true;
             }
@@ -170,7 +173,7 @@ namespace GameServer
         /// <summary>A new device's role: the starting role with a fresh id, two NPC friends, two NPC friend requests, up to three normal mails and a guild invitation.</summary>
         Player NewPlayer(string device)
         {
-            var p = new Player { Id = nextPlayerId++, Device = device, Role = Template() };
+            var p = new Player { Id = nextPlayerId++, Role = Template() };
             p.Role.Id = p.Id;
             p.Role.Name = "Player" + p.Id;
             Normalize(p);
