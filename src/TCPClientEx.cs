@@ -94,7 +94,7 @@ public class TCPClientEx
             while (!mClosed)
             {
                 if (!ReadFull(stream, head, 0, 4)) break;
-                uint rest = ((uint)head[0] << 24) | ((uint)head[1] << 16) | ((uint)head[2] << 8) | head[3];
+                uint rest = System.Buffers.Binary.BinaryPrimitives.ReadUInt32BigEndian(head);
                 // The rest holds at least the 4-byte message type.
                 if (rest < 4 || rest > KMaxFrameLength) break;
                 var frame = new byte[4 + rest];
@@ -188,7 +188,6 @@ public class TCPClientEx
     /// </summary>
     public void Disconnect()
     {
-        mResultReported = true;
         Close();
     }
 

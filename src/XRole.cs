@@ -219,9 +219,7 @@ public class XRole : MonoSingleton<XRole>
         mNextFill = Math.Max(mNextFill, 0.75f);
 
         RoleInfoA roleA = null;
-        yield return IE_Step(mc.IE_DoRequest(MsgType.TheRoleInfoA,
-            () => mc.SendBMsg(Packer.PackMsg(new RoleInfoR { VersionInfo = VersionInfo() }, MsgType.TheRoleInfoR)),
-            b => { roleA = new RoleInfoA(); Packer.UnpackMsg(b, roleA); }), r => ok = r);
+        yield return IE_Step(Ask<RoleInfoA>(MsgType.TheRoleInfoA, new RoleInfoR { VersionInfo = VersionInfo() }, MsgType.TheRoleInfoR, a => roleA = a), r => ok = r);
         if (!ok || roleA == null) yield break;
         if (roleA.Info == null)
         {
@@ -234,9 +232,7 @@ public class XRole : MonoSingleton<XRole>
         mNextFill = Math.Max(mNextFill, 0.85f);
 
         FriendListA friendA = null;
-        yield return IE_Step(mc.IE_DoRequest(MsgType.TheFriendListA,
-            () => mc.SendBMsg(Packer.PackMsg(new FriendListR { Version = 0 }, MsgType.TheFriendListR)),
-            b => { friendA = new FriendListA(); Packer.UnpackMsg(b, friendA); }), r => ok = r);
+        yield return IE_Step(Ask<FriendListA>(MsgType.TheFriendListA, new FriendListR { Version = 0 }, MsgType.TheFriendListR, a => friendA = a), r => ok = r);
         if (!ok || friendA == null) yield break;
         if (friendA.Err != 0)
         {
@@ -250,9 +246,7 @@ public class XRole : MonoSingleton<XRole>
         mNextFill = Math.Max(mNextFill, 0.92f);
 
         RequestListA reqA = null;
-        yield return IE_Step(mc.IE_DoRequest(MsgType.TheRequestListA,
-            () => mc.SendBMsg(Packer.PackMsg(new RequestListR { Version = 0 }, MsgType.TheRequestListR)),
-            b => { reqA = new RequestListA(); Packer.UnpackMsg(b, reqA); }), r => ok = r);
+        yield return IE_Step(Ask<RequestListA>(MsgType.TheRequestListA, new RequestListR { Version = 0 }, MsgType.TheRequestListR, a => reqA = a), r => ok = r);
         if (!ok || reqA == null) yield break;
         if (reqA.Err != 0)
         {
@@ -393,13 +387,13 @@ public class XRole : MonoSingleton<XRole>
 
     public Item GetItem(TItemType t, int id)
     {
-        var g = Group(ItemRole, t, false);
-        if (g == null) return null;
-        foreach (var it in g)
-        {
-            if (it.Id == id) return it;
-        }
-        return null;
+        return FindItem(ItemRole, t, id);
+    }
+
+    static Item FindItem(RoleInfo role, TItemType t, int id)
+    {
+        var g = Group(role, t, false);
+        return g == null ? null : g.FirstOrDefault(i => i.Id == id);
     }
 
     /// <summary>
@@ -522,7 +516,7 @@ public class XRole : MonoSingleton<XRole>
 
     public Formation GetFormation(int index)
     {
-        var role = OtherRoleInfo ?? RoleInfo;
+        var role = ItemRole;
         if (role != null && role.ExtendInfo != null && index >= 0 && index < role.ExtendInfo.Formations.Count)
         {
             return role.ExtendInfo.Formations[index];
@@ -708,15 +702,11 @@ public class XRole : MonoSingleton<XRole>
     {
         if (mEnergyPending) return;
         mEnergyPending = true;
-        StartCoroutine(MainClient.instance.IE_DoRequest(MsgType.TheChangeEnergyA,
-            () => MainClient.instance.SendBMsg(Packer.PackMsg(new ChangeEnergyR { Type = t }, MsgType.TheChangeEnergyR)),
-            b =>
-            {
-                var a = new ChangeEnergyA();
-                Packer.UnpackMsg(b, a);
-                mEnergyPending = false;
-                if (a.Err == 0 && RoleInfo != null) ApplyChanges(() => SetEnergy(a.Data));
-            }, false));
+        StartCoroutine(Ask<ChangeEnergyA>(MsgType.TheChangeEnergyA, new ChangeEnergyR { Type = t }, MsgType.TheChangeEnergyR, a =>
+        {
+            mEnergyPending = false;
+            if (a.Err == 0 && RoleInfo != null) ApplyChanges(() => SetEnergy(a.Data));
+        }, false));
     }
 
     #endregion
@@ -1034,12 +1024,6 @@ public class XRole : MonoSingleton<XRole>
         SetDirty(it.Type);
     }
 
-    Item GetOwnItem(TItemType t, int id)
-    {
-        var g = Group(RoleInfo, t, false);
-        return g == null ? null : g.FirstOrDefault(i => i.Id == id);
-    }
-
     void RemoveItem(TItemType t, int id)
     {
         var g = Group(RoleInfo, t, false);
@@ -1060,7 +1044,7 @@ public class XRole : MonoSingleton<XRole>
         if (items == null) return;
         foreach (var it in items)
         {
-            if ((it.Type == TItemType.Ehero || it.Type == TItemType.Egear || it.Type == TItemType.Escrolls) && it.Id > 0 && GetOwnItem(it.Type, it.Id) == null)
+            if ((it.Type == TItemType.Ehero || it.Type == TItemType.Egear || it.Type == TItemType.Escrolls) && it.Id > 0 && FindItem(RoleInfo, it.Type, it.Id) == null)
             {
                 var own = it.Clone();
                 own.Nums = Math.Max(1, own.Nums);
@@ -1173,23 +1157,33 @@ public class XRole : MonoSingleton<XRole>
     /// </summary>
     void Request<A>(MsgType aType, IMessage r, MsgType rType, Action<A> apply, Action<A> cb, bool withLock = true) where A : IMessage, new()
     {
-        StartCoroutine(MainClient.instance.IE_DoRequest(aType,
-            () => MainClient.instance.SendBMsg(Packer.PackMsg(r, rType)),
-            b =>
+        StartCoroutine(Ask<A>(aType, r, rType, a =>
+        {
+            int err;
+            string errStr;
+            ReadErr(a, out err, out errStr);
+            if (err != 0)
             {
-                var a = new A();
-                Packer.UnpackMsg(b, a);
-                int err = 0;
-                string errStr = null;
-                ReadErr(a, out err, out errStr);
-                if (err != 0)
-                {
-                    AnimationEffect.ShowTips(errStr);
-                    return;
-                }
-                if (apply != null) ApplyChanges(() => apply(a));
-                cb?.Invoke(a);
-            }, withLock));
+                AnimationEffect.ShowTips(errStr);
+                return;
+            }
+            if (apply != null) ApplyChanges(() => apply(a));
+            cb?.Invoke(a);
+        }, withLock));
+    }
+
+    /// <summary>
+    /// Sends r and hands its answer A, unpacked, to got.
+    /// </summary>
+    static IEnumerator Ask<A>(MsgType aType, IMessage r, MsgType rType, Action<A> got, bool withLock = true) where A : IMessage, new()
+    {
+        var mc = MainClient.instance;
+        return mc.IE_DoRequest(aType, () => mc.SendBMsg(Packer.PackMsg(r, rType)), b =>
+        {
+            var a = new A();
+            Packer.UnpackMsg(b, a);
+            got(a);
+        }, withLock);
     }
 
     /// <summary>
@@ -1627,20 +1621,16 @@ public class XRole : MonoSingleton<XRole>
     public void ReqClanJoin(long clanId, Action<ClanJoinA> cb)
     {
         mJoinPending = true;
-        StartCoroutine(MainClient.instance.IE_DoRequest(MsgType.TheClanJoinA,
-            () => MainClient.instance.SendBMsg(Packer.PackMsg(new ClanJoinR { ClanID = clanId }, MsgType.TheClanJoinR)),
-            b =>
+        StartCoroutine(Ask<ClanJoinA>(MsgType.TheClanJoinA, new ClanJoinR { ClanID = clanId }, MsgType.TheClanJoinR, a =>
+        {
+            mJoinPending = false;
+            if (a.Err != 0)
             {
-                var a = new ClanJoinA();
-                Packer.UnpackMsg(b, a);
-                mJoinPending = false;
-                if (a.Err != 0)
-                {
-                    AnimationEffect.ShowTips(a.ErrStr);
-                    return;
-                }
-                cb?.Invoke(a);
-            }));
+                AnimationEffect.ShowTips(a.ErrStr);
+                return;
+            }
+            cb?.Invoke(a);
+        }));
     }
 
     public void ReqClanApplyToJoin(long clanId, string msg, Action<ClanApplyToJoinA> cb)
