@@ -23,7 +23,6 @@ public class BattleUI : MonoBehaviour
     }
 
     const int KTeamSize = 5;
-    const int KCaptainIndex = 4;
 
     public static BattleUI sInstance;
 
@@ -144,7 +143,7 @@ public class BattleUI : MonoBehaviour
             info.allyDef = ally.mHp;
         }
         mFormationInfo = info;
-        HeroContainer.sInstance.InitItem(heroes, KCaptainIndex, ally);
+        HeroContainer.sInstance.InitItem(heroes, XConsts.KCaptainIndex, ally);
     }
 
     int _WaveNums()

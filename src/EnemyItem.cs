@@ -18,11 +18,8 @@ public class EnemyItem : CardBase
     public GameObject mClickUI;
     public Texts mExecutionLabel;
 
-    public int mIndex;
     public bool mIsDead;
-    public bool mIsFeature;
     public int mCurExecution;
-    public float mWidth;
     public EnemyInfo mEnemyInfo;
 
     Transform[] mOwnChildren;
@@ -98,9 +95,6 @@ public class EnemyItem : CardBase
 
     public void InitItem(int index, float width, bool isFeature, EnemyInfo info)
     {
-        mIndex = index;
-        mWidth = width;
-        mIsFeature = isFeature;
         mEnemyInfo = info;
         mIsDead = false;
         // A pooled enemy starts again with no buffs.

@@ -52,15 +52,7 @@ public class XEventStore : SUIFW.BaseUIForm
         mTitle.text = shop != null ? Translator.Get(shop.Name, shop.Name) : string.Empty;
         UpdateCoinInfo();
         RefreshTime();
-        LoopScrollPrefabNameRuleProvider rule = mLoopVerS.prefabSource.mPrefabNameRuleProvider;
-        if (rule == null)
-        {
-            rule = mLoopVerS.GetComponent<LoopScrollPrefabNameRuleProvider>();
-        }
-        if (rule != null)
-        {
-            rule.SetLineNums();
-        }
+        mLoopVerS.prefabSource.mPrefabNameRuleProvider.SetLineNums();
         mLoopVerS.RefillCells();
     }
 
