@@ -17,6 +17,9 @@ public class Host
     private string mUntilPath;
     private float mUntilEnd;
     private MainClient mClient;
+    // The message types the game awaits as answers (their names end in "A").
+    private static readonly HashSet<Msg.MsgType> sAnswers =
+        new HashSet<Msg.MsgType>(Enum.GetValues<Msg.MsgType>().Where(t => t.ToString().EndsWith("A")));
 
     public bool Quit { get; private set; }
 
@@ -37,7 +40,7 @@ public class Host
         get
         {
             if (mClient == null) mClient = UnityEngine.Object.FindObjectOfType<MainClient>();
-            return mClient != null && mClient.OpFuncs.Any(op => op.Value != null && op.Key.ToString().EndsWith("A"));
+            return mClient != null && mClient.OpFuncs.Any(op => op.Value != null && sAnswers.Contains(op.Key));
         }
     }
 
@@ -125,13 +128,12 @@ public class Host
     public static GameObject Find(string path)
     {
         string[] parts = path.Split('/', StringSplitOptions.RemoveEmptyEntries);
-        List<GameObject> all = ActiveObjects().ToList();
         foreach (GameObject root in Engine.Roots.Where(r => r.activeInHierarchy))
         {
             GameObject hit = Follow(root, parts, 0);
             if (hit != null) return hit;
         }
-        foreach (GameObject go in all)
+        foreach (GameObject go in ActiveObjects())
         {
             GameObject hit = Follow(go, parts, 0);
             if (hit != null) return hit;
