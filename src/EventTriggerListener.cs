@@ -11,12 +11,7 @@ public class EventTriggerListener : MonoBehaviour, IPointerClickHandler
 
     public static EventTriggerListener Get(GameObject go)
     {
-        EventTriggerListener _listener = go.GetComponent<EventTriggerListener>();
-        if (_listener == null)
-        {
-            _listener = go.AddComponent<EventTriggerListener>();
-        }
-        return _listener;
+        return go.MakeSureExistComponent<EventTriggerListener>();
     }
 
     public void OnPointerClick(PointerEventData eventData)

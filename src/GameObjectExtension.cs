@@ -28,14 +28,6 @@ public static class GameObjectExtension
     /// </summary>
     public static T GetFirstComponentInAllParent<T>(this GameObject go) where T : Component
     {
-        for (Transform t = go.transform; t != null; t = t.parent)
-        {
-            T component = t.GetComponent<T>();
-            if (component != null)
-            {
-                return component;
-            }
-        }
-        return null;
+        return go.GetComponentInParent<T>(true);
     }
 }

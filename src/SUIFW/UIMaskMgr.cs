@@ -5,8 +5,7 @@ namespace SUIFW
 {
     /// <summary>
     /// The modal mask: one full-screen object put right under the popup on top. Popups hook its
-    /// click (EventTriggerListener) to close themselves. It is the child "UIMask" of the managers'
-    /// object when the Canvas holds one, or one made here.
+    /// click (EventTriggerListener) to close themselves. It is made here on first use.
     /// </summary>
     public class UIMaskMgr : MonoBehaviour
     {
@@ -41,23 +40,15 @@ namespace SUIFW
         {
             if (mMask == null)
             {
-                Transform t = transform.Find("UIMask");
-                if (t != null)
+                mMask = new GameObject("UIMask");
+                mMask.AddComponent<Image>();
+                mMask.transform.SetParent(transform, false);
+                RectTransform rect = mMask.transform as RectTransform;
+                if (rect != null)
                 {
-                    mMask = t.gameObject;
-                }
-                else
-                {
-                    mMask = new GameObject("UIMask");
-                    mMask.AddComponent<Image>();
-                    mMask.transform.SetParent(transform, false);
-                    RectTransform rect = mMask.transform as RectTransform;
-                    if (rect != null)
-                    {
-                        rect.anchorMin = Vector2.zero;
-                        rect.anchorMax = Vector2.one;
-                        rect.sizeDelta = Vector2.zero;
-                    }
+                    rect.anchorMin = Vector2.zero;
+                    rect.anchorMax = Vector2.one;
+                    rect.sizeDelta = Vector2.zero;
                 }
                 mMask.SetActive(false);
             }

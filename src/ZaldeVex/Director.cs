@@ -27,8 +27,6 @@ namespace ZaldeVex
 
         public BaseScene RunningScene { get; private set; }
 
-        public TransitionState mTransitionState = TransitionState.In;
-
         public void ReplaceScene(BaseScene scene, TransitionType transition = TransitionType.Null)
         {
             if (transition == TransitionType.Null)
@@ -50,11 +48,8 @@ namespace ZaldeVex
         private IEnumerator IE_Replace(BaseScene scene)
         {
             ExitRunning();
-            mTransitionState = TransitionState.Out;
             yield return new WaitForSeconds(KFadeTime);
-            mTransitionState = TransitionState.Hold;
             EnterNext(scene);
-            mTransitionState = TransitionState.In;
             yield return new WaitForSeconds(KFadeTime);
             scene.OnEnterTransitionDidFinish();
         }

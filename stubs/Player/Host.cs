@@ -205,8 +205,6 @@ public class Host
         if (image != null && image.sprite != null) line += " <" + image.sprite.name + ">";
         Button button = go.GetComponent<Button>();
         if (button != null) line += button.interactable ? " [button]" : " [button off]";
-        Toggle toggle = go.GetComponent<Toggle>();
-        if (toggle != null) line += toggle.isOn ? " [toggle on]" : " [toggle off]";
         mOut.WriteLine(line);
         foreach (Transform child in go.transform) ShowTree(child.gameObject, depth + 1);
     }

@@ -7,8 +7,6 @@ namespace DG.Tweening
 {
     public static class ShortcutExtensions
     {
-        static Vector3 Lerp(Vector3 a, Vector3 b, float k) { return a + (b - a) * k; }
-
         static Vector3 Snap(Vector3 v, bool snapping)
         {
             return snapping ? new Vector3((float)Math.Round(v.x), (float)Math.Round(v.y), (float)Math.Round(v.z)) : v;
@@ -20,14 +18,14 @@ namespace DG.Tweening
         {
             Vector3 s = default(Vector3);
             return new Tweener(target, duration, () => s = target.localPosition,
-                k => target.localPosition = Snap(Lerp(s, endValue, k), snapping));
+                k => target.localPosition = Snap(Vector3.LerpUnclamped(s, endValue, k), snapping));
         }
 
         public static Tweener DOMove(this Transform target, Vector3 endValue, float duration, bool snapping = false)
         {
             Vector3 s = default(Vector3);
             return new Tweener(target, duration, () => s = target.position,
-                k => target.position = Snap(Lerp(s, endValue, k), snapping));
+                k => target.position = Snap(Vector3.LerpUnclamped(s, endValue, k), snapping));
         }
 
         // The single-axis moves leave the other two axes to whatever else sets them.
@@ -49,15 +47,10 @@ namespace DG.Tweening
         static Tweener LocalAxis(Transform target, int axis, float endValue, float duration, bool snapping)
         {
             float s = 0;
-            return new Tweener(target, duration, () =>
+            return new Tweener(target, duration, () => s = target.localPosition[axis], k =>
             {
                 var p = target.localPosition;
-                s = axis == 0 ? p.x : axis == 1 ? p.y : p.z;
-            }, k =>
-            {
-                var p = target.localPosition;
-                float v = Snap(s + (endValue - s) * k, snapping);
-                if (axis == 0) p.x = v; else if (axis == 1) p.y = v; else p.z = v;
+                p[axis] = Snap(s + (endValue - s) * k, snapping);
                 target.localPosition = p;
             });
         }
@@ -65,7 +58,7 @@ namespace DG.Tweening
         public static Tweener DOScale(this Transform target, Vector3 endValue, float duration)
         {
             Vector3 s = default(Vector3);
-            return new Tweener(target, duration, () => s = target.localScale, k => target.localScale = Lerp(s, endValue, k));
+            return new Tweener(target, duration, () => s = target.localScale, k => target.localScale = Vector3.LerpUnclamped(s, endValue, k));
         }
 
         public static Tweener DOScale(this Transform target, float endValue, float duration)

@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.UI.Graphic, MaskableGraphic, Image, RawImage and Text (Unity UI):
+// Stand-in for UnityEngine.UI.Graphic, MaskableGraphic, Image and Text (Unity UI):
 // nothing is drawn; they keep colour, sprite, fill and text as set (and copy them on
 // Instantiate). Text's preferred size is a rough estimate from its characters and font size.
 using System;
@@ -31,9 +31,6 @@ namespace UnityEngine.UI
         public Canvas canvas => GetComponentInParent<Canvas>();
 
         public virtual void SetNativeSize() { }
-        /// Fades are not animated: the target alpha is applied at once.
-        public virtual void CrossFadeAlpha(float alpha, float duration, bool ignoreTimeScale) =>
-            m_Color = new Color(m_Color.r, m_Color.g, m_Color.b, alpha);
     }
 
     public abstract class MaskableGraphic : Graphic
@@ -69,13 +66,6 @@ namespace UnityEngine.UI
             var s = overrideSprite;
             if (s != null) rectTransform.sizeDelta = s.rect.size;
         }
-    }
-
-    public class RawImage : MaskableGraphic
-    {
-        [SerializeField] Texture m_Texture;
-        public Texture texture { get => m_Texture; set => m_Texture = value; }
-        public override void SetNativeSize() { if (m_Texture != null) rectTransform.sizeDelta = new Vector2(m_Texture.width, m_Texture.height); }
     }
 
     public class Text : MaskableGraphic

@@ -1,6 +1,5 @@
 // Stand-in for the Unity UI layout and canvas helpers (Unity UI): layout groups,
-// ContentSizeFitter, LayoutElement, LayoutRebuilder, CanvasScaler, GraphicRaycaster, Mask,
-// RectMask2D, Shadow and Outline. They keep their settings; no layout pass runs headless.
+// LayoutElement and CanvasScaler. They keep their settings; no layout pass runs headless.
 using System;
 using UnityEngine.EventSystems;
 
@@ -45,33 +44,6 @@ namespace UnityEngine.UI
     public class HorizontalLayoutGroup : HorizontalOrVerticalLayoutGroup { }
     public class VerticalLayoutGroup : HorizontalOrVerticalLayoutGroup { }
 
-    public class GridLayoutGroup : LayoutGroup
-    {
-        public enum Corner { UpperLeft = 0, UpperRight = 1, LowerLeft = 2, LowerRight = 3 }
-        public enum Axis { Horizontal = 0, Vertical = 1 }
-        public enum Constraint { Flexible = 0, FixedColumnCount = 1, FixedRowCount = 2 }
-        [SerializeField] protected Vector2 m_CellSize = new Vector2(100, 100);
-        [SerializeField] protected Vector2 m_Spacing;
-        [SerializeField] protected Corner m_StartCorner;
-        [SerializeField] protected Axis m_StartAxis;
-        [SerializeField] protected Constraint m_Constraint;
-        [SerializeField] protected int m_ConstraintCount = 2;
-        public Vector2 cellSize { get => m_CellSize; set => m_CellSize = value; }
-        public Vector2 spacing { get => m_Spacing; set => m_Spacing = value; }
-        public Corner startCorner { get => m_StartCorner; set => m_StartCorner = value; }
-        public Axis startAxis { get => m_StartAxis; set => m_StartAxis = value; }
-        public Constraint constraint { get => m_Constraint; set => m_Constraint = value; }
-        public int constraintCount { get => m_ConstraintCount; set => m_ConstraintCount = Math.Max(1, value); }
-    }
-
-    public class ContentSizeFitter : UIBehaviour
-    {
-        public enum FitMode { Unconstrained = 0, MinSize = 1, PreferredSize = 2 }
-        [SerializeField] FitMode m_HorizontalFit, m_VerticalFit;
-        public FitMode horizontalFit { get => m_HorizontalFit; set => m_HorizontalFit = value; }
-        public FitMode verticalFit { get => m_VerticalFit; set => m_VerticalFit = value; }
-    }
-
     public class LayoutElement : UIBehaviour
     {
         [SerializeField] bool m_IgnoreLayout;
@@ -83,12 +55,6 @@ namespace UnityEngine.UI
         public virtual float preferredHeight { get => m_PreferredHeight; set => m_PreferredHeight = value; }
         public virtual float flexibleWidth { get => m_FlexibleWidth; set => m_FlexibleWidth = value; }
         public virtual float flexibleHeight { get => m_FlexibleHeight; set => m_FlexibleHeight = value; }
-    }
-
-    public static class LayoutRebuilder
-    {
-        public static void ForceRebuildLayoutImmediate(RectTransform layoutRoot) { }
-        public static void MarkLayoutForRebuild(RectTransform rect) { }
     }
 
     public class CanvasScaler : UIBehaviour
@@ -106,23 +72,4 @@ namespace UnityEngine.UI
         public float matchWidthOrHeight { get => m_MatchWidthOrHeight; set => m_MatchWidthOrHeight = value; }
         public float scaleFactor { get => m_ScaleFactor; set => m_ScaleFactor = value; }
     }
-
-    public class GraphicRaycaster : UIBehaviour { }
-
-    public class Mask : UIBehaviour
-    {
-        [SerializeField] bool m_ShowMaskGraphic = true;
-        public bool showMaskGraphic { get => m_ShowMaskGraphic; set => m_ShowMaskGraphic = value; }
-    }
-
-    public class RectMask2D : UIBehaviour { }
-
-    public class Shadow : UIBehaviour
-    {
-        [SerializeField] Color m_EffectColor = new Color(0f, 0f, 0f, 0.5f);
-        [SerializeField] Vector2 m_EffectDistance = new Vector2(1f, -1f);
-        public Color effectColor { get => m_EffectColor; set => m_EffectColor = value; }
-        public Vector2 effectDistance { get => m_EffectDistance; set => m_EffectDistance = value; }
-    }
-    public class Outline : Shadow { }
 }

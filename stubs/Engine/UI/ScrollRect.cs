@@ -8,18 +8,14 @@ using UnityEngine.EventSystems;
 
 namespace UnityEngine.UI
 {
-    public class ScrollRect : UIBehaviour, IInitializePotentialDragHandler, IBeginDragHandler, IDragHandler, IEndDragHandler, IScrollHandler
+    public class ScrollRect : UIBehaviour, IBeginDragHandler, IDragHandler, IEndDragHandler
     {
-        public enum MovementType { Unrestricted = 0, Elastic = 1, Clamped = 2 }
         [Serializable] public class ScrollRectEvent : UnityEvent<Vector2> { }
 
         [SerializeField] RectTransform m_Content;
         [SerializeField] RectTransform m_Viewport;
         [SerializeField] bool m_Horizontal = true;
         [SerializeField] bool m_Vertical = true;
-        [SerializeField] MovementType m_MovementType = MovementType.Elastic;
-        [SerializeField] bool m_Inertia = true;
-        [SerializeField] float m_ScrollSensitivity = 1f;
         [SerializeField] Vector2 m_Normalized = new Vector2(0f, 1f);
         [SerializeField] ScrollRectEvent m_OnValueChanged = new ScrollRectEvent();
         bool m_Dragging;
@@ -28,11 +24,7 @@ namespace UnityEngine.UI
         public RectTransform viewport { get => m_Viewport; set => m_Viewport = value; }
         public bool horizontal { get => m_Horizontal; set => m_Horizontal = value; }
         public bool vertical { get => m_Vertical; set => m_Vertical = value; }
-        public MovementType movementType { get => m_MovementType; set => m_MovementType = value; }
-        public bool inertia { get => m_Inertia; set => m_Inertia = value; }
-        public float scrollSensitivity { get => m_ScrollSensitivity; set => m_ScrollSensitivity = value; }
         public ScrollRectEvent onValueChanged { get => m_OnValueChanged; set => m_OnValueChanged = value; }
-        public Vector2 velocity { get; set; }
         protected RectTransform viewRect => m_Viewport != null ? m_Viewport : (RectTransform)transform;
 
         public Vector2 normalizedPosition
@@ -73,9 +65,6 @@ namespace UnityEngine.UI
             if (old != m_Normalized) m_OnValueChanged.Invoke(normalizedPosition);
         }
 
-        public void StopMovement() => velocity = Vector2.zero;
-
-        public virtual void OnInitializePotentialDrag(PointerEventData eventData) => velocity = Vector2.zero;
         public virtual void OnBeginDrag(PointerEventData eventData)
         {
             if (eventData.button != PointerEventData.InputButton.Left || !IsActive()) return;
@@ -85,17 +74,11 @@ namespace UnityEngine.UI
         {
             if (!m_Dragging || eventData.button != PointerEventData.InputButton.Left || !IsActive() || m_Content == null) return;
             Move(eventData.delta);
-            velocity = Time.unscaledDeltaTime > 0f ? eventData.delta / Time.unscaledDeltaTime : Vector2.zero;
         }
         public virtual void OnEndDrag(PointerEventData eventData)
         {
             if (eventData.button != PointerEventData.InputButton.Left) return;
             m_Dragging = false;
-            velocity = Vector2.zero;
-        }
-        public virtual void OnScroll(PointerEventData data)
-        {
-            if (IsActive() && m_Content != null) Move(new Vector2(-data.scrollDelta.x, data.scrollDelta.y) * m_ScrollSensitivity);
         }
 
         void Move(Vector2 delta)
