@@ -40,7 +40,6 @@ namespace UnityEngine
     {
         readonly Dictionary<string, Texture> m_Textures = new Dictionary<string, Texture>();
         internal Material(string name) { this.name = name; }
-        public Texture mainTexture { get => GetTexture("_MainTex"); set => SetTexture("_MainTex", value); }
         public void SetTexture(string name, Texture value) => m_Textures[name] = value;
         public Texture GetTexture(string name) => m_Textures.TryGetValue(name, out var t) ? t : null;
     }
@@ -69,22 +68,7 @@ namespace UnityEngine
     {
         public string functionName { get; set; } = "";
         public float time { get; set; }
-        public float floatParameter { get; set; }
-        public int intParameter { get; set; }
         public string stringParameter { get; set; } = "";
-        public Object objectReferenceParameter { get; set; }
     }
 
-    public class ScriptableObject : Object
-    {
-        public static T CreateInstance<T>() where T : ScriptableObject => (T)CreateInstance(typeof(T));
-        public static ScriptableObject CreateInstance(Type type)
-        {
-            var so = (ScriptableObject)Activator.CreateInstance(type, true);
-            so.name = "";
-            var awake = Messages.Find(type, "Awake", null, 0);
-            awake?.Invoke(so, null);
-            return so;
-        }
-    }
 }

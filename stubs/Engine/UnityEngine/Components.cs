@@ -37,7 +37,6 @@ namespace UnityEngine
             var d = new Vector3((s.x - Screen.width * 0.5f) / PixelsPerUnit, (s.y - Screen.height * 0.5f) / PixelsPerUnit, s.z);
             return transform.position + transform.rotation * d;
         }
-        public Vector3 ViewportToWorldPoint(Vector3 v) => ScreenToWorldPoint(new Vector3(v.x * Screen.width, v.y * Screen.height, v.z));
     }
 
     public sealed class Canvas : Behaviour
@@ -46,10 +45,6 @@ namespace UnityEngine
         [SerializeField] Camera m_Camera;
         [SerializeField] int m_SortingOrder;
         [SerializeField] bool m_OverrideSorting;
-        public RenderMode renderMode { get => m_RenderMode; set => m_RenderMode = value; }
-        public Camera worldCamera { get => m_Camera; set => m_Camera = value; }
-        public int sortingOrder { get => m_SortingOrder; set => m_SortingOrder = value; }
-        public bool overrideSorting { get => m_OverrideSorting; set => m_OverrideSorting = value; }
     }
 
     public sealed class CanvasGroup : Behaviour
@@ -61,7 +56,6 @@ namespace UnityEngine
         public float alpha { get => m_Alpha; set => m_Alpha = Mathf.Clamp01(value); }
         public bool interactable { get => m_Interactable; set => m_Interactable = value; }
         public bool blocksRaycasts { get => m_BlocksRaycasts; set => m_BlocksRaycasts = value; }
-        public bool ignoreParentGroups { get => m_IgnoreParentGroups; set => m_IgnoreParentGroups = value; }
 
         /// Whether the groups on t and above it let t's selectables be interacted with.
         internal static bool AllowsInteraction(Transform t)
@@ -89,7 +83,6 @@ namespace UnityEngine
         public void SetFloat(string name, float v) => m_Params[StringToHash(name)] = v;
         public float GetFloat(string name) => Get<float>(StringToHash(name));
         public void SetInteger(string name, int v) => m_Params[StringToHash(name)] = v;
-        public int GetInteger(string name) => Get<int>(StringToHash(name));
         public void SetTrigger(string name) => m_Params[StringToHash(name)] = true;
     }
 
@@ -113,7 +106,6 @@ namespace UnityEngine
         public bool enabled { get => m_Enabled; set => m_Enabled = value; }
         /// As in Unity, a default material when none is set.
         public Material material { get => m_Material ??= new Material("Default-Material"); set => m_Material = value; }
-        public Material sharedMaterial { get => m_Material; set => m_Material = value; }
     }
     public sealed class MeshRenderer : Renderer { }
     public sealed class TrailRenderer : Renderer

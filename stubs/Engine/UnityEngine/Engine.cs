@@ -17,10 +17,8 @@ namespace UnityEngine
         internal sealed class SceneData
         {
             internal readonly string Name;
-            internal readonly int BuildIndex, Handle;
             internal readonly List<GameObject> Roots = new List<GameObject>();
-            static int sHandles;
-            internal SceneData(string name, int buildIndex) { Name = name; BuildIndex = buildIndex; Handle = ++sHandles; }
+            internal SceneData(string name) { Name = name; }
         }
 
         internal sealed class Invocation
@@ -30,9 +28,8 @@ namespace UnityEngine
             internal float Due, Repeat;
         }
 
-        internal static SceneData ActiveSceneData = new SceneData("BoostScene", 0);
-        internal static SceneData DdolScene = new SceneData("DontDestroyOnLoad", -1);
-        internal static readonly List<string> BuildScenes = new List<string> { "BoostScene", "LoginScene", "MainScene", "01_test" };
+        internal static SceneData ActiveSceneData = new SceneData("BoostScene");
+        internal static SceneData DdolScene = new SceneData("DontDestroyOnLoad");
 
         static readonly List<MonoBehaviour> sBehaviours = new List<MonoBehaviour>();
         static readonly List<MonoBehaviour> sInvokers = new List<MonoBehaviour>();
@@ -64,6 +61,13 @@ namespace UnityEngine
             }
         }
 
+        /// The objects active in the hierarchy, each live root's subtree in pre-order.
+        internal static IEnumerable<GameObject> ActiveObjects()
+        {
+            foreach (var root in Roots)
+                foreach (var t in root.m_Transform.Walk(false)) yield return t.m_GameObject;
+        }
+
         /// Runs one frame of FrameTime seconds.
         public static void Step()
         {
@@ -89,9 +93,6 @@ namespace UnityEngine
             FlushDestroys();
         }
 
-        /// Runs count frames.
-        public static void Step(int count) { for (int i = 0; i < count; i++) Step(); }
-
         /// Drops every object, coroutine, timer and cached asset and starts again at frame 0 in an
         /// empty "BoostScene" (OnDisable/OnDestroy of live objects run, as on quit).
         public static void Reset()
@@ -99,8 +100,8 @@ namespace UnityEngine
             foreach (var go in Roots) DestroyNow(go);
             sBehaviours.Clear(); sInvokers.Clear(); Coroutines.Clear();
             sDestroyQueue.Clear(); sDelayedDestroys.Clear();
-            ActiveSceneData = new SceneData("BoostScene", 0);
-            DdolScene = new SceneData("DontDestroyOnLoad", -1);
+            ActiveSceneData = new SceneData("BoostScene");
+            DdolScene = new SceneData("DontDestroyOnLoad");
             Time.ResetClock();
             Resources.ClearCache();
             PlayerPrefs.Forget();
@@ -134,6 +135,7 @@ namespace UnityEngine
 
         static void RunInvokes()
         {
+            if (sInvokers.Count == 0) return;
             foreach (var mb in sInvokers.ToArray())
             {
                 if (mb.IsDead) { mb.m_Invokes.Clear(); continue; }
@@ -207,10 +209,10 @@ namespace UnityEngine
             scene?.Roots.Add(go);
         }
 
-        internal static void LoadScene(string name, int buildIndex)
+        internal static void LoadScene(string name)
         {
             foreach (var go in ActiveSceneData.Roots.ToArray()) DestroyNow(go);
-            ActiveSceneData = new SceneData(name, buildIndex);
+            ActiveSceneData = new SceneData(name);
             var cam = new GameObject("Main Camera", typeof(Camera)) { tag = "MainCamera" };
             cam.transform.position = new Vector3(0f, 1f, -10f);
         }

@@ -37,9 +37,17 @@ namespace UnityEngine
         public GameObject gameObject => this;
         public int layer { get; set; }
         public string tag { get => m_Tag; set => m_Tag = string.IsNullOrEmpty(value) ? "Untagged" : value; }
-        public bool CompareTag(string tag) => m_Tag == tag;
         public bool activeSelf => m_Active;
-        public bool activeInHierarchy => ActiveInTree && Root.m_Scene != null && !m_Destroyed;
+        public bool activeInHierarchy
+        {
+            get
+            {
+                if (m_Destroyed) return false;
+                Transform t = m_Transform;
+                for (; t.m_Parent != null; t = t.m_Parent) if (!t.m_GameObject.m_Active) return false;
+                return t.m_GameObject.m_Active && t.m_GameObject.m_Scene != null;
+            }
+        }
         /// Active here and in every parent; unlike activeInHierarchy also true inside assets (the
         /// component searches use it, as they work on prefab assets in Unity too).
         internal bool ActiveInTree
@@ -79,7 +87,6 @@ namespace UnityEngine
                 return null;
             }
             if (typeof(Transform).IsAssignableFrom(componentType)) return m_Transform;
-            if (componentType.IsDefined(typeof(DisallowMultipleComponent), true) && GetComponent(componentType) != null) return null;
             var c = AddComponentInternal(componentType);
             if (c is MonoBehaviour mb && activeInHierarchy) Engine.Awaken(mb);
             return c;
@@ -172,20 +179,10 @@ namespace UnityEngine
 
         // ---- messages ----
         public void SendMessage(string methodName) => SendMessage(methodName, null, SendMessageOptions.RequireReceiver);
-        public void SendMessage(string methodName, object value) => SendMessage(methodName, value, SendMessageOptions.RequireReceiver);
-        public void SendMessage(string methodName, SendMessageOptions options) => SendMessage(methodName, null, options);
         public void SendMessage(string methodName, object value, SendMessageOptions options)
         {
             if (!Deliver(methodName, value) && options == SendMessageOptions.RequireReceiver)
                 Debug.LogError("SendMessage " + methodName + " has no receiver!");
-        }
-        public void BroadcastMessage(string methodName) => BroadcastMessage(methodName, null, SendMessageOptions.RequireReceiver);
-        public void BroadcastMessage(string methodName, object parameter) => BroadcastMessage(methodName, parameter, SendMessageOptions.RequireReceiver);
-        public void BroadcastMessage(string methodName, object parameter, SendMessageOptions options)
-        {
-            bool any = false;
-            foreach (var t in m_Transform.Walk(false)) any |= t.m_GameObject.Deliver(methodName, parameter);
-            if (!any && options == SendMessageOptions.RequireReceiver) Debug.LogError("BroadcastMessage " + methodName + " has no receiver!");
         }
 
         bool Deliver(string methodName, object value)
@@ -223,18 +220,10 @@ namespace UnityEngine
             }
             return null;
         }
-        public static GameObject FindWithTag(string tag) => FindGameObjectWithTag(tag);
-        public static GameObject FindGameObjectWithTag(string tag)
-        {
-            var all = FindGameObjectsWithTag(tag);
-            return all.Length > 0 ? all[0] : null;
-        }
         public static GameObject[] FindGameObjectsWithTag(string tag)
         {
             var list = new List<GameObject>();
-            foreach (var root in Engine.Roots)
-                if (root.m_Active)
-                    foreach (var t in root.m_Transform.Walk(false)) if (t.m_GameObject.m_Tag == tag) list.Add(t.m_GameObject);
+            foreach (var go in Engine.ActiveObjects()) if (go.m_Tag == tag) list.Add(go);
             return list.ToArray();
         }
     }

@@ -16,7 +16,6 @@ namespace UnityEngine
         string m_Name = "";
 
         public virtual string name { get => m_Name; set => m_Name = value ?? ""; }
-        public int GetInstanceID() => m_Id;
         public override string ToString() => IsNull(this) ? "null" : name + " (" + GetType().FullName + ")";
         public override bool Equals(object other) => other is Object o ? this == o : other == null && IsNull(this);
         public override int GetHashCode() => m_Id;
@@ -52,7 +51,6 @@ namespace UnityEngine
             if (obj is Transform) { Debug.LogError("Can't destroy Transform component of '" + obj.name + "'. Destroy the GameObject instead."); return; }
             Engine.QueueDestroy(obj, t);
         }
-        public static void DestroyImmediate(Object obj) => DestroyImmediate(obj, false);
         public static void DestroyImmediate(Object obj, bool allowDestroyingAssets) { if (!IsNull(obj)) Engine.DestroyNow(obj); }
 
         public static void DontDestroyOnLoad(Object target)
@@ -67,20 +65,20 @@ namespace UnityEngine
         public static T FindObjectOfType<T>() where T : Object => (T)FindObjectOfType(typeof(T));
         public static Object FindObjectOfType(Type type)
         {
-            foreach (var o in FindObjectsOfType(type)) return o;
+            foreach (var o in ActiveObjectsOfType(type)) return o;
             return null;
         }
-        public static T[] FindObjectsOfType<T>() where T : Object => Array.ConvertAll(FindObjectsOfType(typeof(T)), o => (T)o);
+        static IEnumerable<Object> ActiveObjectsOfType(Type type)
+        {
+            foreach (var go in Engine.ActiveObjects())
+            {
+                if (type == typeof(GameObject)) yield return go;
+                else foreach (var c in go.GetComponents(type)) if (!(c is Behaviour b) || b.enabled) yield return c;
+            }
+        }
         public static Object[] FindObjectsOfType(Type type)
         {
-            var list = new List<Object>();
-            foreach (var root in Engine.Roots)
-            {
-                if (!root.activeSelf) continue;
-                if (type == typeof(GameObject)) { foreach (var go in root.transform.Walk(false)) list.Add(go.gameObject); }
-                else foreach (var c in root.GetComponentsInChildren(type, false)) if (!(c is Behaviour b) || b.enabled) list.Add(c);
-            }
-            return list.ToArray();
+            return new List<Object>(ActiveObjectsOfType(type)).ToArray();
         }
     }
 

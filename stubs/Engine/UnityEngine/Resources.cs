@@ -29,7 +29,7 @@ namespace UnityEngine
             if (t == typeof(GameObject)) return LoadPrefab(path);
             if (typeof(Component).IsAssignableFrom(t)) return LoadPrefab(path)?.GetComponent(t);
             if (t == typeof(TextAsset)) return LoadText(path);
-            if (t.IsAbstract || typeof(ScriptableObject).IsAssignableFrom(t)) return null;
+            if (t.IsAbstract) return null;
             if (t == typeof(Texture)) t = typeof(Texture2D);
             if (!sPlaceholders.TryGetValue((path, t), out var o))
             {

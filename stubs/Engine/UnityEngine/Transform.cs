@@ -37,7 +37,8 @@ namespace UnityEngine
             if (ReferenceEquals(p, m_Parent)) return;
             for (var t = p; t != null; t = t.m_Parent)
                 if (t == this) { Debug.LogError("Can't make '" + name + "' a child of itself or of its own descendant."); return; }
-            Vector3 pos = position, scale = lossyScale; Quaternion rot = rotation;
+            Vector3 pos = default, scale = default; Quaternion rot = default;
+            if (worldPositionStays) { pos = position; scale = lossyScale; rot = rotation; }
             GameObject go = m_GameObject;
             bool wasActive = go.activeInHierarchy;
             var oldScene = go.Root.m_Scene;
@@ -77,18 +78,7 @@ namespace UnityEngine
             foreach (var c in m_Children) if (c.name == n && (!activeOnly || c.m_GameObject.m_Active)) return c;
             return null;
         }
-        public bool IsChildOf(Transform p)
-        {
-            for (var t = this; t != null; t = t.m_Parent) if (t == p) return true;
-            return false;
-        }
-        public void DetachChildren() { foreach (var c in m_Children.ToArray()) c.SetParent(null, true); }
 
-        public int GetSiblingIndex()
-        {
-            if (m_Parent != null) return m_Parent.m_Children.IndexOfRef(this);
-            return m_GameObject.m_Scene?.Roots.IndexOfRef(m_GameObject) ?? 0;
-        }
         public void SetSiblingIndex(int index)
         {
             if (m_Parent != null) Move(m_Parent.m_Children, this, index);
@@ -212,7 +202,6 @@ namespace UnityEngine
             }
         }
         public Vector2 anchoredPosition { get => m_Anchored; set => m_Anchored = new Vector3(value.x, value.y, m_Anchored.z); }
-        public Vector3 anchoredPosition3D { get => m_Anchored; set => m_Anchored = value; }
         public Vector2 anchorMin { get => m_AnchorMin; set => m_AnchorMin = value; }
         public Vector2 anchorMax { get => m_AnchorMax; set => m_AnchorMax = value; }
         public Vector2 sizeDelta { get => m_SizeDelta; set => m_SizeDelta = value; }
@@ -238,13 +227,6 @@ namespace UnityEngine
             }
         }
 
-        public void SetSizeWithCurrentAnchors(Axis axis, float size)
-        {
-            int i = (int)axis;
-            Vector2 s = m_SizeDelta;
-            s[i] = size - ParentSize[i] * (m_AnchorMax[i] - m_AnchorMin[i]);
-            m_SizeDelta = s;
-        }
         public void GetWorldCorners(Vector3[] corners)
         {
             Rect r = rect;

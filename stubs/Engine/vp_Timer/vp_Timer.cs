@@ -8,20 +8,7 @@ public class vp_Timer
 {
     public delegate void Callback();
 
-    internal sealed class Event
-    {
-        internal float Due;
-        internal Callback Callback;
-        internal Handle Handle;
-    }
-
-    /// Refers to a running timer: Active while it waits, Cancel() drops it.
-    public class Handle
-    {
-        internal Event m_Event;
-        public bool Active => m_Event != null && sEvents.Contains(m_Event);
-        public void Cancel() { if (m_Event != null) sEvents.Remove(m_Event); m_Event = null; }
-    }
+    sealed class Event { internal float Due; internal Callback Callback; }
 
     static readonly List<Event> sEvents = new List<Event>();
 
@@ -31,14 +18,12 @@ public class vp_Timer
         Engine.Resets += sEvents.Clear;
     }
 
-    /// Runs callback once, delay seconds from now; a handle already in use is moved to this timer.
+    public class Handle { }
+
     public static void In(float delay, Callback callback, Handle timerHandle = null)
     {
         if (callback == null) { Debug.LogError("vp_Timer.In: the callback is null."); return; }
-        timerHandle?.Cancel();
-        var e = new Event { Due = Time.time + Mathf.Max(0f, delay), Callback = callback, Handle = timerHandle };
-        if (timerHandle != null) timerHandle.m_Event = e;
-        sEvents.Add(e);
+        sEvents.Add(new Event { Due = Time.time + Mathf.Max(0f, delay), Callback = callback });
     }
 
     public static void CancelAll() => sEvents.Clear();
@@ -49,13 +34,10 @@ public class vp_Timer
         if (sEvents.Count == 0) return;
         float now = Time.time;
         foreach (var e in sEvents.ToArray())
-            if (e.Due <= now && sEvents.Remove(e)) Run(e);
-    }
-
-    static void Run(Event e)
-    {
-        if (e.Handle != null && e.Handle.m_Event == e) e.Handle.m_Event = null;
-        try { e.Callback(); }
-        catch (Exception ex) { Debug.LogException(ex); }
+            if (e.Due <= now && sEvents.Remove(e))
+            {
+                try { e.Callback(); }
+                catch (Exception ex) { Debug.LogException(ex); }
+            }
     }
 }
