@@ -44,6 +44,12 @@ public class Host
         }
     }
 
+    /// <summary>A running wait does not count the frame just run.</summary>
+    public void HoldWait()
+    {
+        if (mWaitUntil > Time.unscaledTime) mWaitUntil += Time.unscaledDeltaTime;
+    }
+
     public Host(TextWriter output)
     {
         mOut = output;

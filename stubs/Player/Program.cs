@@ -10,7 +10,7 @@ public static class Program
     public static int Main(string[] args)
     {
         // --fast runs frames at 1 ms instead of real pace (1/30 s), for tests; at real pace still
-        // while the game waits for a server answer, so no wait runs ahead of the server.
+        // while the game waits for a server answer, and a wait holds then, so no wait runs ahead of the server.
         bool fast = Array.IndexOf(args, "--fast") >= 0;
         if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable("GAME_DATA_DIR")))
         {
@@ -36,7 +36,9 @@ public static class Program
             if (host.Quit) break;
             long start = clock.ElapsedMilliseconds;
             host.Frame();
-            long ahead = (fast && !host.AwaitingServer ? 1 : 33) - (clock.ElapsedMilliseconds - start);
+            bool awaiting = fast && host.AwaitingServer;
+            if (awaiting) host.HoldWait();
+            long ahead = (fast && !awaiting ? 1 : 33) - (clock.ElapsedMilliseconds - start);
             if (ahead > 0) Thread.Sleep((int)ahead);
         }
         Console.Out.Flush();

@@ -235,7 +235,9 @@ public class StoreTests
                     for (int i = 0; i < 3000 && (!host.ReadyForCommand || until && Host.Find(c.Substring(7)) == null); i++)
                     {
                         host.Frame();
-                        System.Threading.Thread.Sleep(host.AwaitingServer ? 33 : 1);
+                        bool awaiting = host.AwaitingServer;
+                        if (awaiting) host.HoldWait();
+                        System.Threading.Thread.Sleep(awaiting ? 33 : 1);
                     }
                     if (c[0] != '!') host.Execute(c);
                 }
