@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Threading;
 
@@ -88,7 +89,15 @@ public sealed class GameRun : IDisposable
         p.StandardInput.Close();
         if (!p.WaitForExit(120000)) p.Kill(true);
         p.WaitForExit();
+        // The server handles all that a connection sent before it logs the connection closed.
+        var closing = Stopwatch.StartNew();
+        while (closing.ElapsedMilliseconds < 10000 && Logged(" connected from ") > Logged(" closed")) Thread.Sleep(5);
         lock (output) return output.ToString();
+    }
+
+    int Logged(string part)
+    {
+        lock (ServerLog) return ServerLog.Count(l => l.Contains(part));
     }
 
     static bool Printed(System.Text.StringBuilder output, string text)
