@@ -180,7 +180,7 @@ public class CampaignRuleTests : IDisposable
         return XRole.instance;
     }
 
-    static (int, int, int)[] Main(int cleared) =>
+    static (int, int, int)[] MainCleared(int cleared) =>
         new[] { 101001, 101002, 101003, 101004, 101005, 101006, 102001, 102002, 102003, 102004 }.Take(cleared).Select(b => (1, b, 2)).ToArray();
 
     [Fact]
@@ -197,9 +197,9 @@ public class CampaignRuleTests : IDisposable
     public void TheNextLevelFollowsTheClearedOnesAcrossSections()
     {
         Assert.Equal(new Vector3Int(1, 1, 0), Role().GetNextLevelInfo(1));
-        Assert.Equal(new Vector3Int(1, 6, 5), Role(Main(5)).GetNextLevelInfo(1));
-        Assert.Equal(new Vector3Int(2, 1, 6), Role(Main(6)).GetNextLevelInfo(1));
-        Assert.Equal(new Vector3Int(2, 4, 10), Role(Main(10)).GetNextLevelInfo(1));
+        Assert.Equal(new Vector3Int(1, 6, 5), Role(MainCleared(5)).GetNextLevelInfo(1));
+        Assert.Equal(new Vector3Int(2, 1, 6), Role(MainCleared(6)).GetNextLevelInfo(1));
+        Assert.Equal(new Vector3Int(2, 4, 10), Role(MainCleared(10)).GetNextLevelInfo(1));
         // A level played without a star is not cleared.
         Assert.Equal(new Vector3Int(1, 2, 1), Role((2, 201001, 3), (2, 201002, 0)).GetNextLevelInfo(2));
     }
@@ -207,7 +207,7 @@ public class CampaignRuleTests : IDisposable
     [Fact]
     public void StarsAddUpBySectionAndCampaign()
     {
-        XRole role = Role(Main(7).Append((2, 201001, 3)).ToArray());
+        XRole role = Role(MainCleared(7).Append((2, 201001, 3)).ToArray());
         Assert.Equal(new[] { 30, 18, 0 }, new[] { 1, 2, 5 }.Select(XGameConfig.Instance.StarsByCampaign));
         Assert.Equal(12, role.GetHaveStarOfSection(1, 1));
         Assert.Equal(2, role.GetHaveStarOfSection(1, 2));

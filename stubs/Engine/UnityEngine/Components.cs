@@ -5,8 +5,6 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public enum RenderMode { ScreenSpaceOverlay = 0, ScreenSpaceCamera = 1, WorldSpace = 2 }
-
     public sealed class Camera : Behaviour
     {
         [SerializeField] bool m_Orthographic = true;
@@ -41,10 +39,6 @@ namespace UnityEngine
 
     public sealed class Canvas : Behaviour
     {
-        [SerializeField] RenderMode m_RenderMode;
-        [SerializeField] Camera m_Camera;
-        [SerializeField] int m_SortingOrder;
-        [SerializeField] bool m_OverrideSorting;
     }
 
     public sealed class CanvasGroup : Behaviour
