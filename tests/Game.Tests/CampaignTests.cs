@@ -6,21 +6,13 @@ using System.Linq;
 using Msg;
 using UnityEngine;
 using Xunit;
+using static GameRun;
 
 // The PLAY tab: campaign buttons, sections and level nodes, the ally picker, activity campaigns,
 // and the map after a won battle; then the campaign rules they rest on.
 public class CampaignTests
 {
     static string[] Run(params string[] commands) => GameRun.FirstStart.Concat(new[] { "click PLAY", "wait 1" }).Concat(commands).ToArray();
-
-    /// <summary>The output from the show of root (the first after from) to the next command's output at its depth.</summary>
-    static string Shown(string output, string root, int from = 0)
-    {
-        int i = output.IndexOf("\n" + root + "\n", from);
-        Assert.True(i >= 0, root + " not shown in:\n" + output);
-        var lines = output.Substring(i + 1).Split('\n');
-        return string.Join("\n", lines.Take(1).Concat(lines.Skip(1).TakeWhile(l => l.StartsWith(" "))));
-    }
 
     static void InOrder(string output, params string[] parts)
     {
@@ -52,7 +44,7 @@ public class CampaignTests
         InOrder(Shown(o, "Campaigns"), "\"Main Campaign\"", "\"16/30\"", "\"Elite Campaign\"", "\"3/18\"");
         Assert.Contains("Tips: UNLOCKS AT RANK 5", o);
         Assert.DoesNotContain("ELITE BATTLE", o);
-        string second = Shown(o, "Progress"), first = Shown(o, "Progress", o.IndexOf(second) + 1);
+        string second = Shown(o, "Progress"), first = Shown(o, "Progress", 2);
         InOrder(second, "\"ADVENTURE 2 OF 2\"", "\"2/12\"", "Left [button]");
         Assert.DoesNotContain("Right", second);
         InOrder(first, "\"ADVENTURE 1 OF 2\"", "\"14/18\"", "Right [button]");
@@ -114,7 +106,7 @@ public class CampaignTests
         InOrder(Shown(o, "Activities"), "\"Forge Dungeon\"", "\"10/10\"", "\"Ends ", "mTimeBg", "\"Daily Dungeon\"", "\"Ends ", "mTimeBg", "\"Gold Mine\"", "\"Starts ");
         Assert.DoesNotContain("mTimeBg", Shown(o, "Activities").Split("Gold Mine")[1]);
         Assert.Contains("Tips: UNLOCKS AT RANK 20", o);
-        string daily = Shown(o, "Events"), forge = Shown(o, "Events", o.IndexOf(daily) + 1);
+        string daily = Shown(o, "Events"), forge = Shown(o, "Events", 2);
         InOrder(daily, "AdBG(0)", "\"Daily Shop\"", "\"Training Grounds\"", "\"Practice Yard\"", "\"Masters' Court\"");
         Assert.DoesNotContain("time", daily);
         Assert.DoesNotContain("mMask", daily);

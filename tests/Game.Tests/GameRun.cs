@@ -3,7 +3,9 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Text.RegularExpressions;
 using System.Threading;
+using Xunit;
 
 /// <summary>
 /// The game as the program joins it: stubs/Player in its own process (fast frames) against an
@@ -103,6 +105,20 @@ public sealed class GameRun : IDisposable
     static bool Printed(System.Text.StringBuilder output, string text)
     {
         lock (output) return output.ToString().Contains(text);
+    }
+
+    /// <summary>What the output holds from the last occurrence of mark on.</summary>
+    public static string After(string output, string mark) => output.Substring(output.LastIndexOf(mark));
+
+    /// <summary>The lines a show command printed, from the line naming the object to the next command's output.</summary>
+    public static string Shown(string output, string name, int nth = 1)
+    {
+        output = "\n" + output;
+        int at = -1;
+        for (int i = 0; i < nth; i++) at = output.IndexOf("\n" + name + "\n", at + 1, StringComparison.Ordinal);
+        Assert.True(at >= 0, name + " not shown in:\n" + output);
+        var m = Regex.Match(output.Substring(at + 1), "^" + Regex.Escape(name) + "\n(  .*\n)*");
+        return m.Value;
     }
 
     /// <summary>The commands that take a first start through the privacy statement and the login.</summary>

@@ -2,6 +2,7 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using Msg;
 using Xunit;
+using static GameRun;
 
 // The CARDS tab's team screen and hero screens, run from the start against the server stand-in
 // (role.json: nine heroes, TEAM 1 full, TEAM 2 with two heroes), then the rules they rest on.
@@ -13,12 +14,6 @@ public class HeroesTests
     static string Cards(GameRun run, params string[] commands)
     {
         return run.PlayFromFirstStart(new[] { "click CARDS", "wait 1" }.Concat(commands).ToArray());
-    }
-
-    // What the output holds after the last line starting with marker.
-    static string After(string output, string marker)
-    {
-        return output.Substring(output.LastIndexOf(marker));
     }
 
     static Item Hero(RoleInfo role, int id)

@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using Msg;
 using Xunit;
+using static GameRun;
 
 // Relics, scrolls and inventory (issue 9), on role.json: relics 101 Flame Sword Lv3 and 103 Guardian
 // Shield in team 1, 104 Flame Sword Lv1 and 102 Leaf Charm free; 4 universal scrolls, 20000 gold.
@@ -18,8 +19,6 @@ public class RelicsTests
         r.ExtendInfo.ItemsAry.Where(g => g.DispatchId == (int)t).SelectMany(g => g.ItemAry).FirstOrDefault(i => i.Id == id);
 
     static int Nums(RoleInfo r, TItemType t, int id) => Find(r, t, id)?.Nums ?? 0;
-
-    static string After(string output, string mark) => output.Substring(output.LastIndexOf(mark));
 
     [Fact]
     public void GearTabListsRelicsAndScrollsAndATappedRelicOpensItsDetails()

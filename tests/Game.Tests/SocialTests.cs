@@ -3,6 +3,7 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using Xunit;
+using static GameRun;
 
 /// <summary>INBOX (mail, friends, friend requests) and the player profile, from the start.</summary>
 public class SocialTests
@@ -10,8 +11,6 @@ public class SocialTests
     // A new device has mails Welcome (100 gems, 30 of loot 300010), Compensation (5000 gold, 60 energy) and a guild invitation,
     // friends Aria and Borin, and friend requests from Cedric and Dalia (stubs/GameServer/World.cs).
     const string Wait = "wait 2";
-
-    static string After(string output, string mark) => output.Substring(output.LastIndexOf(mark));
 
     /// <summary>Waits until the server has logged a line containing text (requests are logged when Verbose).</summary>
     static void AwaitLog(GameRun run, string text)

@@ -6,6 +6,7 @@ using System.Text.RegularExpressions;
 using Google.Protobuf;
 using Msg;
 using Xunit;
+using static GameRun;
 
 // The STORE tab and the top bar's stamina and gem shops (issue 10), from the start through the hub.
 public class StoreTests
@@ -28,17 +29,6 @@ public class StoreTests
         r.ExtendInfo.ItemsAry.Where(g => g.DispatchId == (int)t).SelectMany(g => g.ItemAry).ToList();
 
     static int Loot(RoleInfo r, int id) => Items(r, TItemType.Eloot).Where(i => i.StaticId == id).Sum(i => i.Nums);
-
-    /// <summary>The lines a show command printed, from the line naming the object to the next command's output.</summary>
-    static string Shown(string output, string name, int nth = 1)
-    {
-        output = "\n" + output;
-        int at = -1;
-        for (int i = 0; i < nth; i++) at = output.IndexOf("\n" + name + "\n", at + 1, StringComparison.Ordinal);
-        Assert.True(at >= 0, output);
-        var m = Regex.Match(output.Substring(at + 1), "^" + Regex.Escape(name) + "\n(  .*\n)*");
-        return m.Value;
-    }
 
     [Fact]
     public void BrowseTheStore()
