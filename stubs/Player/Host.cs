@@ -35,19 +35,13 @@ public class Host
     /// <summary>
     /// Whether the game waits for a server answer (MainClient holds a handler for an answer type).
     /// </summary>
-    public bool AwaitingServer
+    private bool AwaitingServer
     {
         get
         {
             if (mClient == null) mClient = UnityEngine.Object.FindObjectOfType<MainClient>();
             return mClient != null && mClient.OpFuncs.Any(op => op.Value != null && sAnswers.Contains(op.Key));
         }
-    }
-
-    /// <summary>A running wait does not count the frame just run.</summary>
-    public void HoldWait()
-    {
-        if (mWaitUntil > Time.unscaledTime) mWaitUntil += Time.unscaledDeltaTime;
     }
 
     public Host(TextWriter output)
@@ -66,9 +60,17 @@ public class Host
         new GameObject("Main").AddComponent<Main>();
     }
 
-    public void Frame()
+    /// <summary>
+    /// Runs a frame and gives the milliseconds it should last: real pace (33), or 1 when fast,
+    /// except while the game awaits a server answer; then a running wait holds too.
+    /// </summary>
+    public int Frame(bool fast)
     {
         Engine.Step();
+        if (!fast) return 33;
+        if (!AwaitingServer) return 1;
+        if (mWaitUntil > Time.unscaledTime) mWaitUntil += Time.unscaledDeltaTime;
+        return 33;
     }
 
     public void Execute(string line)

@@ -35,10 +35,7 @@ public static class Program
             while (host.ReadyForCommand && lines.TryTake(out string cmd)) host.Execute(cmd);
             if (host.Quit) break;
             long start = clock.ElapsedMilliseconds;
-            host.Frame();
-            bool awaiting = fast && host.AwaitingServer;
-            if (awaiting) host.HoldWait();
-            long ahead = (fast && !awaiting ? 1 : 33) - (clock.ElapsedMilliseconds - start);
+            long ahead = host.Frame(fast) - (clock.ElapsedMilliseconds - start);
             if (ahead > 0) Thread.Sleep((int)ahead);
         }
         Console.Out.Flush();

@@ -220,14 +220,11 @@ public class StoreTests
                 foreach (string c in new[] { "wait 1", "click mBtnAccept", "!until bgDown", "click mOpenShopUIFormBtn", "wait 1", "click mLayout/ShopItem#1/mBuyBtn", "wait 3",
                     "click mLayout/ShopItem#3/mBuyBtn", "wait 3", "show bgUp" })
                 {
-                    // Real pace while the game waits for the server, as the host runs it.
+                    // Frames as the host runs them with --fast.
                     bool until = c.StartsWith("!until ");
                     for (int i = 0; i < 3000 && (!host.ReadyForCommand || until && Host.Find(c.Substring(7)) == null); i++)
                     {
-                        host.Frame();
-                        bool awaiting = host.AwaitingServer;
-                        if (awaiting) host.HoldWait();
-                        System.Threading.Thread.Sleep(awaiting ? 33 : 1);
+                        System.Threading.Thread.Sleep(host.Frame(true));
                     }
                     if (c[0] != '!') host.Execute(c);
                 }
