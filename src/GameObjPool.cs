@@ -80,7 +80,7 @@ public class GameObjPool : ZaldeVex.MonoSingleton<GameObjPool>
     }
 
     /// <summary>
-    /// Destroys every waiting object (on leaving a scene).
+    /// Destroys every waiting object and every live one with no parent (on leaving a scene).
     /// </summary>
     public void ClearQue()
     {
@@ -96,16 +96,17 @@ public class GameObjPool : ZaldeVex.MonoSingleton<GameObjPool>
             }
         }
         mQueues.Clear();
-        // Objects the scene change destroyed are forgotten too.
+        // Objects the scene change destroyed are forgotten too; live ones taken with no parent
+        // stay in the pool's kept scene, so they go with the scene they served.
         List<GameObject> dead = new List<GameObject>();
         foreach (GameObject go in mPathOf.Keys)
         {
-            if (go == null)
+            if (go == null || go.transform.parent == null)
             {
                 dead.Add(go);
             }
         }
-        dead.ForEach(go => mPathOf.Remove(go));
+        dead.ForEach(go => { mPathOf.Remove(go); if (go != null) Destroy(go); });
     }
 
     GameObject Take(string path)

@@ -150,6 +150,22 @@ public class CampaignTests
         InOrder(map, "\"5/12\"", "CustomItem1", "s3 <smallStar>", "CustomItem2", "s1\n", "CustomArrow");
         Assert.Single(map.Split("CustomArrow").Skip(1));
     }
+
+    [Fact]
+    public void QuittingInTheSecondWaveLeavesNoEnemyAndTheNextBattleShowsOnlyItsOwn()
+    {
+        using var run = new GameRun();
+        run.Play(GameRun.FirstStart);
+        Assert.True(run.Server.EditRole(null, r => { foreach (var hero in r.ExtendInfo.ItemsAry[0].ItemAry) hero.PowerupLevel = 900; }));
+        string[] battle = { "click CampaignCommonUI", "wait 1", "click CustomItem1/btn", "wait 5", "click FriendItem(1)/Card1", "until Board", "wait 1" };
+        string o = run.Play(Run(battle.Concat(Turns("0212 2233 4252 5262"))
+            .Concat(new[] { "show TopBar", "click mPauseBtn", "click mQuiltBattleBtn", "until bgDown", "wait 1", "show", "click PLAY", "wait 1" })
+            .Concat(battle).Append("show").ToArray()));
+        Assert.Contains("mWaveLabel \"2/3\"", Shown(o, "TopBar"));
+        // The hub after the quit, then the next battle's first wave.
+        string[] shows = o.Split("\nMain Camera");
+        Assert.Equal(new[] { 0, 3 }, shows.Skip(1).Select(s => s.Split("\nEnemyItem\n").Length - 1));
+    }
 }
 
 // The rules, in-process on the game's own classes (no scene running); alone, as other in-process
