@@ -541,7 +541,7 @@ public class XRole : MonoSingleton<XRole>
 
     /// <summary>
     /// Rows of the exp table for an item type (hero_exp, gear_exp, or the role's exp): level, exp
-    /// from the previous level to it, total exp to reach it.
+    /// from it to the next level, total exp to reach it.
     /// </summary>
     static List<(int Id, int Need, int Total)> ExpRows(TItemType t)
     {
@@ -572,7 +572,7 @@ public class XRole : MonoSingleton<XRole>
     {
         foreach (var r in rows)
         {
-            if (r.Id == level + 1) return Math.Max(1, r.Need > 0 ? r.Need : r.Total - TotalExpAt(rows, level));
+            if (r.Id == level) return Math.Max(1, r.Need > 0 ? r.Need : TotalExpAt(rows, level + 1) - r.Total);
         }
         return 1;
     }

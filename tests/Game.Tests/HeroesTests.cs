@@ -283,7 +283,10 @@ public class HeroesTests
         WithRole(r =>
         {
             Item ember = r.GetItem(TItemType.Ehero, 1), ranger = r.GetItem(TItemType.Ehero, 2), squire = r.GetItem(TItemType.Ehero, 6);
-            Assert.Equal(350, r.GetHeroOrGearNextExp(ember));
+            // Row L of an exp table holds the exp from L to L + 1: level 10 needs 320, rank 15 940.
+            Assert.Equal(320, r.GetHeroOrGearNextExp(ember));
+            r.CalLevelAndExp(6980, out int cur, out int need, out int rank);
+            Assert.Equal((120, 940, 15), (cur, need, rank));
             // Fodder of the hero's element gives half again as much.
             var v = r.GetHeroOrGearExpProvided(ember, new() { 6 }, new() { 300070, 300070 });
             Assert.Equal((1050, 700, 350), (v.x, v.y, v.z));

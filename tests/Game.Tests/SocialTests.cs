@@ -154,13 +154,13 @@ public class SocialTests
             // The guild invitation mail, accepted: the own profile shows that guild.
             "click mBtnMail", "wait 1", "click MailItem(2)/mOpenBtn", "wait 1", "click mAcceptBtn", Wait, "click mBtnRank", "!until XPlayerProfile");
         string other = o.Split("\nXPlayerProfile\n")[1];
-        foreach (string line in new[] { "mName \"Aria\"", "mLvExp \"RANK 16  0/1060 XP\"", "mFlagName \"China\"", "mIntro \"Hello, I am Aria.\"",
+        foreach (string line in new[] { "mName \"Aria\"", "mLvExp \"RANK 16  0/1000 XP\"", "mFlagName \"China\"", "mIntro \"Hello, I am Aria.\"",
             "mClanName \"Dawn Knights\"", "mClanTags \"DAWN\"", "mClanTitle \"Leader\"", "mOptFriendBtnLabel \"DEL FRIEND\"", "mCollection \"COLLECTION(13)\"" })
             Assert.Contains(line, other);
         Assert.DoesNotContain("mBtnEditInfo", other);
         Assert.Contains("Tips: You are not in a guild.", o);
         string own = After(o, "\nXPlayerProfile\n");
-        foreach (string line in new[] { "mName \"Player10001\"", "mLvExp \"RANK 15  120/1000 XP\"", "mIntro \"Hello from the stand-in.\"", "mBtnEditInfo [button]",
+        foreach (string line in new[] { "mName \"Player10001\"", "mLvExp \"RANK 15  120/940 XP\"", "mIntro \"Hello from the stand-in.\"", "mBtnEditInfo [button]",
             "mClanName \"Silent Order\"", "mClanTitle \"Member\"", "mCollection \"COLLECTION(13)\"" })
             Assert.Contains(line, own);
         Assert.DoesNotContain("mOptFriendBtn", own);
