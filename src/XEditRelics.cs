@@ -61,6 +61,9 @@ public class XEditRelics : SUIFW.BaseUIForm
     void EventBack()
     {
         SaveFormation();
+        // The pages may have moved the team screen's formation: its pages and name follow it.
+        XTeams.sXTeams.mXTeamFormation.RefreshFScrollPage();
+        XTeams.sXTeams.RefreshTeamName();
         ResetData();
         ResetSelectedIndexAndId();
         gameObject.SetActive(false);

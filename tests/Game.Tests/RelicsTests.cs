@@ -134,14 +134,16 @@ public class RelicsTests
     {
         using var run = new GameRun();
         const string page = "mXEditRelics/mFScrollPage/editRelicsFormationPageItem/relicsFormationItem/";
-        string output = run.PlayFromFirstStart("click CARDS", "!until TeamMyFormationGrid(0)", "click mXTeams/mBtnEditHeroes", "!until mXEditHeroes/mBtnEditRelics",
-            "click mXEditHeroes/mBtnEditRelics", "!until " + page + "slot2",
+        // Opened on TEAM 2, its pages turned back to TEAM 1: the team screen follows them.
+        string output = Play(run, Team, "click mXTeams/mBtnEditHeroes", "!until mXEditHeroes/mBtnEditRelics",
+            "click mXEditHeroes/mBtnEditRelics", "!until " + page + "slot2", "drag mXEditRelics/mFScrollPage 0 0 400 0", "wait 1",
             "click " + page + "slot2", "!until XRelicsUnlock/mName", "click XRelicsUnlock/mBtnOk",
-            "click ItemLine_EditRelics(1)/relic0", "click " + page + "slot1", "show " + page + "slot1", "click mXEditRelics/mBtnBack", "wait 5", "show relicSlot1");
+            "click ItemLine_EditRelics(1)/relic0", "click " + page + "slot1", "show " + page + "slot1", "click mXEditRelics/mBtnBack", "wait 5", "show mXTeams/mTeamName", "show relicSlot1");
         Assert.Contains("mEditRelicsLv \"RANK 20\"", output);
         Assert.Contains("mName \"UNLOCKS AT RANK 20\"", output);
         Assert.Contains("mNameRelics \"Leaf Charm\"", After(output, "slot1 [button]"));
         Assert.Equal(new[] { 101, 102, 0, 0, 0 }, run.Server.GetRole().ExtendInfo.Formations[0].GearIds.ToArray());
+        Assert.Contains("mTeamName \"TEAM 1\"\nrelicSlot1 [button]", output);
         Assert.Contains("mNameRelics \"Leaf Charm\"", After(output, "relicSlot1 [button]"));
     }
 
