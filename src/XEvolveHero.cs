@@ -80,6 +80,15 @@ public class XEvolveHero : SUIFW.BaseUIForm
         mEvolveMask.SetActive(!(hasNext && XMainGeneralMethod.IsPossibleEvolve(item)));
     }
 
+    /// <summary>
+    /// Back from a form it opened (a catalyst crafted there): the counts and the mask follow XRole.
+    /// </summary>
+    public override void Redisplay()
+    {
+        base.Redisplay();
+        RefreshInterfaceInfo(mItem, mIsOnFormation);
+    }
+
     void EventEvolve()
     {
         if (mEvolveMask.activeSelf)

@@ -122,19 +122,26 @@ public class HeroesTests
     public void EvolveNeedsItsMaterialsAndMakesTheNextStar()
     {
         using var run = new GameRun();
-        string output = Cards(run, "click " + Page + "/heroFormationItem/slot0", "wait 1", "click mBtnEvolve", "wait 1",
+        run.PlayFromFirstStart();
+        // The Squire's Prism Core is missing: crafted from its evolve screen, it counts there on return.
+        Assert.True(run.Server.EditRole(null, r => r.ExtendInfo.ItemsAry.First(g => g.DispatchId == (int)TItemType.Ecatalyst).ItemAry.First(i => i.StaticId == 400060).Nums = 0));
+        string output = run.Play("!until bgDown", "wait 1", "click CARDS", "wait 1", "click " + Page + "/heroFormationItem/slot0", "wait 1", "click mBtnEvolve", "wait 1",
             "click XEvolveHero/mBtnEvolve", "click XEvolveHero/mBtnBack", "click XheroDetails/mBtnBack", "wait 1",
-            "click ItemLine_Teams(4)/hero1", "wait 1", "click mBtnEvolve", "wait 1", "show XEvolveHero",
-            "click XEvolveHero/mBtnEvolve", "wait 2", "show XheroDetailsPackage/mPwr");
+            "click ItemLine_Teams(4)/hero1", "wait 1", "click mBtnEvolve", "wait 1", "show XEvolveHero", "click XEvolveHero/Materials/material1",
+            "!until XCatelystSynthesis#0/mPart2", "click XCatelystSynthesis#0/mPart2/mBtnCraft", "wait 3", "click XCatelystSynthesis#0/mBtnBack", "wait 1",
+            "show XEvolveHero/Materials", "click XEvolveHero/mBtnEvolve", "wait 2", "show XheroDetailsPackage/mPwr");
         var role = run.Server.GetRole();
         Assert.Contains("Tips: Not enough materials", output);
         Assert.Contains("mCatalystsNum \"12/2\"", output);
         Assert.Contains("mCost \" 2000\"", output);
+        string back = After(output, "\nMaterials\n");
+        Assert.Contains("mCatalystsNum \"9/2\"", back);
+        Assert.Contains("mCatalystsNum \"1/1\"", back);
         Assert.Contains("mPwr \"PWR  224\"", After(output, "\nmPwr "));
         Assert.Equal(100062, Hero(role, 6).StaticId);
         Assert.Equal(100023, Hero(role, 2).StaticId);
-        Assert.Equal(18000, role.Gold);
-        Assert.Equal(10, Count(role, TItemType.Ecatalyst, 400010));
+        Assert.Equal(17500, role.Gold);
+        Assert.Equal(7, Count(role, TItemType.Ecatalyst, 400010));
     }
 
     [Fact]
