@@ -32,7 +32,17 @@ public class XEventStore : SUIFW.BaseUIForm
         CurrentUIType.UIForms_ShowMode = SUIFW.UIFormShowMode.HideOther;
         CurrentUIType.UIForms_Type = SUIFW.UIFormType.PopUp;
         CurrentUIType.UIForm_LucencyType = SUIFW.UIFormLucenyType.Pentrate;
-        mBtnBack.onClick.AddListener(CloseUIForm);
+        mBtnBack.onClick.AddListener(EventBack);
+    }
+
+    void EventBack()
+    {
+        CloseUIForm();
+        // The store tab's dust count follows what was bought here.
+        if (XStore.sXStore != null)
+        {
+            XStore.sXStore.UpdateDustStoreCoinInfo();
+        }
     }
 
     /// <summary>

@@ -142,7 +142,7 @@ public class StoreTests
     {
         using var run = Run();
         string o = Play(run, "click mBtnDust", "wait 3", "show XEventStore", "click ItemLine_EventStore(0)/Good3/Buy", "wait 3",
-            "click ItemLine_EventStore(0)/Good2/Buy", "wait 3", "click ItemLine_EventStore(0)/Good1/Buy", "wait 3", "show XEventStore");
+            "click ItemLine_EventStore(0)/Good2/Buy", "wait 3", "click ItemLine_EventStore(0)/Good1/Buy", "wait 3", "show XEventStore", "click XEventStore/mBtnBack", "show mDustNum");
         string first = Shown(o, "XEventStore");
         Assert.Contains("mTitle \"Dust Store\"", first);
         Assert.Contains("Left \"3 Left\"", first);
@@ -152,6 +152,7 @@ public class StoreTests
         Assert.Contains("Num \"40\"", after);
         Assert.Contains("Left \"2 Left\"", after);
         Assert.Contains("Left \"1 Left\"", after);
+        Assert.Contains("mDustNum \"40\"", After(o, "XEventStore"));
         var role = run.Server.GetRole();
         Assert.Equal(40, Loot(role, 300020));
         Assert.Single(Items(role, TItemType.Egear), i => i.StaticId == 200011 && i.Id > 104);
