@@ -87,7 +87,7 @@ public class StoreTests
         using var run = Run(r => r.PassedFirstBattle = 1, "role_newbie.json");
         string o = Play(run, "show function0", "click Leader1/mBtn", "wait 1", "show XPackDetails", "click XPackDetails/mBtnBack",
             "click Leader2/mBtn", "wait 1", "click mOneOpenPack", "wait 10", "click mBtnMaskForCardBack", "wait 1",
-            "show mXPackRewardShow", "click mBtnTwoContinue", "wait 1", "show function0");
+            "show mXPackRewardShow", "click mBtnTwoContinue", "wait 1", "show function0", "click CARDS", "wait 1", "show TeamMyFormationGrid(0)");
         string before = Shown(o, "function0");
         Assert.Contains("CHOOSE YOUR LEADER", before);
         Assert.DoesNotContain("PACKS", before);
@@ -99,6 +99,9 @@ public class StoreTests
         string after = Shown(o, "function0", 2);
         Assert.Contains("PACKS", after);
         Assert.DoesNotContain("CHOOSE YOUR LEADER", after);
+        // The next step, set the leader: the team page's hint frame is made (and sized, no exception).
+        Assert.Contains("heroFormationItem\n        mPrompt\n          NewbieRect\n", Shown(o, "TeamMyFormationGrid(0)"));
+        Assert.DoesNotContain("EXCEPTION", o);
         var role = run.Server.GetRole();
         Assert.Equal((int)TGuideBit.EguideChooseHero, role.GuideBits & (int)TGuideBit.EguideChooseHero);
         Assert.Single(Items(role, TItemType.Ehero), h => h.StaticId == 100023 && h.Id > 9);
