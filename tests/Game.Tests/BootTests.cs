@@ -10,7 +10,7 @@ public class BootTests
     {
         using var run = new GameRun();
         string first = run.Play("wait 1", "show Canvas", "click mBtnAccept", "wait 1");
-        int shown = first.IndexOf("mBtnAccept [button]");
+        int shown = first.IndexOf("    Title \"PRIVACY STATEMENT\"\n    mBtnAccept [button]\n      Text \"ACCEPT\"");
         Assert.True(shown >= 0, first);
         Assert.Contains(LoginEntered, first.Substring(shown));
         Assert.Contains("ISACCEPT\t1", File.ReadAllText(Path.Combine(run.DataDir, "PlayerPrefs.txt")));

@@ -116,7 +116,7 @@ public class StoreTests
             "click mTwoBtnDropRate", "wait 1", "show XActivityPackDropRate");
         string festival = Shown(o, "XActivityPackDropRate");
         foreach (var tier in new[] { "Tier1", "Tier2", "Tier3" }) Assert.Contains(tier, festival);
-        foreach (var line in new[] { "mPrompt \"1 Hero\"", "mPrompt \"2 Hero\"", "mPrompt \"3 Hero\"", "mPrompt \"1000 Gold\"", "mPrice \"300\"" })
+        foreach (var line in new[] { "mPrompt \"1 Hero\"", "mPrompt \"2 Hero\"", "mPrompt \"3 Hero\"", "mPrompt \"1000 Gold\"", "mPrompt \"2000 Gold\"", "mPrice \"300\"" })
             Assert.Contains(line, festival);
         string relic = Shown(o, "XActivityPackDropRate", 2);
         Assert.Contains("mPrompt \"1 Relic\"", relic);
