@@ -134,15 +134,27 @@ public class CampaignTests
         return $"drag Board {At(0, 0)} {At(1, 0)} {At(0, .8f)} {At(1, .8f)}";
     }
 
+    /// <summary>
+    /// From the PLAY tab into 102002 with the first ally. The moves start on the battle's first frame
+    /// ("until Board"), so its draws from the seeded Random (board, refills, idle hints) repeat.
+    /// </summary>
+    static readonly string[] IntoBatCave = { "click CampaignCommonUI", "wait 1", "click CustomItem1/btn", "wait 5", "click FriendItem(1)/Card1", "until Board", "wait 1" };
+
+    /// <summary>A started role whose heroes are at level 900, so each hero's shot kills.</summary>
+    static GameRun StrongTeam()
+    {
+        var run = new GameRun();
+        run.Play(GameRun.FirstStart);
+        Assert.True(run.Server.EditRole(null, r => { foreach (var hero in r.ExtendInfo.ItemsAry[0].ItemAry) hero.PowerupLevel = 900; }));
+        return run;
+    }
+
     [Fact]
     public void AfterAWonBattleTheLevelShowsItsStarsAndTheNextOpens()
     {
-        using var run = new GameRun();
-        run.Play(GameRun.FirstStart);
-        Assert.True(run.Server.EditRole(null, r => { foreach (var hero in r.ExtendInfo.ItemsAry[0].ItemAry) hero.PowerupLevel = 900; }));
-        // The moves start on the battle's first frame ("until Board"), so its draws from the seeded
-        // Random (board, refills, idle hints) repeat; each hero's shot kills, five turns win 102002.
-        string o = run.Play(Run(new[] { "click CampaignCommonUI", "wait 1", "click CustomItem1/btn", "wait 5", "click FriendItem(1)/Card1", "until Board", "wait 1" }
+        using var run = StrongTeam();
+        // Five turns win 102002.
+        string o = run.Play(Run(IntoBatCave
             .Concat(Turns("0212 2233 4252 5262", "0414 2324 2223", "0111", "0011 3233", "3241"))
             .Concat(new[] { "until mBtnContinue", "show EndBattleUIForm", "click mBtnContinue", "until CustomItem2/CustomArrow", "show function2" }).ToArray()));
         Assert.Contains("mTitle \"VICTORY\"", Shown(o, "EndBattleUIForm"));
@@ -154,13 +166,10 @@ public class CampaignTests
     [Fact]
     public void QuittingInTheSecondWaveLeavesNoEnemyAndTheNextBattleShowsOnlyItsOwn()
     {
-        using var run = new GameRun();
-        run.Play(GameRun.FirstStart);
-        Assert.True(run.Server.EditRole(null, r => { foreach (var hero in r.ExtendInfo.ItemsAry[0].ItemAry) hero.PowerupLevel = 900; }));
-        string[] battle = { "click CampaignCommonUI", "wait 1", "click CustomItem1/btn", "wait 5", "click FriendItem(1)/Card1", "until Board", "wait 1" };
-        string o = run.Play(Run(battle.Concat(Turns("0212 2233 4252 5262"))
+        using var run = StrongTeam();
+        string o = run.Play(Run(IntoBatCave.Concat(Turns("0212 2233 4252 5262"))
             .Concat(new[] { "show TopBar", "click mPauseBtn", "click mQuiltBattleBtn", "until bgDown", "wait 1", "show", "click PLAY", "wait 1" })
-            .Concat(battle).Append("show").ToArray()));
+            .Concat(IntoBatCave).Append("show").ToArray()));
         Assert.Contains("mWaveLabel \"2/3\"", Shown(o, "TopBar"));
         // The hub after the quit, then the next battle's first wave.
         string[] shows = o.Split("\nMain Camera");
