@@ -123,7 +123,7 @@ public class ActiveCustomContainer : MonoBehaviour {
 	{
 		int campaignId = CampaignActivityMar.Instance.mCurSelectCampaign;
 		// Skips the rebuild when the same campaign and cell index are already shown.
-		if(mCurSelectCampaign == campaignId && mcurIndex == index) return;
+		if(mCurSelectCampaign == campaignId && mcurIndex == index - 2) return;
 		mCurStar = 0;
 		// Scroll indices are offset by two from stage indices, so scroll index 2 maps to stage 0.
 		mcurIndex = index - 2;

@@ -249,5 +249,7 @@ public class CampaignRuleTests : IDisposable
         Assert.Equal(new[] { true, true, false }, new[] { 5, 4, 3 }.Select(Locked).ToArray());
         Role((4, 401001, 1));
         Assert.Equal(new[] { true, false, false }, new[] { 5, 4, 3 }.Select(Locked).ToArray());
+        // A cell that showed line 5 and is given line 3 shows level 1, not level 3.
+        Assert.Equal(new[] { true, false }, new[] { 5, 3 }.Select(Locked).ToArray());
     }
 }
