@@ -27,7 +27,6 @@ public class CameraManager : MonoBehaviour
 		{
 			LogUI.mInstance.transform.SetAsLastSibling();
 		}
-		LogUI.mInstance.transform.SetAsLastSibling();
 		this.mOriginalPos = base.transform.localPosition;
 		this.mOriginalRotate = base.transform.eulerAngles;
 		CameraManager.sInstance = this;
