@@ -101,7 +101,10 @@ public class CampaignActivityUI : MonoBehaviour {
 	{
 		Msg.BattleActivity activity = MonoSingleton<XRole>.instance.CampaignActiveData(mRecord.CampaignId);
 		if(activity == null)
+		{
 			XDebug.LogError("CampaignId  is close :" + mRecord.CampaignId);
+			return;
+		}
 		// Open events count down to their end and closed ones to their start; only the gray look
 		// depends on status, and only for players at or above the unlock rank.
 		if(activity.Status == Msg.TActivityStatus.EasOpening)
