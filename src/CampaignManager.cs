@@ -101,9 +101,9 @@ public class CampaignManager : MonoBehaviour
                 int kCampagnElete = 2;
                 Config.campaign.Types.Record eleteCampaign = CfgMgr.GetRecordByCampaignId(CfgMgr.GetTable<Config.campaign>(), kCampagnElete);
                 Msg.RoleInfo roleInfo = ZaldeVex.MonoSingleton<XRole>.instance.RoleInfo;
-                // Only the elite button (index 1) is gated. The check compares against ShowLevel,
-                // but the tip reports UnlockLevel.
-                if (roleInfo.Level < eleteCampaign.ShowLevel && index == 1)
+                // Only the elite button (index 1) is gated. The check compares against UnlockLevel,
+                // which the tip also reports.
+                if (roleInfo.Level < eleteCampaign.UnlockLevel && index == 1)
                 {
                     AnimationEffect.ShowTips(string.Format(ZaldeVex.Translator.Get("UNLOCKS_AT_RANKFMT"), eleteCampaign.UnlockLevel), null);
                     return;
@@ -232,7 +232,7 @@ public class CampaignManager : MonoBehaviour
         // section 1 is shown.
         if (nextLevelInfo.x <= 0)
         {
-            mSectionIDByCampaignDic.Add(mCurSelectCampaign, curSectionIndex);
+            mSectionIDByCampaignDic[mCurSelectCampaign] = curSectionIndex;
             UpdateLevlSchedule();
             InitCurSectionItem(curSectionIndex);
             return;
