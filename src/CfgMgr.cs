@@ -140,6 +140,8 @@ public static class CfgMgr
         // Replaces any earlier entry with the same name, so a reload swaps the table in place.
         tableVersion[t.Name] = (long)obj;
         tables[t.Name] = msg;
+        FieldInfo mapInfo = typeof(CfgMgr).GetField(t.Name + "_map", BindingFlags.NonPublic | BindingFlags.Static);
+        if (mapInfo != null) { ((System.Collections.IDictionary)mapInfo.GetValue(null)).Clear(); }
     }
 
     /// <summary>
@@ -168,8 +170,8 @@ public static class CfgMgr
 
     /// <summary>
     /// Each lookup map is rebuilt only when its count differs from the table's record count. A
-    /// reloaded table with the same number of records keeps the old map and returns records from
-    /// the old table. Records that share an id keep only the last one, and the counts then never
+    /// reloaded or saved table clears its map, so the next lookup rebuilds it from the new
+    /// records. Records that share an id keep only the last one, and the counts then never
     /// match, so the map is rebuilt on every call. A missing id is logged and then throws
     /// KeyNotFoundException.
     /// </summary>
