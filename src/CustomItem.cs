@@ -158,7 +158,7 @@ public class CustomItem : MonoBehaviour
     {
         RectTransform rectTran = transform.parent.Find("CustomItem" + customeIndex).GetComponent<RectTransform>();
 
-        int isLeft = ZaldeVex.MonoSingleton<XRole>.instance.GetSectionMaxLevel(mCurSelectCampaign, mCuSectionID);
+        int isLeft = ZaldeVex.MonoSingleton<XRole>.instance.GetSectionMaxLevel(mCurSelectCampaign, mCuSectionID - 1);
 
         float localY = (rectTran.anchoredPosition.y + 340);
 
@@ -238,7 +238,10 @@ public class CustomItem : MonoBehaviour
         else
         {
             if(mArrow != null)
+            {
                 GameObjPool.instance.Push(mArrow);
+                mArrow = null;
+            }
         }
 
 
