@@ -72,6 +72,11 @@ public class GuildMainEventItem : MonoBehaviour
                 mThisRect.sizeDelta = new Vector2(mGuildMainEventItemWdith, width + 120);
 
             }
+            else
+            {
+                mChatText.sizeDelta = new Vector2(mChatTextWdith, mChatTextHeight);
+                mThisRect.sizeDelta = new Vector2(mGuildMainEventItemWdith, mGuildMainEventItemHeight);
+            }
         }
         else
         {
