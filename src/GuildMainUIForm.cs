@@ -198,17 +198,18 @@ public class GuildMainUIForm : BaseUIForm
             return;
         }
         GuildMainEventItem item = null;
-        if (nge.isMore)
+        if (nge.isMore && mGuildMainEventItemArry.Count > 0)
         {
             // When isMore is set, the first row is reused and moved to the end, so the row count
-            // stays the same; this needs at least one existing row.
+            // stays the same; with no existing row a new one is created.
             item = mGuildMainEventItemArry[0];
+            mGuildMainEventItemArry.RemoveAt(0);
         }
         else
         {
             item = CreateGuildMainEventItem();
-            mGuildMainEventItemArry.Add(item);
         }
+        mGuildMainEventItemArry.Add(item);
         item.InitItem(nge.newEvent);
         item.transform.SetAsLastSibling();
         SetEventLayout();
