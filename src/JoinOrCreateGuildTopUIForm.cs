@@ -142,6 +142,7 @@ public class JoinOrCreateGuildTopUIForm : BaseUIForm
         }
         if (mCurClickIndex != 0)
         {
+            mNoCreatePanle.SetActive(false);
             SetBtnState(0, true);
         }
     }
