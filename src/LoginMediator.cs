@@ -67,7 +67,8 @@ public class LoginMediator : MonoBehaviour {
 
     void SetLanguage()
     {
-        InitLanguage();
+        if (!PlayerPrefs.HasKey(KLanguage))
+            InitLanguage();
         if (PlayerPrefs.HasKey(KLanguage))
         {
             int nLanguage = PlayerPrefs.GetInt(KLanguage);
