@@ -114,7 +114,7 @@ public class MainClient : ZaldeVex.MonoSingleton<MainClient>
     {
         var t = Packer.UnpackMsgType(bmsg);
 
-        if (OpFuncs.ContainsKey(t))
+        if (OpFuncs.ContainsKey(t) && OpFuncs[t] != null)
         {
             OpFuncs[t].Invoke(bmsg);
         }
