@@ -25,10 +25,14 @@ public class SectionItem : MonoBehaviour
         int sectionMaxLevel = ZaldeVex.MonoSingleton<XRole>.instance.GetSectionMaxLevel(curSelectCampaign, curOpenSectionID - 1);
         Vector3Int nextLevelInfo = ZaldeVex.MonoSingleton<XRole>.instance.GetNextLevelInfo(curSelectCampaign);
 
-        // Zero reached levels means only the first battle is shown. The items are not deactivated
-        // first, so any previously active ones remain.
+        // Zero reached levels means only the first battle is shown. The items are deactivated
+        // first, so no previously active ones remain.
         if (nextLevelInfo.z == 0)
         { 
+            for (int i = 0; i < mStarArry.Length; i++)
+            {
+                mStarArry[i].gameObject.SetActive(false);
+            }
             mStarArry[0].gameObject.SetActive(true);
             mStarArry[0].InitItem(XGameConfig.Instance.KFirstBattleID, curOpenSectionID, curSelectCampaign, isOpenNextLevel);
 
