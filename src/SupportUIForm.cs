@@ -189,7 +189,7 @@ public class SupportUIForm : BaseUIForm
 			mPrefabNameRulerOfSupport.SetSupportFriendDesCount(1);
 			mPrefabNameRulerOfSupport.SetSupportClanDesCount(1);
 		}
-		else if (mRoleBriefInfoArry.Count > 0 && roleBriefInfoList != null && roleBriefInfoList.BriefInfos.Count <= 1)
+		else if (mRoleBriefInfoArry.Count > 0 && (roleBriefInfoList == null || roleBriefInfoList.BriefInfos.Count <= 1))
 		{
 			//只有好友和系统
 
