@@ -47,7 +47,7 @@ public class XItemLine_Base : MonoBehaviour {
         get {
             if (__mScrollRect == null) {
                 __mScrollRect = gameObject.GetFirstComponentInAllParent<LoopScrollRect>();
-                if (mScrollRect == null) {
+                if (__mScrollRect == null) {
                     XDebug.LogError("mScrollRect == null");
                 }
             }
