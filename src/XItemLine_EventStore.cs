@@ -136,9 +136,10 @@ public class XItemLine_EventStore : XItemLine_Base {
     private void ClearData() {
         for (int i = 0; i < mListHeroGridSingle.Count; i++) {
             if (mListHeroGridSingle[i] != null) {
-                // The slot entry is left pointing at the pooled object. ExtractMothed replaces it
-                // only for slots that have an item.
+                // The slot entry is cleared once its object is back in the pool. ExtractMothed
+                // fills it again only for slots that have an item.
                 GameObjPool.instance.Push(mListHeroGridSingle[i].gameObject);
+                mListHeroGridSingle[i] = null;
                 mListBtn[i].onClick.RemoveAllListeners();
             }
         }
