@@ -62,11 +62,14 @@ public class XPackItem : MonoBehaviour
 		ExtractMothed();
 		mIsEndInAni = true;
 		mEndInAniTime = 0;
+		mIsRefreshEndIn = true;
+		mRefreshEndInTime = 0;
 		RefreshEndIn();
 	}
 
 	public void Refresh(int packId)
 	{
+		mIsChooseYourLeader = false;
 		mIsShowEndIn = false;
 		mPackId = packId;
 		ExtractMothed();
@@ -98,7 +101,6 @@ public class XPackItem : MonoBehaviour
 			if (mRefreshEndInTime > mRefreshEndInCD)
 			{
 				mRefreshEndInTime = 0;
-				mChestItem.EndTime -= (int)mRefreshEndInCD;
 				RefreshEndIn();
 			}
 		}
