@@ -18,6 +18,7 @@ public class XPlayScrollRectMode : MonoBehaviour, IBeginDragHandler, IDragHandle
     public RectTransform mRectTraContentMode;
     public List<Transform> mListCloudLift = new List<Transform>();
     public List<Transform> mListCloudRight = new List<Transform>();
+    private bool mDragAll;
     void Awake()
     {
         CloudAni();
@@ -37,7 +38,8 @@ public class XPlayScrollRectMode : MonoBehaviour, IBeginDragHandler, IDragHandle
     {
         // At an end, or past it, drags go to all three scroll rects; in between only the mode list
         // moves and Update carries the others.
-        if (mScrollRectMode.verticalNormalizedPosition <= 0 || mScrollRectMode.verticalNormalizedPosition >= 1)
+        mDragAll = mScrollRectMode.verticalNormalizedPosition <= 0 || mScrollRectMode.verticalNormalizedPosition >= 1;
+        if (mDragAll)
         {
             mScrollRectBg.OnBeginDrag(eventData);
             mScrollRectCloud.OnBeginDrag(eventData);
@@ -65,7 +67,7 @@ public class XPlayScrollRectMode : MonoBehaviour, IBeginDragHandler, IDragHandle
 
     public void OnEndDrag(PointerEventData eventData)
     {
-        if (mScrollRectMode.verticalNormalizedPosition <= 0 || mScrollRectMode.verticalNormalizedPosition >= 1)
+        if (mDragAll)
         {
             mScrollRectBg.OnEndDrag(eventData);
             mScrollRectCloud.OnEndDrag(eventData);
