@@ -392,7 +392,7 @@ public class XPlayerProfile : BaseUIForm
 
     bool OtherIsHaveClan()
     {
-        return mRoleInfo.Clan.Profile.ID > 0;
+        return mRoleInfo.Clan != null && mRoleInfo.Clan.Profile.ID > 0;
     }
 
     bool IsSameClan()
