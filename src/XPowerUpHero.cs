@@ -186,10 +186,14 @@ public class XPowerUpHero : SUIFW.BaseUIForm
 
     public void CancelHeroForFormation(Item item)
     {
-        // Remove deletes the first match in each list. Two fodder cards sharing a StaticId keep
-        // the lists aligned, but the small-card order can shift.
-        mListSelectId.Remove(item.Id);
-        mListSelectStaticId.Remove(item.StaticId);
+        // Both lists drop the entry at the same index, so they stay aligned when fodder cards
+        // share a StaticId.
+        int index = mListSelectId.IndexOf(item.Id);
+        if (index >= 0)
+        {
+            mListSelectId.RemoveAt(index);
+            mListSelectStaticId.RemoveAt(index);
+        }
         Sort();
 
         mBtnPowerUp.onClick.RemoveAllListeners();

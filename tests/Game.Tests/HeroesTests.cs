@@ -99,6 +99,19 @@ public class HeroesTests
     }
 
     [Fact]
+    public void UnpickingTheThirdFodderCardKeepsEachPickWithItsKind()
+    {
+        using var run = new GameRun();
+        // Two Squires (one kind) around an exp card; the second Squire is unpicked again.
+        Cards(run, "click " + Page + "/heroFormationItem/slot4", "wait 1", "click mBtnPowerUp", "wait 1",
+            "click ItemLine_PowerUp(0)/hero1", "click ItemLine_PowerUp(0)/expCard0", "click ItemLine_PowerUp(0)/hero2",
+            "click ItemLine_PowerUp(0)/hero2", "click XPowerUpHero/mBtnPowerUp", "wait 3");
+        var role = run.Server.GetRole();
+        Assert.Equal(1, new[] { 6, 7 }.Count(id => Hero(role, id) == null));
+        Assert.Equal(4, Count(role, TItemType.Eloot, 300070));
+    }
+
+    [Fact]
     public void AwakenSacrificesAnotherCopyAndRaisesTheAwakenLevel()
     {
         using var run = new GameRun();
