@@ -134,9 +134,9 @@ public class XPowerUpRelic : SUIFW.BaseUIForm
 
     public void CancelHeroForFormation(Item item)
     {
-        // Remove drops the first matching value from each parallel list.
-        mListSelectId.Remove(item.Id);
-        mListSelectStaticId.Remove(item.StaticId);
+        // Both parallel lists drop the entry at the index of the selected id.
+        int index = mListSelectId.IndexOf(item.Id);
+        if (index >= 0) { mListSelectId.RemoveAt(index); mListSelectStaticId.RemoveAt(index); }
         Sort();
 
         mBtnPowerUp.onClick.RemoveAllListeners();
