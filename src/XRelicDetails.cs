@@ -479,7 +479,7 @@ public class XRelicDetailsItem : MonoBehaviour, IBeginDragHandler, IEndDragHandl
         {
             mItem = XTeams.sXTeams.mListRelicsInFormationItem[index];
         }
-        else if (XCollection.sXCollection != null && !XCollection.sXCollection.mIsCheckOneself)
+        else if (XRelicDetails.sXRelicDetails.mTPosition == TPosition.ECollection && !XCollection.sXCollection.mIsCheckOneself)
         {
             mItem = XCollection.sXCollection.mListOtherRelics[index];
         }
