@@ -221,7 +221,7 @@ public class XSellRelics : BaseUIForm
 	private void EventSellConfirm()
     {
 		UIManager.GetInstance().ShowUIForms("XSellConfirm");
-		// Only the gold sum is passed; the last argument is always 0 here.
-		XSellConfirm.sXSellConfirm.Refresh(TItemType.Egear, mListSelectedId.Count, mGold, 0);
+		// Both the gold sum and the dust sum are passed.
+		XSellConfirm.sXSellConfirm.Refresh(TItemType.Egear, mListSelectedId.Count, mGold, mDust);
 	}
 }
