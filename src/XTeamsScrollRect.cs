@@ -54,6 +54,7 @@ public class XTeamsScrollRect : MonoBehaviour, IBeginDragHandler, IDragHandler, 
         mContentForCalc.anchorMax = Vector2.one * 0.5f;
         mContentForCalc.anchorMin = Vector2.one * 0.5f;
         float _high = 0;
+        mListTitleHeadDistance.Clear();
         for (int i = 0; i < num.Length; i++)
         {
             if (i < mListItem.Count)
@@ -62,7 +63,7 @@ public class XTeamsScrollRect : MonoBehaviour, IBeginDragHandler, IDragHandler, 
                 // give 3*100 + 2*10 = 320.
                 float _sub = (num[i] - 1) * mVLG.spacing + num[i] * mListItem[i].sizeDelta.y;
                 _high += _sub;
-                // Distances accumulate across calls, since the list is never cleared here.
+                // Distances are rebuilt on each call, since the list is cleared first.
                 mListTitleHeadDistance.Add(_sub);
             }
         }
