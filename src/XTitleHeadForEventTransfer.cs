@@ -37,6 +37,11 @@ public class XTitleHeadForEventTransfer : MonoBehaviour, IBeginDragHandler, IDra
     /// </summary>
     private float mTimer;
 
+    /// <summary>
+    /// 倒计时结束后是否已请求刷新
+    /// </summary>
+    private bool mRefreshRequested;
+
     private void Awake()
     {
         // Must sit directly under a LoopVerticalScrollRect, or the drag forwarding and positioning
@@ -89,6 +94,7 @@ public class XTitleHeadForEventTransfer : MonoBehaviour, IBeginDragHandler, IDra
     /// </summary>
     void OnEnable()
     {
+        mRefreshRequested = false;
         //配置数据没有配置倒计时标题则返回,直接跳出
         if (mTimeTittle == null)
         {
@@ -156,8 +162,8 @@ public class XTitleHeadForEventTransfer : MonoBehaviour, IBeginDragHandler, IDra
         }
         if (mRecord.CampaignType != (int)Msg.TCampaignType.ECampaignType_Loop)
         {
-            // On reaching zero, the refresh request repeats every frame for as long as this title
-            // stays active with the same record.
+            // On reaching zero, the refresh request is sent once until this title is enabled
+            // again.
             if (mCampaignActivityTime > 0)
             {
                 mTimer += Time.deltaTime;
@@ -170,8 +176,9 @@ public class XTitleHeadForEventTransfer : MonoBehaviour, IBeginDragHandler, IDra
                     mTimeTittle.text = XGameConfig.Instance.TransitionTime(mCampaignActivityTime, mIsOpenStr);
                 }
             }
-            else
+            else if (!mRefreshRequested)
             {
+                mRefreshRequested = true;
                 //重新刷新界面
                 CampaignActivityMar.Instance.EndTimeRefreshUI(mRecord.CampaignId);
             }
