@@ -588,6 +588,7 @@ public class XheroDetails : BaseUIForm
             return;
         }
         this.mCurIndex++;
+        this.mSelectedIndex = this.GetFormationSlot(this.mListFormationDate[this.mCurIndex].Id);
         this.RefreshArrow();
         Create3dHero(mListFormationDate[mCurIndex], ref mRight3dHero, mRight3dHeroV3);
         this.mRight3dHero.DOLocalMoveX(0f, 0.7f, false);
@@ -619,6 +620,7 @@ public class XheroDetails : BaseUIForm
             return;
         }
         this.mCurIndex--;
+        this.mSelectedIndex = this.GetFormationSlot(this.mListFormationDate[this.mCurIndex].Id);
         this.RefreshArrow();
         Create3dHero(this.mListFormationDate[this.mCurIndex], ref this.mLeft3dHero, this.mLeft3dHeroV3);
         this.mLeft3dHero.DOLocalMoveX(0f, 0.7f, false);
@@ -634,6 +636,19 @@ public class XheroDetails : BaseUIForm
 );
         this.list.Add(this.mCenter3dHero.gameObject);
         this.mCenter3dHero = this.mLeft3dHero;
+    }
+
+    private int GetFormationSlot(int heroId)
+    {
+        Formation formation = XRole.instance.GetFormation(XTeams.sXTeams.mCurFormationIndex);
+        for (int i = 0; i < 5; i++)
+        {
+            if (formation.HeroIds[i] == heroId)
+            {
+                return i;
+            }
+        }
+        return this.mSelectedIndex;
     }
 
     private void EventHeroSkill()

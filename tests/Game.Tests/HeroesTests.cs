@@ -68,9 +68,9 @@ public class HeroesTests
         Assert.Contains("mHeroName \"Dawn Priest\"", output);
         Assert.Contains("mLeaderDes \"<color=#09FF00FF>15.000001%</color> HP for all heroes\"", output);
         Assert.Contains("XBigCard\n  mBtnBack \"BACK\"", output);
-        // Swapped into the leader slot, then slot 0 unequipped.
+        // Opened on slot 4, browsed to slot 2's hero: the swap takes slot 2; then slot 0 unequipped.
         var team = run.Server.GetRole().ExtendInfo.Formations[0].HeroIds;
-        Assert.Equal(new[] { 0, 3, 4, 5, 6 }, team.ToArray());
+        Assert.Equal(new[] { 0, 3, 6, 5, 1 }, team.ToArray());
         // A team hero opened from the list can't be sold.
         string package = After(output, "XheroDetailsPackage");
         Assert.Contains("mPrompt \"IN A TEAM\"", package);
