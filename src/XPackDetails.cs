@@ -143,9 +143,6 @@ public class XPackDetails : BaseUIForm
             if (mRefreshEndInTime > mRefreshEndInCD)
             {
                 mRefreshEndInTime = 0;
-                // Counts the cached end time down by whole seconds; the shown value is this end
-                // time minus the current server time.
-                mChestItem.EndTime -= (int)mRefreshEndInCD;
                 RefreshEndIn();
             }
         }
