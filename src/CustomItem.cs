@@ -158,11 +158,11 @@ public class CustomItem : MonoBehaviour
     {
         RectTransform rectTran = transform.parent.Find("CustomItem" + customeIndex).GetComponent<RectTransform>();
 
-        int isLeft = ZaldeVex.MonoSingleton<XRole>.instance.GetSectionMaxLevel(mCurSelectCampaign, mCuSectionID - 1);
+        int sectionMaxLevel = ZaldeVex.MonoSingleton<XRole>.instance.GetSectionMaxLevel(mCurSelectCampaign, mCuSectionID - 1);
 
         float localY = (rectTran.anchoredPosition.y + 340);
 
-        double localCustomeDis = 1920d * System.Math.Ceiling(isLeft / 9f) - 680d;
+        double localCustomeDis = 1920d * System.Math.Ceiling(sectionMaxLevel / 9f) - 680d;
         float normalPos = (localY / (float)localCustomeDis);
         Debug.Log("当前滑动值" + normalPos);
 

@@ -62,14 +62,13 @@ public class GuildMainEventItem : MonoBehaviour
             item.Types.Record headInfo = CfgMgr.GetRecordById(CfgMgr.GetTable<item>(), guildEvent.HeadID);
             mChatHead.sprite = ZaldeVex.XMainGeneralMethod.GetHeroHead(headInfo.ResName + "_head");
             mChaterName.text = guildEvent.PlayerName + " :";
-            // This holds the text's preferred height, not a width; taller text grows the label by
-            // 10 and the row by 120.
-            float width= mChatDes.preferredHeight;
+            // Taller text grows the label by 10 and the row by 120.
+            float height= mChatDes.preferredHeight;
 
-            if (width > mChatTextHeight)
+            if (height > mChatTextHeight)
             {
-                mChatText.sizeDelta = new Vector2(mChatTextWdith, width + 10);
-                mThisRect.sizeDelta = new Vector2(mGuildMainEventItemWdith, width + 120);
+                mChatText.sizeDelta = new Vector2(mChatTextWdith, height + 10);
+                mThisRect.sizeDelta = new Vector2(mGuildMainEventItemWdith, height + 120);
 
             }
             else
