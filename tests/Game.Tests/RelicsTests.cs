@@ -5,7 +5,7 @@ using Msg;
 using Xunit;
 using static GameRun;
 
-// Relics, scrolls and inventory (issue 9), on role.json: relics 101 Flame Sword Lv3 and 103 Guardian
+// Relics, scrolls and inventory, on role.json: relics 101 Flame Sword Lv3 and 103 Guardian
 // Shield in team 1, 104 Flame Sword Lv1 and 102 Leaf Charm free; 4 universal scrolls, 20000 gold.
 public class RelicsTests
 {

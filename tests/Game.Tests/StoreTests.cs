@@ -8,7 +8,7 @@ using Msg;
 using Xunit;
 using static GameRun;
 
-// The STORE tab and the top bar's stamina and gem shops (issue 10), from the start through the hub.
+// The STORE tab and the top bar's stamina and gem shops, from the start through the hub.
 public class StoreTests
 {
     /// <summary>A run whose new role is the role file changed by edit.</summary>
