@@ -51,7 +51,7 @@ public class XRelicDetails : SUIFW.BaseUIForm
     public Button mBtnSellOnFormation;
     public Button mBtnUnequip;
     public Button mBtnSwap;
-    private int mSelectedIndex;
+    public int mSelectedIndex;
 
     public Image mCoinIcon;
     public Text mSellMonenyNum;
@@ -146,7 +146,7 @@ public class XRelicDetails : SUIFW.BaseUIForm
 
     /// <summary>
     /// selectedIndex is kept only when isOnFormation is true; unequip and swap act on that
-    /// formation slot.
+    /// formation slot, which a page swipe moves to the shown relic's slot.
     /// </summary>
     public void RefreshInterfaceInfo(Msg.Item item, bool isOnFormation, int selectedIndex, TPosition tPosition)
     {
@@ -496,6 +496,7 @@ public class XRelicDetailsItem : MonoBehaviour, IBeginDragHandler, IEndDragHandl
         if (XTeams.sXTeams.mIsRelicsDetailsInFormation)
         {
             ZaldeVex.XMainGeneralMethod.RefreshPoint(XRelicDetails.sXRelicDetails.mListPoint, pageIdx);
+            XRelicDetails.sXRelicDetails.mSelectedIndex = ZaldeVex.XMainGeneralMethod.GetLineUpRelicsIndex(mItem.Id, XRelicDetails.sXRelicDetails.mTPosition != TPosition.ELookOtherHeroes);
         }
 
         XRelicDetails.sXRelicDetails.RefreshContent(mItem);

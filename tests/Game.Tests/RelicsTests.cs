@@ -65,10 +65,12 @@ public class RelicsTests
         using var run = new GameRun();
         string output = Play(run, Team, "drag TeamMyFormationGrid(0)/mFScrollPage 0 0 400 0", "wait 1", "click relicSlot1/relic1", "!until XRelicDetails/mOnFormation",
             "show XRelicDetails/mPwr", "click mBtnSwap", "!until mXEditRelics/mFScrollPage/editRelicsFormationPageItem/relicsFormationItem/slot1",
-            "click mXEditRelics/mBtnBack", "wait 1", "click relicSlot1/relic1", "!until XRelicDetails/mOnFormation", "click mBtnUnequip", "wait 5", "show relicSlot1");
+            "click mXEditRelics/mBtnBack", "wait 1", "click relicSlot0/relic0", "!until XRelicDetails/mOnFormation", "drag XRelicDetailsItem 400 0 0 0", "wait 1",
+            "click mBtnUnequip", "wait 5", "show relicSlot1");
         Assert.Contains("mBtnUnequip \"UNEQUIP\" [button]", output);
         Assert.Contains("mPwr \"PWR56\"", output);
         Assert.Contains("mBtnClose \"X\" [button]", output);
+        // Opened on slot 0 and paged to slot 1's relic: the unequip takes slot 1.
         Assert.Equal(new[] { 101, 0, 0, 0, 0 }, run.Server.GetRole().ExtendInfo.Formations[0].GearIds.ToArray());
         Assert.DoesNotContain("relic1", After(output, "relicSlot1 [button]"));
     }
