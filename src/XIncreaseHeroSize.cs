@@ -16,13 +16,6 @@ public class XIncreaseHeroSize : BaseUIForm {
 		CurrentUIType.UIForms_Type = UIFormType.PopUp;
 		CurrentUIType.UIForm_LucencyType = UIFormLucenyType.ImPenetrable;
 
-		// The text is built once in Awake, so counts shown are those from the first creation, not
-		// from each opening.
-		int curNum = XCards.sXCards.mListPackageHeroCard.Count;
-		int maxNum = XRole.instance.RoleInfo.CardPackSize;
-		string strInfo = Translator.Get ("HERO_MAX_PROMPT");
-		mDes.text = string.Format (strInfo, curNum, maxNum);
-
 		mBtnDispose.onClick.AddListener (EventDispose);
 		mBtnIncrease.onClick.AddListener (EventIncrease);
 	}
@@ -48,6 +41,11 @@ public class XIncreaseHeroSize : BaseUIForm {
 
 	private void OnEnable()
 	{
+		// Built on each opening, so a reopened dialog shows the current counts.
+		int curNum = XCards.sXCards.mListPackageHeroCard.Count;
+		int maxNum = XRole.instance.RoleInfo.CardPackSize;
+		string strInfo = Translator.Get ("HERO_MAX_PROMPT");
+		mDes.text = string.Format (strInfo, curNum, maxNum);
 		AnimationEffect.AnimationOpenPanelOne (this.transform);
 		EventTriggerListener.Get (UIMaskMgr.GetInstance ().GetUIMask ()).onClick += CloseUIForm;
 
