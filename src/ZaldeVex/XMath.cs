@@ -108,7 +108,7 @@ namespace ZaldeVex
             return new Vector2(from.x + (to.x - from.x) * t, from.y + (to.y - from.y) * t);
         }
 
-        public static Vector2 LinearLerp3(Vector3 from, Vector3 to, float t)
+        public static Vector3 LinearLerp3(Vector3 from, Vector3 to, float t)
         {
             if (t > 1f)
             {
